@@ -1,0 +1,8 @@
+namespace LorsaRix.OLAP.Helper.My
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "11.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyApplication : Microsoft.VisualBasic.ApplicationServices.ApplicationBase
+    {
+    }
+}

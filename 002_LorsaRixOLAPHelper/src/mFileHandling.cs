@@ -1,0 +1,85 @@
+using System;
+using Microsoft.VisualBasic;
+using System.Windows.Forms;
+
+namespace LorsaRix.OLAP.Helper
+{
+    public sealed partial class mFileHandling
+    {
+        /// <summary>
+        /// Turns every "*_*" back into a space. A path that already held "*_*" also decodes to
+        /// spaces, so it does not round-trip.
+        /// </summary>
+        public static string DecodeParameterFriendly(string strRawPath)
+        {
+            string strRet = Strings.Replace(strRawPath, "*_*", " ");
+            return strRet;
+        }
+
+        /// <summary>
+        /// Replaces each space with "*_*", e.g. "My Data.mdb" -&gt; "My*_*Data.mdb", so the value
+        /// carries no spaces.
+        /// </summary>
+        public static string EncodeParameterFriendly(string strDBPath)
+        {
+            string strRet = Strings.Replace(strDBPath, " ", "*_*");
+            return strRet;
+        }
+
+        /// <summary>
+        /// Rnd lies in [0,1) and Int floors, so the result runs from Lowerbound up to but excluding
+        /// Upperbound; e.g. 1 and 7 give 1 to 6. Randomize reseeds from the timer on each call.
+        /// </summary>
+        public static object GetRandom(long Lowerbound, long Upperbound)
+        {
+            Microsoft.VisualBasic.VBMath.Randomize();
+            return Conversion.Int((checked(Upperbound - Lowerbound) * Microsoft.VisualBasic.VBMath.Rnd()) + Lowerbound);
+        }
+
+        /// <summary>
+        /// Matches only the exact strings jpg, png and gif; "jpeg" returns false.
+        /// </summary>
+        public static bool IsImageFile(string filename)
+        {
+            switch (GetExtensionNameWithoutDotFromFileName(filename))
+            {
+                case "jpg":
+                case "png":
+                case "gif":
+                    {
+                        return true;
+                    }
+
+                default:
+                    {
+                        return false;
+                    }
+            }
+        }
+
+        public static string TrimServerDisplayName(string strURL)
+        {
+            string strLower = Strings.LCase(strURL);
+            strLower = Strings.Replace(strLower, "http://", "");
+            strLower = Strings.Replace(strLower, "https://", "");
+            string strRet = fncClearEndSlash(strLower);
+            return strRet;
+        }
+
+        /// <summary>
+        /// Returns DBNull.Value for database parameters and plain null otherwise.
+        /// </summary>
+        public static object GetNullObject(bool dbFormat)
+        {
+            if (dbFormat == true)
+            {
+                return System.DBNull.Value;
+            }
+            else
+            {
+                return null;
+            }
+        }
+    }
+
+}

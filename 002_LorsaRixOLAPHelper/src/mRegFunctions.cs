@@ -1,0 +1,85 @@
+using System;
+using Microsoft.VisualBasic;
+using Microsoft.Win32;
+using System.Windows.Forms;
+
+namespace LorsaRix.OLAP.Helper
+{
+    public sealed class mRegFunctions
+    {
+        /// <summary>
+        /// Flattens a path into one lowercase token, e.g. "C:\Data\Cube" -&gt; "c__data_cube".
+        /// Paths that differ only in case give the same token.
+        /// </summary>
+        public static string EncodeFolderPath(string strPath)
+        {
+            string strRet = Strings.Replace(strPath, "\\", "_");
+            strRet = Strings.Replace(strRet, ":", "_");
+            string strEncoded = Strings.LCase(strRet);
+            return strEncoded;
+        }
+
+        /// <summary>
+        /// Only the six listed hives are handled. Any other value leaves BaseRegistryKey null, and
+        /// the OpenSubKey call then throws. A key the user may not read raises SecurityException
+        /// instead of returning false.
+        /// </summary>
+        public static bool KeyExists(Microsoft.Win32.RegistryHive Hive, string Key)
+        {
+            RegistryKey BaseRegistryKey = null;
+            RegistryKey SubKey = null;
+
+            switch (Hive)
+            {
+                case Microsoft.Win32.RegistryHive.ClassesRoot:
+                    {
+                        BaseRegistryKey = Microsoft.Win32.Registry.ClassesRoot;
+                        break;
+                    }
+
+                case Microsoft.Win32.RegistryHive.CurrentUser:
+                    {
+                        BaseRegistryKey = Microsoft.Win32.Registry.CurrentUser;
+                        break;
+                    }
+
+                case Microsoft.Win32.RegistryHive.LocalMachine:
+                    {
+                        BaseRegistryKey = Microsoft.Win32.Registry.LocalMachine;
+                        break;
+                    }
+
+                case Microsoft.Win32.RegistryHive.Users:
+                    {
+                        BaseRegistryKey = Microsoft.Win32.Registry.Users;
+                        break;
+                    }
+
+                case Microsoft.Win32.RegistryHive.PerformanceData:
+                    {
+                        BaseRegistryKey = Microsoft.Win32.Registry.PerformanceData;
+                        break;
+                    }
+
+                case Microsoft.Win32.RegistryHive.CurrentConfig:
+                    {
+                        BaseRegistryKey = Microsoft.Win32.Registry.CurrentConfig;
+                        break;
+                    }
+            }
+
+            // OpenSubKey returns null when the key does not exist.
+            SubKey = BaseRegistryKey.OpenSubKey(Key);
+
+            if (SubKey != null)
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+    }
+
+}

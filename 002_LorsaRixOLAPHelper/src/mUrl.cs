@@ -1,0 +1,45 @@
+using Microsoft.VisualBasic;
+using Microsoft.Win32;
+using System.Windows.Forms;
+
+namespace LorsaRix.OLAP.Helper
+{
+    public sealed class mUrl
+    {
+        public static void PurchaseUrl()
+        {
+            mFileHandling.ExecuteShell("http://www.lorsarix.com");
+        }
+
+        public static void VideoUrl()
+        {
+            mFileHandling.ExecuteShell("https://www.youtube.com/");
+        }
+
+        public static void ProductUrl()
+        {
+            mFileHandling.ExecuteShell("http://www.lorsarix.com/");
+        }
+
+        public static void CompanyUrl()
+        {
+            mFileHandling.ExecuteShell("http://www.lorsarix.com/");
+        }
+
+        public static void DownloadUrl()
+        {
+            mFileHandling.ExecuteShell("http://www.lorsarix.com/");
+        }
+
+        /// <summary>
+        /// The same address DownloadUrl opens, for callers that need the text instead of launching
+        /// it.
+        /// </summary>
+        public static string GetDownloadUrl()
+        {
+            string strDownLoadURL = "http://www.lorsarix.com/";
+            return strDownLoadURL;
+        }
+    }
+
+}

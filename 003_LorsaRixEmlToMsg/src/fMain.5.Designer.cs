@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace LorsaRix.EmlToMsg
+{
+    public partial class fMain : Form
+    {
+    }
+}

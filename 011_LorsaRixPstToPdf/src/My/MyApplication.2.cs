@@ -1,0 +1,12 @@
+namespace LorsaRix.PstToPdf.My
+{
+    /// <summary>
+    /// Generated application base class; adds nothing beyond the base constructor.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "11.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.ConsoleApplicationBase
+    {
+        public MyApplication() : base() { }
+    }
+}
