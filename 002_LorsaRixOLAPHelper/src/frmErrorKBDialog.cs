@@ -197,5 +197,11 @@ namespace LorsaRix.OLAP.Helper
         {
             Close();
         }
-    }
+    
+
+        private static void openKBArticleInBrowser(string strUrl)
+        {
+            mFileHandling.ExecuteShell(strUrl);
+        }
+}
 }

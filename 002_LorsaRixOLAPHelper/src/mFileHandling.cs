@@ -80,6 +80,39 @@ namespace LorsaRix.OLAP.Helper
                 return null;
             }
         }
-    }
 
+        /// <summary>
+        /// Removes one trailing backslash or slash, e.g. "C:\Data\" -&gt; "C:\Data".
+        /// </summary>
+        public static string fncClearEndSlash(string strPath)
+        {
+            string strRet = strPath ?? "";
+            if (strRet.EndsWith("\\") || strRet.EndsWith("/"))
+            {
+                strRet = Strings.Left(strRet, Strings.Len(strRet) - 1);
+            }
+            return strRet;
+        }
+
+        /// <summary>
+        /// The text after the last dot of the name, as written ("a.JPG" -&gt; "JPG"); "" without a dot.
+        /// </summary>
+        public static string GetExtensionNameWithoutDotFromFileName(string strFileName)
+        {
+            int intPos = Strings.InStrRev(strFileName ?? "", ".");
+            if (intPos == 0)
+            {
+                return "";
+            }
+            return Strings.Mid(strFileName, intPos + 1);
+        }
+
+        /// <summary>
+        /// Opens a file, folder or address with the program the system gives it.
+        /// </summary>
+        public static void ExecuteShell(string strPath)
+        {
+            System.Diagnostics.Process.Start(strPath);
+        }
+    }
 }

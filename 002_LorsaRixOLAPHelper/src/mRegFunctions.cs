@@ -1,5 +1,6 @@
 using System;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using System.Windows.Forms;
 
@@ -80,6 +81,23 @@ namespace LorsaRix.OLAP.Helper
                 return false;
             }
         }
-    }
+    
+
+        /// <summary>
+        /// True when the installed Outlook is the 64-bit build (its Bitness value under the Office key).
+        /// </summary>
+        public static bool IsOutlook64Bit()
+        {
+            foreach (string strVersion in new[] { "16.0", "15.0", "14.0" })
+            {
+                RegistryKey objKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Office\" + strVersion + @"\Outlook");
+                if (objKey != null)
+                {
+                    return Conversions.ToString(objKey.GetValue("Bitness", "")) == "x64";
+                }
+            }
+            return false;
+        }
+}
 
 }

@@ -52,6 +52,33 @@ namespace LorsaRix.OLAP.Helper
 
             return strRet;
         }
-    }
+    
+
+        /// <summary>
+        /// Builds the error report and shows it in frmErrorReport, from where the user can mail it.
+        /// </summary>
+        public static void subGlobalErrorHandler(ErrObject objErr, int intErl, string strSource, string strExtra = "")
+        {
+            strErrorMessage = "Application: " + mGlobalVariables.STRPRODUCTNAME + " " + fncAppVersion() + mGlobalVariables.ROW_SEPARATOR
+                + "Source: " + getValueInEnclosedSingleInvertedComma(strSource) + mGlobalVariables.ROW_SEPARATOR
+                + "Error: " + objErr.Number + " " + getValueInEnclosedSingleInvertedComma(objErr.Description) + mGlobalVariables.ROW_SEPARATOR
+                + "Line: " + intErl + mGlobalVariables.ROW_SEPARATOR
+                + "Details: " + getValueInEnclosedSingleInvertedComma(strExtra) + mGlobalVariables.ROW_SEPARATOR
+                + "OS: " + Environment.OSVersion.ToString() + " Outlook: " + GetOutlookBitness();
+            fErrorReport = new frmErrorReport();
+            fErrorReport.txtReport.Text = strErrorMessage;
+            fErrorReport.lblBuild.Text = "Build " + fileVersion();
+            fErrorReport.ShowDialog();
+        }
+
+        /// <summary>
+        /// Opens a new mail to support in the default mail program, with the report as its body.
+        /// </summary>
+        public static void subOpenEmail(string strReport)
+        {
+            mFileHandling.ExecuteShell("mailto:lorsarix@gmail.com?subject=" + Uri.EscapeDataString(mGlobalVariables.STRPRODUCTNAME + " error report")
+                + "&body=" + Uri.EscapeDataString(strReport ?? ""));
+        }
+}
 
 }
