@@ -22,6 +22,7 @@ namespace LorsaRix.MsgToEml
             m_SortingColumn = null;
             blnCancelLoading = false;
             InitializeComponent();
+            mFunctions.subResolveButtonImageKeys(this);
 
             _version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString();
             _productCode = "MsgToEml-V" + _version;
@@ -226,6 +227,8 @@ namespace LorsaRix.MsgToEml
                             mListViewFunctions.lvwBooks_ColumnClick(ref lvTemp, ref m_SortingColumn, m_SortingColumn.Index);
                             lvEmails = lvTemp;
                         }
+
+                        lblPSTsOpened.Text = "MSG files in List : " + Conversions.ToString(lvEmails.Items.Count);
                     }
 
                     dirInfo = null;
@@ -844,7 +847,11 @@ namespace LorsaRix.MsgToEml
 
         private void fMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            SaveUISettings();
+            // When the trial is over the window closes from Load, before its settings were read.
+            if (lvEmails.Columns.Count > 0)
+            {
+                SaveUISettings();
+            }
         }
 
         private void ReadUISettings()

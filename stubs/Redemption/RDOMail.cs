@@ -28,6 +28,7 @@ namespace Redemption
 
         private byte[] bytMessage;
         private bool blnIsMsg;
+        private MessagePriority enPriority = MessagePriority.Normal;
         private readonly string strFilePath;
 
         public string MessageClass { get; set; } = "IPM.Note";
@@ -107,6 +108,10 @@ namespace Redemption
             using (MsgReader.Outlook.Storage.Message objMessage = new MsgReader.Outlook.Storage.Message(new MemoryStream(bytData)))
             {
                 MessageClass = MessageClassOf(objMessage.Type);
+                if (objMessage.Importance.HasValue)
+                {
+                    enPriority = objMessage.Importance.Value == MsgReader.Outlook.MessageImportance.High ? MessagePriority.Urgent : objMessage.Importance.Value == MsgReader.Outlook.MessageImportance.Low ? MessagePriority.NonUrgent : MessagePriority.Normal;
+                }
                 Subject = objMessage.Subject ?? "";
                 SenderEmailAddress = objMessage.Sender == null ? "" : objMessage.Sender.Email ?? "";
                 SenderName = objMessage.Sender == null ? "" : (string.IsNullOrEmpty(objMessage.Sender.DisplayName) ? SenderEmailAddress : objMessage.Sender.DisplayName);
@@ -242,7 +247,12 @@ namespace Redemption
             }
             else
             {
+                // The converter marks every message urgent: the priority is the message's own.
                 MsgKit.Converter.ConvertMsgToEml(new MemoryStream(bytMessage), objOut);
+                MimeMessage objMime = MimeMessage.Load(new MemoryStream(objOut.ToArray()));
+                objMime.Priority = enPriority;
+                objOut = new MemoryStream();
+                objMime.WriteTo(objOut);
             }
             return objOut.ToArray();
         }

@@ -1,0 +1,178 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Microsoft.VisualBasic;
+
+namespace LorsaRix.MsgToPdfHelper
+{
+    /// <summary>
+    /// File names and paths. Paths may use backslashes or slashes as separators.
+    /// </summary>
+    public class mFileHandling
+    {
+        /// <summary>
+        /// What a worker reports to its progress dialog: a text, the maximum of the bar, and which
+        /// part of the dialog shows it.
+        /// </summary>
+        public class ControlWithText
+        {
+            public enum eStatusBar
+            {
+                Overall = 0,
+                Parent = 1,
+                Inner = 2,
+                eENABLEOFF = Parent,
+                ActionWithPercentAdvance = Parent
+            }
+
+            public string Text;
+            public int Maximum;
+            public eStatusBar InnerProgressBar;
+            public string PstName;
+            public string EmailName;
+
+            public ControlWithText(string strText, int intMaximum, eStatusBar enStatusBar = eStatusBar.Overall, string strPstName = "", string strEmailName = "")
+            {
+                Text = strText;
+                Maximum = intMaximum;
+                InnerProgressBar = enStatusBar;
+                PstName = strPstName;
+                EmailName = strEmailName;
+            }
+        }
+
+        private static int LastSeparator(string strPath)
+        {
+            return Math.Max(strPath.LastIndexOf('\\'), strPath.LastIndexOf('/'));
+        }
+
+        /// <summary>
+        /// Removes one trailing backslash or slash.
+        /// </summary>
+        public static string fncClearEndSlash(string strPath)
+        {
+            string strRet = strPath ?? "";
+            if (strRet.EndsWith("\\") || strRet.EndsWith("/"))
+            {
+                strRet = strRet.Substring(0, strRet.Length - 1);
+            }
+            return strRet;
+        }
+
+        /// <summary>
+        /// The folder of a file path, without a trailing separator.
+        /// </summary>
+        public static string fncGetFolderPath(string strFilePath)
+        {
+            int intPos = LastSeparator(strFilePath ?? "");
+            return intPos < 0 ? "" : strFilePath.Substring(0, intPos);
+        }
+
+        /// <summary>
+        /// The name of a file path, with its extension.
+        /// </summary>
+        public static string fncGetFileName(string strFilePath)
+        {
+            return (strFilePath ?? "").Substring(LastSeparator(strFilePath ?? "") + 1);
+        }
+
+        public static string GetFileNameWithoutExtension(string strFilePath)
+        {
+            string strName = fncGetFileName(strFilePath);
+            int intDot = strName.LastIndexOf('.');
+            return intDot <= 0 ? strName : strName.Substring(0, intDot);
+        }
+
+        /// <summary>
+        /// The extension with its dot, e.g. ".msg"; "" when the name has none.
+        /// </summary>
+        public static string GetExtensionNameFromFileName(string strFilePath)
+        {
+            string strName = fncGetFileName(strFilePath);
+            int intDot = strName.LastIndexOf('.');
+            return intDot < 0 ? "" : strName.Substring(intDot);
+        }
+
+        /// <summary>
+        /// The extension as written, without its dot, e.g. "MSG"; "" when the name has none.
+        /// </summary>
+        public static string GetExtensionNameWithoutDotFromFileName(string strFilePath)
+        {
+            string strExtension = GetExtensionNameFromFileName(strFilePath);
+            return strExtension == "" ? "" : strExtension.Substring(1);
+        }
+
+        public static bool IsImageFile(string strFileName)
+        {
+            switch (Strings.LCase(GetExtensionNameWithoutDotFromFileName(strFileName)))
+            {
+                case "jpg":
+                case "jpeg":
+                case "png":
+                case "gif":
+                case "bmp":
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// The folder the program runs from.
+        /// </summary>
+        public static string GetAppFolderPath()
+        {
+            return AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        /// <summary>
+        /// A size for people to read: bytes, KB, MB or GB.
+        /// </summary>
+        public static string GetSizeReadable(long lngBytes)
+        {
+            string[] arrUnits = { "bytes", "KB", "MB", "GB" };
+            double dblSize = lngBytes;
+            int intUnit = 0;
+            while (dblSize >= 1024 && intUnit < arrUnits.Length - 1)
+            {
+                dblSize /= 1024;
+                intUnit++;
+            }
+            return (intUnit == 0 ? dblSize.ToString("0") : dblSize.ToString("0.##")) + " " + arrUnits[intUnit];
+        }
+
+        /// <summary>
+        /// Cuts the path, without its extension, to 250 characters so that it stays within the
+        /// system's path limit.
+        /// </summary>
+        public static string GetFileName250characters(string strFilePath)
+        {
+            string strExtension = GetExtensionNameFromFileName(strFilePath);
+            string strPath = strFilePath.Substring(0, strFilePath.Length - strExtension.Length);
+            return strPath.Length <= 250 ? strFilePath : strPath.Substring(0, 250) + strExtension;
+        }
+
+        /// <summary>
+        /// The path itself when no file stands there, else the first free "name (n).ext".
+        /// </summary>
+        public static string GetFileNamePathWithoutOverwriting(string strFilePath)
+        {
+            string strExtension = GetExtensionNameFromFileName(strFilePath);
+            string strPath = strFilePath.Substring(0, strFilePath.Length - strExtension.Length);
+            string strRet = strFilePath;
+            for (int intIndex = 1; File.Exists(strRet); intIndex++)
+            {
+                strRet = strPath + " (" + intIndex + ")" + strExtension;
+            }
+            return strRet;
+        }
+
+        /// <summary>
+        /// Opens a file, folder or address with the program the system gives it.
+        /// </summary>
+        public static void ExecuteShell(string strPath)
+        {
+            Process.Start(strPath);
+        }
+    }
+}

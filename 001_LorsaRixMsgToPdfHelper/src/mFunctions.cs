@@ -1,0 +1,33 @@
+using System.Reflection;
+
+namespace LorsaRix.MsgToPdfHelper
+{
+    public class mFunctions
+    {
+        /// <summary>
+        /// The running program's version, e.g. "1.0.0.0".
+        /// </summary>
+        public static string fncAppVersion()
+        {
+            return (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Version.ToString();
+        }
+    
+
+        /// <summary>
+        /// Gives every button below the control the index of its image key in its image list.
+        /// Mono draws a button's list image only by index, and fails on a key.
+        /// </summary>
+        public static void subResolveButtonImageKeys(System.Windows.Forms.Control objParent)
+        {
+            foreach (System.Windows.Forms.Control objControl in objParent.Controls)
+            {
+                System.Windows.Forms.ButtonBase objButton = objControl as System.Windows.Forms.ButtonBase;
+                if (objButton != null && objButton.ImageList != null && !string.IsNullOrEmpty(objButton.ImageKey))
+                {
+                    objButton.ImageIndex = objButton.ImageList.Images.IndexOfKey(objButton.ImageKey);
+                }
+                subResolveButtonImageKeys(objControl);
+            }
+        }
+}
+}

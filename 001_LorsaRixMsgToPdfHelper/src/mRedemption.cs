@@ -1,0 +1,56 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace LorsaRix.MsgToPdfHelper
+{
+    /// <summary>
+    /// The MAPI session that reads and writes the messages.
+    /// </summary>
+    public class mRedemption
+    {
+        public static bool Bit64Office;
+        public static bool Bit64App;
+        public static object RedemptionLoaded;
+        public static Redemption.RDOSession objRdoSession;
+
+        /// <summary>
+        /// The bitness of the mail library, which runs inside this process.
+        /// </summary>
+        public static bool IsOutlook64Bit()
+        {
+            return Environment.Is64BitProcess;
+        }
+
+        public static bool IsCurrentAppRunningIn64Bit()
+        {
+            return Environment.Is64BitProcess;
+        }
+
+        /// <summary>
+        /// Opens the session once; later calls keep the open one.
+        /// </summary>
+        public static void StartRdoSession()
+        {
+            if (objRdoSession == null)
+            {
+                objRdoSession = new Redemption.RDOSession();
+                RedemptionLoaded = true;
+            }
+        }
+
+        /// <summary>
+        /// Releases a COM object, and with blnSetNothing drops the reference.
+        /// </summary>
+        public static void ReleaseCOM(ref object objCom, bool blnSetNothing)
+        {
+            if (objCom != null && Marshal.IsComObject(objCom))
+            {
+                Marshal.FinalReleaseComObject(objCom);
+            }
+            if (blnSetNothing)
+            {
+                objCom = null;
+            }
+        }
+    }
+}
