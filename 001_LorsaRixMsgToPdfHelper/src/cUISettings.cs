@@ -1,14 +1,9 @@
-using System;
-using System.Reflection;
-using Microsoft.Win32;
-using Microsoft.VisualBasic.CompilerServices;
-
 namespace LorsaRix.MsgToPdfHelper
 {
     /// <summary>
-    /// The state of the main window: size, column widths, sorting, layout and the folders last
-    /// chosen. Every public field, a program's own included, is kept in the registry under the
-    /// program's settings key, sub key UI.
+    /// The state of the main window: size, column widths, sorting, layout and the choices and
+    /// folders last made. Every public field, a program's own included, is kept in the registry
+    /// under the program's settings key, sub key UI.
     /// </summary>
     public class cUISettings
     {
@@ -17,6 +12,7 @@ namespace LorsaRix.MsgToPdfHelper
         public int WindowState;
         public int intSplitterPreview = 250;
         public bool blnVerticalPreview;
+        public int intEmailPreview = -1;
         public int Col_Subject;
         public int Col_From;
         public int Col_To;
@@ -31,30 +27,20 @@ namespace LorsaRix.MsgToPdfHelper
         public string FolderDestinationFolder = "";
         public string strPSTFolder = "";
 
+        // The last choices of the save dialogs
+        public int EmailAttachmentOptions;
+        public int FolderPdfType;
+        public int FolderAttachmentOptionsEach;
+        public int FolderAttachmentOptionsCombine;
+
         public void ReadUICommon()
         {
-            using (RegistryKey objKey = Registry.CurrentUser.CreateSubKey(cSettings.fncRegistryKey() + @"\UI"))
-            {
-                foreach (FieldInfo objField in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-                {
-                    object objValue = objKey.GetValue(objField.Name);
-                    if (objValue != null)
-                    {
-                        objField.SetValue(this, Conversions.ChangeType(Conversions.ToString(objValue), objField.FieldType));
-                    }
-                }
-            }
+            cSettings.ReadFields(this, cSettings.fncRegistryKey() + @"\UI");
         }
 
         public void SaveUICommon()
         {
-            using (RegistryKey objKey = Registry.CurrentUser.CreateSubKey(cSettings.fncRegistryKey() + @"\UI"))
-            {
-                foreach (FieldInfo objField in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-                {
-                    objKey.SetValue(objField.Name, Conversions.ToString(objField.GetValue(this)) ?? "");
-                }
-            }
+            cSettings.WriteFields(this, cSettings.fncRegistryKey() + @"\UI");
         }
     }
 }

@@ -31,7 +31,7 @@ namespace LorsaRix.MsgToPdfHelper
             public string PstName;
             public string EmailName;
 
-            public ControlWithText(string strText, int intMaximum, eStatusBar enStatusBar = eStatusBar.Overall, string strPstName = "", string strEmailName = "")
+            public ControlWithText(string strText, int intMaximum, eStatusBar enStatusBar = eStatusBar.Inner, string strPstName = "", string strEmailName = "")
             {
                 Text = strText;
                 Maximum = intMaximum;
@@ -174,5 +174,101 @@ namespace LorsaRix.MsgToPdfHelper
         {
             Process.Start(strPath);
         }
-    }
+    
+
+        public static string GenerateGUID()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+
+        /// <summary>
+        /// The program's own temporary folder, created when missing.
+        /// </summary>
+        public static string fncGetTempPath()
+        {
+            string strPath = Path.Combine(Path.GetTempPath(), "LorsaRix");
+            Directory.CreateDirectory(strPath);
+            return strPath;
+        }
+
+        public static string GetWindowsTempFolder()
+        {
+            return Path.GetTempPath();
+        }
+
+        /// <summary>
+        /// The last part of a path: the name of its file or folder.
+        /// </summary>
+        public static string GetFolderNameFromPath(string strPath)
+        {
+            return fncGetFileName(fncClearEndSlash(strPath));
+        }
+
+        /// <summary>
+        /// A name cut to 30 characters for a status line, its end replaced by "...".
+        /// </summary>
+        public static string GetFileName30characters(string strName)
+        {
+            return strName.Length <= 30 ? strName : strName.Substring(0, 27) + "...";
+        }
+
+        /// <summary>
+        /// The path cut to the system's limit of 255 characters, keeping its extension.
+        /// </summary>
+        public static string GetTruncatedFullFilePath(string strFilePath)
+        {
+            string strExtension = GetExtensionNameFromFileName(strFilePath);
+            return strFilePath.Length <= 255 ? strFilePath : strFilePath.Substring(0, 255 - strExtension.Length) + strExtension;
+        }
+
+        /// <summary>
+        /// The folder path cut so that a suffix of the given length still fits within 248 characters.
+        /// </summary>
+        public static string GetTruncatedFullFolderPath(string strFolderPath, int intSuffixLength)
+        {
+            int intMax = 248 - intSuffixLength;
+            return strFolderPath.Length <= intMax ? strFolderPath : strFolderPath.Substring(0, intMax);
+        }
+
+        /// <summary>
+        /// The text with the characters a file name may not hold replaced by "_".
+        /// </summary>
+        public static string GetValidWindowsFileName(string strName)
+        {
+            foreach (char chrInvalid in "\\/:*?\"<>|\r\n\t")
+            {
+                strName = strName.Replace(chrInvalid, '_');
+            }
+            return strName.Trim();
+        }
+
+        /// <summary>
+        /// Copies a file, replacing the target; false when it cannot.
+        /// </summary>
+        public static bool SafeFileCopy(string strSource, string strTarget)
+        {
+            try
+            {
+                File.Copy(strSource, strTarget, true);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public static bool SafeFileDelete(string strFile)
+        {
+            try
+            {
+                File.Delete(strFile);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+}
 }

@@ -1,4 +1,5 @@
 using System.Reflection;
+using Microsoft.VisualBasic;
 
 namespace LorsaRix.MsgToPdfHelper
 {
@@ -11,7 +12,36 @@ namespace LorsaRix.MsgToPdfHelper
         {
             return (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Version.ToString();
         }
-    
+
+        /// <summary>
+        /// A random whole number from Lowerbound up to, not including, Upperbound.
+        /// </summary>
+        public static object GetRandom(long Lowerbound, long Upperbound)
+        {
+            VBMath.Randomize();
+            return Conversion.Int((Upperbound - Lowerbound) * VBMath.Rnd() + Lowerbound);
+        }
+
+        /// <summary>
+        /// The value, or the empty value of the type when it is null or DBNull.
+        /// </summary>
+        public static object fNZ(object objValue, VariantType enType)
+        {
+            if (objValue != null && !System.Convert.IsDBNull(objValue))
+            {
+                return objValue;
+            }
+            switch (enType)
+            {
+                case VariantType.Char:
+                case VariantType.String:
+                    return "";
+                case VariantType.Boolean:
+                    return false;
+                default:
+                    return 0;
+            }
+        }
 
         /// <summary>
         /// Gives every button below the control the index of its image key in its image list.
@@ -29,5 +59,5 @@ namespace LorsaRix.MsgToPdfHelper
                 subResolveButtonImageKeys(objControl);
             }
         }
-}
+    }
 }

@@ -5,11 +5,60 @@ namespace LorsaRix.MsgToPdfHelper
     /// </summary>
     public class mGlobal
     {
+        /// <summary>
+        /// What the progress dialog's worker does. Each mode carries every name the programs give it.
+        /// </summary>
+        public enum eBatchMode
+        {
+            Batch = 0,
+            Single = 1,
+            bmEmailsToPdfs = Batch,
+            bmMsgToPdf = Single
+        }
+
+        /// <summary>
+        /// What an export does with the attachments. Each mode carries every name the programs give it.
+        /// </summary>
+        public enum enPDFExportMode
+        {
+            pcOnlyMsg = 0,
+            pcAttachPdf = 1,
+            pcExtractAttachments = 2,
+            pcEmbedAttachments = 3,
+            pcCombineAttachments = 4,
+            pcCombineEmailAndAttachments = 5,
+            EMAIL_WITHOUT_ATTACHMENTS = pcOnlyMsg,
+            EMAIL_AND_ATTACHMENTS_AS_SEPARATE_PDF_FILES = pcAttachPdf,
+            EMAIL_ATTACHMENTS_MERGED = pcCombineAttachments,
+            EMAIL_ONLY_AS_PDF = pcCombineEmailAndAttachments
+        }
+
         public static cSettings objGlobalSettings;
 
         /// <summary>
         /// The file that a single save writes.
         /// </summary>
         public static string strOutputEmailPdfFile = "";
+
+        public static eBatchMode WorkMode;
+        public static enPDFExportMode intAttachmentType;
+        public static bool blnMergeEmailsToOnePdf;
+        public static string strOnePdfName = "";
+        public static string strPdfDestinationFolder = "";
+
+        /// <summary>
+        /// The e-mail being exported: its HTML file, the folder of its saved attachments, its subject.
+        /// </summary>
+        public static string strHTMLTempPathForEmail = "";
+        public static string strAttachmentsTempFolder = "";
+        public static string strEmailSubjectFromAddin = "";
+        public static string strAttachmentPrefix = "";
+
+        /// <summary>
+        /// The watermark and security profiles that the exports apply, and whether either applies.
+        /// </summary>
+        public static mSecurityWatermark.sPDFWatermark PDFWatermark;
+        public static mSecurityWatermark.sPDFSecurity PDFSecurity;
+        public static bool blnPasswordOrWatermarkAction;
     }
 }

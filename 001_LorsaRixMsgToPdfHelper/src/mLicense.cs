@@ -1,10 +1,12 @@
+using LorsaRix.Licensing;
 using Microsoft.VisualBasic;
 
 namespace LorsaRix.MsgToPdfHelper
 {
     /// <summary>
-    /// Whether this copy is registered. A licence is valid only when the licence server accepts
-    /// its key, so the programs run unregistered, within their trial.
+    /// Whether this copy is registered, and whether its trial is over. A licence is valid only
+    /// when the licence server accepts its key, so the programs run unregistered, within their
+    /// trial.
     /// </summary>
     public class mLicense
     {
@@ -25,7 +27,25 @@ namespace LorsaRix.MsgToPdfHelper
         public static void subGetLicense()
         {
             string strLicenseXML = mGlobal.objGlobalSettings == null ? "" : mGlobal.objGlobalSettings.strLicenseXML;
-            subMarkItem(strLicenseXML != "" && LorsaRix.Licensing.LicenseServer.ActivateLicense(System.Windows.Forms.Application.ProductName, "", strLicenseXML));
+            subMarkItem(strLicenseXML != "" && LicenseServer.ActivateLicense(System.Windows.Forms.Application.ProductName, "", strLicenseXML));
+        }
+
+        /// <summary>
+        /// True once the trial that the program checked at start is over, and before it checked one.
+        /// </summary>
+        public static bool IsTrialOver()
+        {
+            return !blnRegistered && (LicensingLibrary.Current == null || !LicensingLibrary.Current.CheckLicense());
+        }
+
+        public static string RequireLicenseCaption()
+        {
+            return "The trial period is over: a license is required for this option.";
+        }
+
+        public static string PremiumCaption()
+        {
+            return "Premium feature, available during the trial.";
         }
 
         public static void subCheckSupportSubscription()

@@ -15,18 +15,27 @@ namespace LorsaRix.MsgToPdfHelper
         /// </summary>
         public static string getPreviewEmailHtml(object objItem, ref string strTempSubFolder)
         {
-            Redemption.RDOMail objMail = (Redemption.RDOMail)objItem;
             strTempSubFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strTempSubFolder);
+            return fncSaveInlineImages(objItem, strTempSubFolder, true);
+        }
+
+        /// <summary>
+        /// Saves a message's attachments into the folder and returns its HTML body with each inline
+        /// image ("cid:") pointing at its saved file, as an address or as a plain path.
+        /// </summary>
+        internal static string fncSaveInlineImages(object objItem, string strFolder, bool blnAsUri)
+        {
+            Redemption.RDOMail objMail = (Redemption.RDOMail)objItem;
+            Directory.CreateDirectory(strFolder);
             string strHtml = objMail.HTMLBody;
             foreach (Redemption.RDOAttachment objAttachment in objMail.Attachments)
             {
-                string strFile = mFileHandling.GetFileNamePathWithoutOverwriting(Path.Combine(strTempSubFolder, objAttachment.FileName));
+                string strFile = mFileHandling.GetFileNamePathWithoutOverwriting(Path.Combine(strFolder, objAttachment.FileName));
                 objAttachment.SaveAsFile(strFile);
                 string strContentId = Conversions.ToString(objAttachment[PR_ATTACH_CONTENT_ID]);
                 if (strContentId != "")
                 {
-                    strHtml = strHtml.Replace("cid:" + strContentId, new Uri(strFile).AbsoluteUri);
+                    strHtml = strHtml.Replace("cid:" + strContentId, blnAsUri ? new Uri(strFile).AbsoluteUri : strFile);
                 }
             }
             return strHtml;

@@ -13,5 +13,11 @@ namespace LorsaRix.MsgToPdfHelper
         {
             mFileHandling.ExecuteShell(PRODUCT_URL);
         }
-    }
+    
+
+        public static void PurchaseUrl()
+        {
+            mFileHandling.ExecuteShell(PRODUCT_URL);
+        }
+}
 }

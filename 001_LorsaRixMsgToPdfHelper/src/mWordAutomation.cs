@@ -5,7 +5,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace LorsaRix.MsgToPdfHelper
 {
     [StandardModule]
-    public sealed class mWordAutomation
+    public partial class mWordAutomation
     {
         /// <summary>
         /// Values are the word processor's save-format numbers and must keep these exact values;

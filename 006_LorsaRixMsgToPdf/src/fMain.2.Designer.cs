@@ -42,6 +42,7 @@ namespace LorsaRix.MsgToPdf
 
             // This call is required by the designer.
             InitializeComponent();
+            mFunctions.subResolveButtonImageKeys(this);
             _version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString();
             _productCode = "MsgToPdf-V" + _version;
             _productName = "lorsaRix MsgToPdf";
@@ -109,13 +110,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return y;
+                return _ToolStripMenuItem8;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                y = value;
+                _ToolStripMenuItem8 = value;
             }
         }
 
@@ -171,13 +172,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return z;
+                return _ToolStripMenuItem7;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                z = value;
+                _ToolStripMenuItem7 = value;
             }
         }
 
@@ -233,13 +234,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return aa;
+                return _il;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                aa = value;
+                _il = value;
             }
         }
 
@@ -295,13 +296,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return ab;
+                return _ToolStripSeparator2;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ab = value;
+                _ToolStripSeparator2 = value;
             }
         }
 
@@ -309,13 +310,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return ac;
+                return _lblPSTsOpened;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ac = value;
+                _lblPSTsOpened = value;
             }
         }
 
@@ -323,13 +324,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return ad;
+                return _lblLoadingFolder;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ad = value;
+                _lblLoadingFolder = value;
             }
         }
 
@@ -337,13 +338,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return ae;
+                return _pbLoadingFolder;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ae = value;
+                _pbLoadingFolder = value;
             }
         }
 
@@ -375,13 +376,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return af;
+                return _lblVersion;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                af = value;
+                _lblVersion = value;
             }
         }
 
@@ -389,13 +390,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return ag;
+                return _lblFilter;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ag = value;
+                _lblFilter = value;
             }
         }
 
@@ -403,13 +404,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return ah;
+                return _FBD;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ah = value;
+                _FBD = value;
             }
         }
 
@@ -465,13 +466,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return ai;
+                return _ToolStripSeparator5;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ai = value;
+                _ToolStripSeparator5 = value;
             }
         }
 
@@ -503,13 +504,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return aj;
+                return _ToolStripSeparator6;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                aj = value;
+                _ToolStripSeparator6 = value;
             }
         }
 
@@ -541,13 +542,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return ak;
+                return _ToolStripSeparator4;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ak = value;
+                _ToolStripSeparator4 = value;
             }
         }
 
@@ -579,13 +580,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return al;
+                return _ToolStripSeparator7;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                al = value;
+                _ToolStripSeparator7 = value;
             }
         }
 
@@ -617,13 +618,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return am;
+                return _tblMain;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                am = value;
+                _tblMain = value;
             }
         }
 
@@ -631,13 +632,13 @@ namespace LorsaRix.MsgToPdf
         {
             get
             {
-                return an;
+                return _lblLoading;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                an = value;
+                _lblLoading = value;
             }
         }
         #endregion

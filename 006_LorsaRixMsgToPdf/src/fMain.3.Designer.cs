@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 namespace LorsaRix.MsgToPdf
 {
-    [DesignerGenerated()]
     public partial class fMain : Form
     {
         [DebuggerStepThrough()]

@@ -247,7 +247,7 @@ namespace LorsaRix.MsgToPdf
                         mGlobal.strOutputEmailPdfFile = mWordAutomation.GetFilePathWithoutExtension(mGlobal.strOutputEmailPdfFile);
                         mGlobal.strOutputEmailPdfFile = mFileHandling.GetFileName250characters(mGlobal.strOutputEmailPdfFile);
                         string strTemp = "";
-                        mExportToWordApp.SaveEmailToHtml(objMsg, mGlobal.strOutputEmailPdfFile, false, false, strTemp);
+                        mExportToWordApp.SaveEmailToHtml(objMsg, mGlobal.strOutputEmailPdfFile, false, false, ref strTemp);
                         // The work mode and output path are globals, so they are set before the
                         // modal progress dialog opens.
                         mGlobal.WorkMode = mGlobal.eBatchMode.bmMsgToPdf;

@@ -224,6 +224,7 @@ namespace LorsaRix.MsgToPdf
 			Load += fSettings_Load;
 			intTab = 0;
 			InitializeComponent();
+			LorsaRix.MsgToPdfHelper.mFunctions.subResolveButtonImageKeys(this);
 		}
 
 		[DebuggerNonUserCode()]

@@ -3,24 +3,7 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
 namespace LorsaRix.MsgToPdf {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class fSettings : System.Windows.Forms.Form{
-		internal System.Windows.Forms.ComboBox cboTemplatesWatermark1 { get; set; }
-
-		internal System.Windows.Forms.ListBox lbTemplatesWatermark { get; set; }
-		
-		internal System.Windows.Forms.ComboBox cboTemplatesSecurity1 { get; set; }
-		
-		internal System.Windows.Forms.ListBox lbTemplatesSecurity { get; set; }
-		
-		internal System.Windows.Forms.TextBox tbFooterCaption { get; set; }
-		
-		internal System.Windows.Forms.CheckBox chkAddFooterCaption { get; set; }
-		
-		internal System.Windows.Forms.CheckBox chkAddPageNumber { get; set; }
-		
-		internal System.Windows.Forms.GroupBox gbPageNumber { get; set; }
-		
 		void RememberChosenTemplateComboBoxesValues() {
 			try {
 				LorsaRix.MsgToPdfHelper.mGlobal.objGlobalSettings.DefaultTemplateWatermark1 = this.cboTemplatesWatermark1.Text;

@@ -11,15 +11,6 @@ namespace LorsaRix.MsgToPdf
         // Required by the Windows Form Designer
 
         private System.ComponentModel.IContainer components;
-        private Button _cmdSave;
-        private Button _cmdExit;
-        private Button _cmdAddNewExtension;
-        private Button _cmdRemoveExtensions;
-        private Button _cbRemoveWatermark;
-        private Button _cbNewWatermark;
-        private Button _cbEditWatermark;
-        private Button _cbRemoveSecurity;
-        private Button _cbNewSecurity;
         private Button _cbEditSecurity;
         private CheckBox _chkAddFooterCaption;
         private CheckBox _chkAddPageNumber;

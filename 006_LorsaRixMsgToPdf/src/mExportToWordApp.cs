@@ -20,7 +20,7 @@ namespace LorsaRix.MsgToPdf
         /// attachments reports "0"; every other path, including errors, returns null. The folder
         /// path is left in the shared strAttachmentsTempFolder.
         /// </summary>
-        public static string SaveEmailToHtml(object ouiItem, string strDestinationFilePath, bool blnDeleteAttachmentFolderIfExists = false, bool blnMergeMode = false, string strAttachmentTempFolder = "")
+        public static string SaveEmailToHtml(object ouiItem, string strDestinationFilePath, bool blnDeleteAttachmentFolderIfExists, bool blnMergeMode, ref string strAttachmentTempFolder)
         {
             try
             {
@@ -80,7 +80,7 @@ namespace LorsaRix.MsgToPdf
         /// cannot be created or on error. Returns "" when the temp folder path is empty or does not
         /// exist.
         /// </summary>
-        public static string AttachmentsToPDF(string DestinationFile, string strAttachmentsTempFolderPath, ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e, int intEmailCounter, string strParentMergedPDFPath ="", string strSourceFilesInFolder = "", bool blnOutputRawPDFOnly = false, int intConvertedPdfs = 0, string strDestinationAttachmentsFolder ="")
+        public static string AttachmentsToPDF(string DestinationFile, string strAttachmentsTempFolderPath, ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e, int intEmailCounter, string strParentMergedPDFPath, ref string strSourceFilesInFolder, bool blnOutputRawPDFOnly, ref int intConvertedPdfs, ref string strDestinationAttachmentsFolder)
         {
             string functionReturnValue = null;
             try
@@ -184,7 +184,7 @@ namespace LorsaRix.MsgToPdf
                     }
                 }
 
-                functionReturnValue = Conversions.ToString(ConvertAttachmentsToPDF(strAttachmentsTempFolderPath, strEmailFolderPathToUse, DestinationFile, ref BackgroundWorker1, ref e, intEmailCounter, strSourceFilesInFolder, blnOutputRawPDFOnly, intConvertedPdfs));
+                functionReturnValue = Conversions.ToString(ConvertAttachmentsToPDF(strAttachmentsTempFolderPath, strEmailFolderPathToUse, DestinationFile, ref BackgroundWorker1, ref e, intEmailCounter, ref strSourceFilesInFolder, blnOutputRawPDFOnly, ref intConvertedPdfs));
             }
             catch (Exception ex)
             {
@@ -202,7 +202,7 @@ namespace LorsaRix.MsgToPdf
         /// separate, depending on intAttachmentType. Returns the output path, the newline-separated
         /// list of separate PDFs, or null on error.
         /// </summary>
-        public static object ConvertAttachmentsToPDF(string strAttachmentFolderPath, string strDestinationFolderPath, string strEmailPDFFilePath, ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e, int intEmailCounter, string strSourceFilesInFolder, bool blnOutputRawPDFOnly = false, int intConvertedPdfs = 0)
+        public static object ConvertAttachmentsToPDF(string strAttachmentFolderPath, string strDestinationFolderPath, string strEmailPDFFilePath, ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e, int intEmailCounter, ref string strSourceFilesInFolder, bool blnOutputRawPDFOnly, ref int intConvertedPdfs)
         {
             object functionReturnValue = null;
             try

@@ -26,6 +26,7 @@ namespace LorsaRix.Tests
             strLunch = TestMail.Msg(Path.Combine(strFolder, "lunch.msg"), "Lunch plans", "Pizza at noon");
             mMain.colItems = new Dictionary<string, string>();
             mMain.objUISettings = new cUISettings();
+            mErrorHandling.strLastError = "";
         }
 
         public void Dispose()
@@ -239,6 +240,7 @@ namespace LorsaRix.Tests
             FormDriver.Answer(mMain.Main,
                 frmNag => { strNag = FormDriver.AllText(frmNag); FormDriver.Click(frmNag, "Continue"); },
                 frmWindow => { strCaption = frmWindow.Text; frmWindow.Close(); });
+            Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
             Assert.Contains("days left to evaluate", strNag);
             Assert.EndsWith(") FREE EDITION", strCaption);
         }

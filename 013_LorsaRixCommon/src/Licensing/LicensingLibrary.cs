@@ -19,6 +19,11 @@ namespace LorsaRix.Licensing
         private readonly string _productName;
         private readonly string _webSite;
 
+        /// <summary>
+        /// The product the running program checked last.
+        /// </summary>
+        public static LicensingLibrary Current { get; private set; }
+
         public int TrialDays { get; set; }
         public bool LicensedUser { get; private set; }
 
@@ -80,6 +85,7 @@ namespace LorsaRix.Licensing
         /// </summary>
         public bool CheckLicense()
         {
+            Current = this;
             return LicensedUser || RemainingDays > 0;
         }
 
