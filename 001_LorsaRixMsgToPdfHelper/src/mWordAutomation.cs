@@ -74,12 +74,12 @@ namespace LorsaRix.MsgToPdfHelper
             // Clear unwanted back slash at end
             string strNewPath = mFileHandling.fncClearEndSlash(strFolderPath);
             int charLocation;
-            charLocation = Strings.InStrRev(strNewPath, @"\");
+            charLocation = System.Math.Max(Strings.InStrRev(strNewPath, @"\"), Strings.InStrRev(strNewPath, "/"));
             // Cuts the original, untrimmed path rather than strNewPath, so the index only lines up
             // when the trim removed nothing past that point. Example: 'C:\Output\HTM\xhtml\' trims
             // to 'C:\Output\HTM\xhtml', the last slash is at position 14, and Left gives
-            // 'C:\Output\HTM\'. With no backslash at all InStrRev returns 0 and the result is
-            // empty.
+            // 'C:\Output\HTM\'. A slash separates as a backslash does. With no separator at all
+            // InStrRev returns 0 and the result is empty.
             string parentFolderPath = Strings.Left(strFolderPath, charLocation);
             return parentFolderPath;
         }

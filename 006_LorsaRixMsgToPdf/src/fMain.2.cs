@@ -320,6 +320,11 @@ namespace LorsaRix.MsgToPdf
                             }
 
                             m_SortingColumn.Text = strOrderArrow + m_SortingColumn.Text;
+
+                            // Sorting by the column turns the arrow back to the saved order.
+                            ListView listView = lvEmails;
+                            mListViewFunctions.lvwBooks_ColumnClick(ref listView, ref m_SortingColumn, m_SortingColumn.Index);
+                            lvEmails = listView;
                         }
                     }
                 }
@@ -348,9 +353,11 @@ namespace LorsaRix.MsgToPdf
 
 		private void fMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
-            // Settings are saved on every close, including the Application.Exit path taken by an
-            // unlicensed user.
-            SaveUISettings();
+            // When the trial is over the window closes from Load, before its settings were read.
+            if (lvEmails.Columns.Count > 0)
+            {
+                SaveUISettings();
+            }
 		}
 
 		private void ReadUISettings()

@@ -224,6 +224,7 @@ namespace LorsaRix.MsgToPdf
         private void cmdClearList_Click(object sender, EventArgs e)
         {
             this.lvEmails.Items.Clear();
+            this.subUpdateCount();
         }
 
         private void cmdSaveAsPdf_Click(object sender, EventArgs e)

@@ -27,6 +27,8 @@ namespace LorsaRix.Tests
             mMain.colItems = new Dictionary<string, string>();
             mMain.objUISettings = new cUISettings();
             mErrorHandling.strLastError = "";
+            // Each test starts from the program's first start: no settings kept.
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(LorsaRix.MsgToPdfHelper.cSettings.fncRegistryKey(), false);
         }
 
         public void Dispose()
