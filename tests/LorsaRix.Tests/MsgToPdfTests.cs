@@ -24,6 +24,7 @@ namespace LorsaRix.Tests
             strReport = TestMail.Msg(Path.Combine(strFolder, "report.msg"), "Quarterly report", "Sales went up", "figures.txt", true);
             strLunch = TestMail.Msg(Path.Combine(strFolder, "lunch.msg"), "Lunch plans", "Pizza at noon");
             LorsaRix.MsgToPdf.mMain.colItems = new Dictionary<string, string>();
+            mGlobal.blnPasswordOrWatermarkAction = false;
             mErrorHandling.strLastError = "";
             // Each test starts from the program's first start: no settings kept.
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(LorsaRix.MsgToPdfHelper.cSettings.fncRegistryKey(), false);
@@ -218,6 +219,239 @@ namespace LorsaRix.Tests
             PdfReader objMerged = new PdfReader(Path.Combine(strOutput, "All.pdf"));
             Assert.Equal(2, objMerged.NumberOfPages);
             Assert.Equal(new[] { "Email: Quarterly report", "Email: Lunch plans" }, SimpleBookmark.GetBookmark(objMerged).Select(b => (string)b["Title"]));
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndReadBack()
+        {
+            mGlobal.objGlobalSettings = new cSettings();
+            using (fSettings frmSettings = new fSettings())
+            {
+                frmSettings.Show();
+                frmSettings.cboPaperSize.SelectedIndex = 6;
+                frmSettings.optOrientationLandscape.Checked = true;
+                frmSettings.chkAddPageNumber.Checked = true;
+                frmSettings.optTop.Checked = true;
+                frmSettings.chkAddFooterCaption.Checked = true;
+                frmSettings.tbFooterCaption.Text = "Confidential";
+                frmSettings.cboMail1.SelectedItem = "SenderName";
+                frmSettings.cboSeparatorMail.SelectedItem = "-";
+                frmSettings.cboMail2.SelectedItem = "Subject";
+                frmSettings.tabMain.SelectedTab = frmSettings.tpExemptedExtensions;
+                frmSettings.txtNewExtension.Text = "zip,exe";
+                frmSettings.cmdAddNewExtension.PerformClick();
+                frmSettings.cmdSave.PerformClick();
+            }
+            cSettings objRead = new cSettings();
+            objRead.ReadSettings();
+            Assert.Equal(7, objRead.intPaperSize);
+            Assert.Equal(1, objRead.intPaperOrientation);
+            Assert.Equal(-1, objRead.intAddPageNumber);
+            Assert.Equal(0, objRead.intPageNumberLocation);
+            Assert.Equal("Confidential", objRead.strFooterCaption);
+            Assert.Equal("SenderName", objRead.strDefaultNameMail1);
+            Assert.Equal("-", objRead.strDefaultNameSeparatorMail);
+            Assert.Equal(new[] { "exe", "zip" }, objRead.Extensions.dicList.Keys.OrderBy(k => k));
+        }
+
+        [Fact]
+        public void WatermarkAndSecurityProfilesAreMadeEditedAndRemoved()
+        {
+            mGlobal.objGlobalSettings = new cSettings();
+            string strName = "Test profile " + Guid.NewGuid().ToString("N");
+            using (fSettings frmSettings = new fSettings())
+            {
+                frmSettings.Show();
+                frmSettings.tabMain.SelectedTab = frmSettings.tpWatermark;
+                FormDriver.Answer(() => frmSettings.cbNewWatermark.PerformClick(),
+                    frmInput => { FormDriver.Find<TextBox>(frmInput).Text = strName; FormDriver.Click(frmInput, "OK"); },
+                    frmEdit => { ((frmWatermark)frmEdit).txtText.Text = "DRAFT"; FormDriver.Click(frmEdit, "Save"); });
+                Assert.Contains(strName, frmSettings.lbTemplatesWatermark.Items.Cast<string>());
+                frmSettings.lbTemplatesWatermark.SelectedItem = strName;
+                string strShown = "";
+                FormDriver.Answer(() => frmSettings.cbEditWatermark.PerformClick(), frmEdit => { strShown = ((frmWatermark)frmEdit).txtText.Text; FormDriver.Click(frmEdit, "Cancel"); });
+                Assert.Equal("DRAFT", strShown);
+                frmSettings.cbRemoveWatermark.PerformClick();
+                Assert.DoesNotContain(strName, frmSettings.lbTemplatesWatermark.Items.Cast<string>());
+
+                frmSettings.tabMain.SelectedTab = frmSettings.tpSecurity;
+                FormDriver.Answer(() => frmSettings.cbNewSecurity.PerformClick(),
+                    frmInput => { FormDriver.Find<TextBox>(frmInput).Text = strName; FormDriver.Click(frmInput, "OK"); },
+                    frmEdit => { ((frmSecurity)frmEdit).chkOpenPassword.Checked = true; ((frmSecurity)frmEdit).txtOpenPassword.Text = "secret"; FormDriver.Click(frmEdit, "Save"); });
+                Assert.True(mTemplatesSecurity.LoadTemplateSecurity(mSecurityWatermark.GetTemplatePath(strName, mSecurityWatermark.SECURITY_EXTENSION)).blnOpenPassword);
+                frmSettings.lbTemplatesSecurity.SelectedItem = strName;
+                frmSettings.cbRemoveSecurity.PerformClick();
+                Assert.Empty(frmSettings.lbTemplatesSecurity.Items.Cast<string>().Where(n => n == strName));
+            }
+        }
+
+        private static void SaveProfiles(string strName, string strWatermark, string strPassword)
+        {
+            mTemplatesWatermark.SaveTemplateWatermark(mSecurityWatermark.GetTemplatePath(strName, mSecurityWatermark.WATERMARK_EXTENSION), new mSecurityWatermark.sPDFWatermark { watermarkText = new[] { strWatermark } });
+            mTemplatesSecurity.SaveTemplateSecurity(mSecurityWatermark.GetTemplatePath(strName, mSecurityWatermark.SECURITY_EXTENSION), new mSecurityWatermark.sPDFSecurity { blnOpenPassword = true, strOpenPassword = strPassword });
+            mGlobal.objGlobalSettings.DefaultTemplateWatermark1 = strName;
+            mGlobal.objGlobalSettings.DefaultTemplateSecurity1 = strName;
+        }
+
+        [Fact]
+        public void PageNumbersFooterWatermarkAndPasswordAreInTheOutput()
+        {
+            OpenMainWindow();
+            mGlobal.objGlobalSettings.intAddPageNumber = -1;
+            mGlobal.objGlobalSettings.intAddFooterCaption = -1;
+            mGlobal.objGlobalSettings.strFooterCaption = "Confidential";
+            SaveProfiles("Test " + Guid.NewGuid().ToString("N"), "DRAFT", "secret");
+            LorsaRix.MsgToPdf.mMain.InitializeWatermarkSecurity();
+            string strPdf = ExportReport(mGlobal.enPDFExportMode.pcOnlyMsg, "stamped");
+            Assert.Throws<BadPasswordException>(() => new PdfReader(strPdf));
+            string strText = PdfText(strPdf, "secret");
+            Assert.Contains("(Page 1 of 1)", strText);
+            Assert.Contains("(Confidential)", strText);
+            Assert.Contains("(DRAFT)", strText);
+        }
+
+        /// <summary>
+        /// Once the trial is over while the program runs, a single save exports the message alone,
+        /// whatever the dialog offered, and no watermark or security profile applies.
+        /// </summary>
+        [Fact]
+        public void AfterTheTrialASingleSaveHasNoAttachmentsNorProfiles()
+        {
+            OpenMainWindow();
+            AddFiles(strReport);
+            SaveProfiles("Test " + Guid.NewGuid().ToString("N"), "DRAFT", "secret");
+            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "MsgToPdf-V1";
+            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
+            {
+                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
+            }
+            string strTarget = Path.Combine(strOutput, "late");
+            string strAbout = "";
+            try
+            {
+                frmMain.lvEmails.Items[strReport].Selected = true;
+                FormDriver.Answer(() => frmMain.cmdSaveAsPdfEmail.PerformClick(),
+                    frmOptions => { Assert.False(Control<RadioButton>(frmOptions, "optCombineEmailAndAttachmentsToOnePdf").Enabled); FormDriver.Click(frmOptions, "Convert"); },
+                    FormDriver.ChooseFile(strTarget, "Save"));
+                FormDriver.Answer(() => frmMain.AboutToolStripMenuItem.PerformClick(), frmAbout => { strAbout = FormDriver.AllText(frmAbout); frmAbout.Close(); });
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
+            }
+            string strText = PdfText(strTarget + ".pdf");
+            Assert.Contains("Sales went up", strText);
+            Assert.DoesNotContain("text of figures.txt", strText);
+            Assert.DoesNotContain("DRAFT", strText);
+            Assert.Contains("trial period is over", strAbout);
+        }
+
+        private static string MakePdf(string strPath, string strText)
+        {
+            using (FileStream objOut = File.Create(strPath))
+            {
+                iTextSharp.text.Document objDocument = new iTextSharp.text.Document();
+                PdfWriter.GetInstance(objDocument, objOut);
+                objDocument.Open();
+                objDocument.Add(new iTextSharp.text.Paragraph(strText));
+                objDocument.Close();
+            }
+            return strPath;
+        }
+
+        private static string[] PageTexts(string strPdf)
+        {
+            PdfReader objReader = new PdfReader(strPdf);
+            return Enumerable.Range(1, objReader.NumberOfPages).Select(p => Encoding.ASCII.GetString(objReader.GetPageContent(p)).Contains("(Email)") ? "Email" : "Attachment").ToArray();
+        }
+
+        private static string Merge(string strSources, string strTitles, string strTarget, int intEmailAtEnd, int intWithTarget, string strEmail)
+        {
+            return mPdfMerger.PerformPDFMerger(mWordAutomation.EncodeFriendlyCommandParameter(strSources) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strTitles) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strTarget) + "|" + intEmailAtEnd + "|0|" + intWithTarget + "|0|" + strEmail + "|");
+        }
+
+        /// <summary>
+        /// PerformPDFMerger's parameters: the PDFs and their bookmarks; the target's own pages,
+        /// which are the e-mail unless the PDFs are ("CORN"), first or with the e-mail at the end;
+        /// the ".PASSWORD" marker of PDFs taken as they are; bookmarks only where the settings want them.
+        /// </summary>
+        [Fact]
+        public void MergerParameters()
+        {
+            mGlobal.objGlobalSettings = new cSettings();
+            string strEmail = Path.Combine(strOutput, "email.pdf"), strAttachment = Path.Combine(strOutput, "attachment.pdf");
+            string strMerged = Merge(MakePdf(strEmail, "Email") + "\r\n" + MakePdf(strAttachment, "Attachment") + ".PASSWORD", "Email: a\r\nAttachment: b", Path.Combine(strOutput, "merged.pdf"), 0, 0, "");
+            Assert.Equal(new[] { "Email", "Attachment" }, PageTexts(strMerged));
+            Assert.Equal(new[] { "Email: a", "Attachment: b" }, SimpleBookmark.GetBookmark(new PdfReader(strMerged)).Select(b => (string)b["Title"]));
+
+            string strTarget = Path.Combine(strOutput, "target.pdf");
+            File.Copy(strEmail, strTarget);
+            Assert.Equal(new[] { "Email", "Attachment" }, PageTexts(Merge(strAttachment, "", strTarget, 0, 1, "")));
+            File.Copy(strEmail, strTarget, true);
+            Assert.Equal(new[] { "Attachment", "Email" }, PageTexts(Merge(strAttachment, "", strTarget, -1, 1, "")));
+            File.Copy(strAttachment, strTarget, true);
+            Assert.Equal(new[] { "Email", "Attachment" }, PageTexts(Merge(strEmail, "", strTarget, 0, 1, mPdfMerger.EMAIL_IN_SOURCES)));
+
+            mGlobal.objGlobalSettings.intAddBookmark = 0;
+            Assert.Null(SimpleBookmark.GetBookmark(new PdfReader(Merge(strEmail + "\r\n" + strAttachment, "", Path.Combine(strOutput, "plain.pdf"), 0, 0, ""))));
+        }
+
+        [Fact]
+        public void FileFormatsDecideWhatIsConvertedAndWhatIsExempted()
+        {
+            mGlobal.objGlobalSettings = new cSettings();
+            Assert.True(mFileFormats.IsSupportedSourceFileFormat("a.DOCX"));
+            Assert.True(mFileFormats.IsSupportedSourceFileFormat("scan.tif"));
+            Assert.True(mFileFormats.IsSupportedSourceFileFormat("b.pdf"));
+            Assert.True(mFileFormats.IsWordUnfriendlyFileFormat("b.pdf"));
+            Assert.False(mFileFormats.IsSupportedSourceFileFormat("setup.exe"));
+            Assert.False(mFileFormats.IsExemptedFileFormat("a.zip"));
+            mGlobal.objGlobalSettings.intExcludeZIP = -1;
+            mGlobal.objGlobalSettings.Extensions.FromString("docx", ",");
+            Assert.True(mFileFormats.IsExemptedFileFormat("a.zip"));
+            Assert.True(mFileFormats.IsExemptedFileFormat("a.docx"));
+            Assert.False(mFileFormats.IsExemptedFileFormat("a.xlsx"));
+        }
+
+        [Fact]
+        public void OutputNamesAreMadeOfTheChosenMessageFields()
+        {
+            mGlobal.objGlobalSettings = new cSettings { strDefaultNameMail1 = "SenderName", strDefaultNameSeparatorMail = "-", strDefaultNameMail2 = "Subject" };
+            mRedemption.StartRdoSession();
+            Redemption.RDOMail objMail = mRedemption.objRdoSession.GetMessageFromMsgFile(strReport);
+            Assert.Equal("Ann Sender-Quarterly report", mDeriveNameFromOutlookItem.GetDefaultNameForDocument(objMail));
+            mGlobal.objGlobalSettings.DateFormatToUse = "yyyyMMdd";
+            Assert.Equal(objMail.ReceivedTime.ToString("yyyyMMdd") + " Ann Sender-Quarterly report", mDeriveNameFromOutlookItem.GetDefaultNameForDocument(objMail));
+            mGlobal.objGlobalSettings = new cSettings { strDefaultNameMail1 = "" };
+            Assert.Equal("Quarterly report", mDeriveNameFromOutlookItem.GetDefaultNameForDocument(objMail));
+        }
+
+        [Fact]
+        public void PaperSizesFollowTheOrderOfTheLists()
+        {
+            Assert.Equal(7, mSettings.GetWordPaperSizeFromSelectedIndex(6));
+            Assert.Equal(6, mSettings.GetSelectedIndexFromPaperSize(7));
+            Assert.Equal(12, mSettings.GetSelectedIndexFromPaperSize(mSettings.GetWordPaperSizeFromSelectedIndex(12)));
+            Assert.Equal(0, mSettings.GetSelectedIndexFromPaperSize(99));
+            Assert.Equal(842f, mSettings.GetPageSize(7, 1).Width, 0);
+            Assert.Equal(612f, mSettings.GetPageSize(41, 0).Width, 0);
+        }
+
+        [Fact]
+        public void BatchStopsWhenCancelled()
+        {
+            mGlobal.objGlobalSettings = new cSettings();
+            mRedemption.StartRdoSession();
+            mGlobal.blnMergeEmailsToOnePdf = false;
+            mGlobal.intAttachmentType = mGlobal.enPDFExportMode.pcOnlyMsg;
+            mGlobal.strPdfDestinationFolder = strOutput;
+            LorsaRix.MsgToPdf.mMain.colItems.Add(strReport, "");
+            var objWorker = new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            var objArgs = new System.ComponentModel.DoWorkEventArgs(null);
+            objWorker.CancelAsync();
+            LorsaRix.MsgToPdf.mMain.ProcesEmailsToPdfs(ref objWorker, ref objArgs);
+            Assert.True(objArgs.Cancel);
+            Assert.Empty(Directory.GetFiles(strOutput));
         }
     }
 }
