@@ -21,7 +21,7 @@ namespace LorsaRix.Tests
 
         public MsgToPdfTests()
         {
-            strReport = TestMail.Msg(Path.Combine(strFolder, "report.msg"), "Quarterly report", "Sales went up", "figures.txt", true);
+            strReport = TestMail.Msg(Path.Combine(strFolder, "report.msg"), "Quarterly report", "Sales went up", "figures.txt", true, ("scan.tif", TestMail.Tiff(2)), ("photo.png", TestMail.PNG));
             strLunch = TestMail.Msg(Path.Combine(strFolder, "lunch.msg"), "Lunch plans", "Pizza at noon");
             LorsaRix.MsgToPdf.mMain.colItems = new Dictionary<string, string>();
             mGlobal.blnPasswordOrWatermarkAction = false;
@@ -179,6 +179,8 @@ namespace LorsaRix.Tests
 
             ExportReport(mGlobal.enPDFExportMode.pcAttachPdf, "separate");
             Assert.Contains("text of figures.txt", PdfText(Path.Combine(strOutput, "figures.pdf")));
+            Assert.Equal(2, new PdfReader(Path.Combine(strOutput, "scan.pdf")).NumberOfPages);
+            Assert.Contains("/Image", Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(strOutput, "photo.pdf"))));
 
             ExportReport(mGlobal.enPDFExportMode.pcExtractAttachments, "extract");
             Assert.Equal("text of figures.txt", File.ReadAllText(Path.Combine(strOutput, "figures.txt")));
@@ -452,6 +454,20 @@ namespace LorsaRix.Tests
             LorsaRix.MsgToPdf.mMain.ProcesEmailsToPdfs(ref objWorker, ref objArgs);
             Assert.True(objArgs.Cancel);
             Assert.Empty(Directory.GetFiles(strOutput));
+        }
+
+        [Fact]
+        public void SortIsKeptAcrossStarts()
+        {
+            OpenMainWindow();
+            FormDriver.Raise(frmMain.lvEmails, "OnColumnClick", new ColumnClickEventArgs(1));
+            FormDriver.Raise(frmMain.lvEmails, "OnColumnClick", new ColumnClickEventArgs(1));
+            frmMain.Close();
+            OpenMainWindow();
+            Assert.Equal("< From", frmMain.lvEmails.Columns["Col_From"].Text);
+            frmMain.Close();
+            OpenMainWindow();
+            Assert.Equal("< From", frmMain.lvEmails.Columns["Col_From"].Text);
         }
     }
 }

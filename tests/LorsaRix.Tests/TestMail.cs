@@ -15,7 +15,35 @@ namespace LorsaRix.Tests
         /// </summary>
         public static readonly byte[] PNG = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
 
-        public static MimeMessage Message(string strSubject, string strBody, string strAttachment = null, bool blnInlineImage = false)
+        /// <summary>
+        /// A grayscale TIFF of one pixel per page, written by hand: libgdiplus writes no multi-page TIFF.
+        /// </summary>
+        public static byte[] Tiff(int intPages)
+        {
+            MemoryStream objTiff = new MemoryStream();
+            BinaryWriter objOut = new BinaryWriter(objTiff);
+            objOut.Write(new byte[] { 0x49, 0x49, 42, 0 });
+            objOut.Write(8);
+            for (int intPage = 0; intPage < intPages; intPage++)
+            {
+                int intIfd = (int)objTiff.Position;
+                int[,] arrEntries = { { 256, 3, 1 }, { 257, 3, 1 }, { 258, 3, 8 }, { 259, 3, 1 }, { 262, 3, 1 }, { 273, 4, intIfd + 102 }, { 278, 3, 1 }, { 279, 4, 1 } };
+                objOut.Write((short)8);
+                for (int intEntry = 0; intEntry < 8; intEntry++)
+                {
+                    objOut.Write((short)arrEntries[intEntry, 0]);
+                    objOut.Write((short)arrEntries[intEntry, 1]);
+                    objOut.Write(1);
+                    objOut.Write(arrEntries[intEntry, 2]);
+                }
+                objOut.Write(intPage == intPages - 1 ? 0 : intIfd + 104);
+                objOut.Write((byte)(intPage * 100));
+                objOut.Write((byte)0);
+            }
+            return objTiff.ToArray();
+        }
+
+        public static MimeMessage Message(string strSubject, string strBody, string strAttachment = null, bool blnInlineImage = false, params (string strName, byte[] bytData)[] arrFiles)
         {
             MimeMessage objMessage = new MimeMessage();
             objMessage.From.Add(new MailboxAddress("Ann Sender", "ann@example.com"));
@@ -31,6 +59,10 @@ namespace LorsaRix.Tests
             {
                 objBody.Attachments.Add(strAttachment, Encoding.ASCII.GetBytes("text of " + strAttachment));
             }
+            foreach ((string strName, byte[] bytData) in arrFiles)
+            {
+                objBody.Attachments.Add(strName, bytData);
+            }
             objMessage.Body = objBody.ToMessageBody();
             return objMessage;
         }
@@ -41,10 +73,10 @@ namespace LorsaRix.Tests
             return strPath;
         }
 
-        public static string Msg(string strPath, string strSubject, string strBody, string strAttachment = null, bool blnInlineImage = false)
+        public static string Msg(string strPath, string strSubject, string strBody, string strAttachment = null, bool blnInlineImage = false, params (string strName, byte[] bytData)[] arrFiles)
         {
             MemoryStream objEml = new MemoryStream();
-            Message(strSubject, strBody, strAttachment, blnInlineImage).WriteTo(objEml);
+            Message(strSubject, strBody, strAttachment, blnInlineImage, arrFiles).WriteTo(objEml);
             objEml.Position = 0;
             using (FileStream objMsg = File.Create(strPath))
             {
