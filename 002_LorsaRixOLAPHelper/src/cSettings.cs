@@ -8,5 +8,10 @@ namespace LorsaRix.OLAP.Helper
         /// Licence data is held as raw XML text. Nothing in this class parses or checks it.
         /// </summary>
         public string strLicenseXML;
+
+        public void ReadSettings()
+        {
+            strLicenseXML = mRegFunctions.ReadSettingFromRegistry("", "LicenseXML", "");
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
 
 namespace LorsaRix.OLAP.Helper
@@ -105,6 +106,35 @@ namespace LorsaRix.OLAP.Helper
                 return "";
             }
             return Strings.Mid(strFileName, intPos + 1);
+        }
+
+        /// <summary>
+        /// The value converted to the given type; objDefault (or the type's empty value) when it is
+        /// null, DBNull or empty.
+        /// </summary>
+        public static object fNZ(object objValue, VariantType vType, object objDefault = null)
+        {
+            if (objValue == null || objValue is DBNull || Conversions.ToString(objValue) == "")
+            {
+                objValue = objDefault;
+            }
+            switch (vType)
+            {
+                case VariantType.Boolean:
+                    return Conversions.ToBoolean(objValue ?? false);
+                case VariantType.Integer:
+                    return Conversions.ToInteger(objValue ?? 0);
+                default:
+                    return Conversions.ToString(objValue);
+            }
+        }
+
+        /// <summary>
+        /// The file name of a path, "C:\Data\Sales.mdb" -&gt; "Sales.mdb".
+        /// </summary>
+        public static string fncGetFileName(object objPath)
+        {
+            return System.IO.Path.GetFileName(Conversions.ToString(objPath).Replace("\\", "/"));
         }
 
         /// <summary>

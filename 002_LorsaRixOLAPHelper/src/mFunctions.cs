@@ -47,6 +47,70 @@ namespace LorsaRix.OLAP.Helper
         {
             mUrl.PurchaseUrl();
         }
+
+        public static void GotoKBSite()
+        {
+            mFileHandling.ExecuteShell(mErrorKBDialog.KB_469);
+        }
+
+        /// <summary>
+        /// Opens the help PDF from the application folder; nothing happens when it is missing.
+        /// </summary>
+        public static void OpenHelpPDFFile()
+        {
+            try
+            {
+                string strNeededFile = System.IO.Path.Combine(Application.StartupPath, mGlobalVariables.HELPCHM);
+                if (System.IO.File.Exists(strNeededFile))
+                {
+                    mFileHandling.ExecuteShell(strNeededFile);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
+                modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "mFunctions.OpenHelpPDFFile", "");
+                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+            }
+        }
+
+        /// <summary>
+        /// The schema file of a database's fact table: "My Documents\LorsaRix OLAP\" with the
+        /// database's location flattened into its name.
+        /// </summary>
+        public static string GetOSASchemaFile(string strDBPath, string strTableName)
+        {
+            return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), mGlobalVariables.STRPRODUCTNAME,
+                mRegFunctions.EncodeFolderPath(strDBPath) + "_" + strTableName + ".olapschema");
+        }
+
+        public static string ReadOLAPSchemaFromFile(string strFile)
+        {
+            return System.IO.File.ReadAllText(strFile);
+        }
+
+        /// <summary>
+        /// Writes the database, the fact table, the database type and the fields' lines, and
+        /// returns the file's path; "" when it could not be written.
+        /// </summary>
+        public static string SaveOLAPSchemaToFile(string strFields, mDB.cDB objDBInfo, string strTableName)
+        {
+            try
+            {
+                string strFile = GetOSASchemaFile(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(objDBInfo.GetPath()), strTableName);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(strFile));
+                System.IO.File.WriteAllText(strFile, "DB:=" + objDBInfo.ToText() + mGlobalVariables.ROW_SEPARATOR + "Table:=" + strTableName + mGlobalVariables.ROW_SEPARATOR
+                    + "Type:=" + ((int)objDBInfo.eDBInfo).ToString() + mGlobalVariables.ROW_SEPARATOR + strFields);
+                return strFile;
+            }
+            catch (System.Exception ex)
+            {
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
+                modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "mFunctions.SaveOLAPSchemaToFile", strTableName);
+                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+                return "";
+            }
+        }
     }
 
 }

@@ -14,7 +14,7 @@ namespace LorsaRix.OLAP.Helper
         /// </summary>
         public static string EncodeFolderPath(string strPath)
         {
-            string strRet = Strings.Replace(strPath, "\\", "_");
+            string strRet = Strings.Replace(Strings.Replace(strPath, "\\", "_"), "/", "_");
             strRet = Strings.Replace(strRet, ":", "_");
             string strEncoded = Strings.LCase(strRet);
             return strEncoded;
@@ -82,6 +82,28 @@ namespace LorsaRix.OLAP.Helper
             }
         }
     
+
+        public const string REGISTRY_KEY = @"Software\LorsaRix\OLAP";
+
+        /// <summary>
+        /// Reads a value of the program's key (a sub key when strSection is set); strDefault when
+        /// it is not there.
+        /// </summary>
+        public static string ReadSettingFromRegistry(string strSection, string strName, string strDefault)
+        {
+            using (RegistryKey objKey = Registry.CurrentUser.OpenSubKey(REGISTRY_KEY + (strSection == "" ? "" : "\\" + strSection)))
+            {
+                return objKey == null ? strDefault : Conversions.ToString(objKey.GetValue(strName, strDefault));
+            }
+        }
+
+        public static void WriteSettingToRegistry(string strSection, string strName, string strValue)
+        {
+            using (RegistryKey objKey = Registry.CurrentUser.CreateSubKey(REGISTRY_KEY + (strSection == "" ? "" : "\\" + strSection)))
+            {
+                objKey.SetValue(strName, strValue);
+            }
+        }
 
         /// <summary>
         /// True when the installed Outlook is the 64-bit build (its Bitness value under the Office key).

@@ -112,7 +112,7 @@ namespace LorsaRix.OLAP.Manager
         /// <summary>
         /// Runs the two-stage check: first a login to the server with no database named, then, if a
         /// database name is given, a second login to that database. Returns true when the database
-        /// opened, when no database was named, or on errors 4060/18456 from the database step;
+        /// opened or when no database was named;
         /// returns false when the server name is blank or the server step fails.
         /// </summary>
         private bool IsValidDBInfoAzure(bool blnShowDatabases = false)
@@ -223,10 +223,7 @@ namespace LorsaRix.OLAP.Manager
                                 case 18456:
                                     {
                                         labelDBStatus.Text = "Database '" + Strings.Trim(txtDatabaseAzure.Text) + "' does not exist!\r\nSystem Exception was : Number = " + Conversions.ToString(sqlex.Number) + " Message = " + sqlex.Message;
-                                        // Unlike the other database errors, these two numbers
-                                        // still leave the result true, so Connect goes ahead
-                                        // despite the error shown.
-                                        blnSODatabaseAzure = true;
+                                        blnSODatabaseAzure = false;
                                         break;
                                     }
 

@@ -64,7 +64,8 @@ namespace LorsaRix.OLAP.Manager
 				}
 				if (flag)
 				{
-					int num2 = Information.UBound(parts, 1);
+					// At most 19 older entries are kept beside the new one.
+					int num2 = 0;
 					text = "";
 					foreach (string current in parts)
 					{
@@ -80,6 +81,7 @@ namespace LorsaRix.OLAP.Manager
 								{
 									text = text + "\r\n" + current;
 								}
+								num2++;
 							}
 						}
 					}
@@ -309,9 +311,9 @@ namespace LorsaRix.OLAP.Manager
 				}
 				else
 				{
-					// Every choice other than Access is stored as 1, so SQL and Azure save the
-					// same value.
-					settings.MainForm_Database_Choice = 1;
+					// SQL Server is stored as 1 and SQL Azure as 2, the values of eDB that
+					// LoadFirstTime restores.
+					settings.MainForm_Database_Choice = optSQL.Checked ? 1 : 2;
 				}
 				settings.MainForm_Splitter = splitMain.SplitterDistance;
 				settings.SaveMainFormUIValues();

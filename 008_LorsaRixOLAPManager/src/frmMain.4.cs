@@ -161,7 +161,10 @@ namespace LorsaRix.OLAP.Manager
                     new LorsaRix.Common.Gui.frmNag(licenseFile, "http://lorsarix.com").ShowDialog(this);
 
                     if (!licenseFile.CheckLicense())
+                    {
                         Application.Exit();
+                        return;
+                    }
                     // Trial mode is turned off only when the nag dialog resulted in a licensed
                     // user. Otherwise the form keeps running in trial mode.
                     if (licenseFile.LicensedUser)

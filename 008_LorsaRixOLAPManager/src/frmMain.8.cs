@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using LorsaRix.OLAP.Helper.mDB;
+using static LorsaRix.OLAP.Helper.mDB;
 
 namespace LorsaRix.OLAP.Manager
 {

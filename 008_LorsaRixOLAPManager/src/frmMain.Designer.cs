@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using LorsaRix.OLAP.Helper.mDB;
+using static LorsaRix.OLAP.Helper.mDB;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace LorsaRix.OLAP.Manager
@@ -29,21 +29,6 @@ namespace LorsaRix.OLAP.Manager
             _companyName = "Example Vendor";
             _trialDays = 14;
             Common.Gui.GuiException.ProgramName = _productName;
-        }
-
-        //Form overrides dispose to clean up the component list.
-        [DebuggerNonUserCode()]
-        protected override void Dispose(bool disposing)
-        {
-            try
-            {
-                if (disposing && components != null)
-                    components.Dispose();
-            }
-            finally
-            {
-                base.Dispose(disposing);
-            }
         }
 
         internal LinkLabel lblLicenseKey

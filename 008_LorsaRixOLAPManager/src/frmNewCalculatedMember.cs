@@ -186,9 +186,9 @@ namespace LorsaRix.OLAP.Manager
     }
 
     /// <summary>
-    /// Returns true only when a row in column 4 matches the name ignoring case. It returns false
-    /// when fps is unset, the sheet is empty or an error occurs, so a failure does not block a
-    /// duplicate.
+    /// Returns true only when a row in column 2, other than the field being edited, matches the
+    /// name ignoring case. It returns false when fps is unset, the sheet is empty or an error occurs,
+    /// so a failure does not block a duplicate.
     /// </summary>
     public bool CustomFieldAlreadyExist(string strFieldName)
     {
@@ -206,11 +206,11 @@ namespace LorsaRix.OLAP.Manager
                     var loopTo = lngCountOfRows;
                     for (i = 0; i <= loopTo; i++)
                     {
-                        // Column 4 of the active sheet holds the captions compared against; the
-                        // match ignores case.
-                        object ret = NewLateBinding.LateGet(objSheet, null, "GetText", new object[] { i, 4 }, null, null, null);
+                        // Column 2 of the active sheet holds the captions compared against; the
+                        // match ignores case, and the caption of the field being edited is its own.
+                        object ret = NewLateBinding.LateGet(objSheet, null, "GetText", new object[] { i, 2 }, null, null, null);
                         string strColName = Conversions.ToString(ret);
-                        if (Operators.CompareString(Strings.UCase(strColName ?? ""), Strings.UCase(strFieldName ?? ""), false) == 0)
+                        if (Operators.CompareString(Strings.UCase(strColName ?? ""), Strings.UCase(strFieldName ?? ""), false) == 0 && Strings.UCase(strColName ?? "") != Strings.UCase(CalculatedFieldName ?? ""))
                         {
                             return true;
                         }

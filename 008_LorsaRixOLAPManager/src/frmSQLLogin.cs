@@ -239,7 +239,7 @@ namespace LorsaRix.OLAP.Manager
 												num = 780;
 												this.labelDBStatus.Text = "Database '" + Strings.Trim(this.txtDatabase.Text) + "' does not exist!" + "\r\n" + "System Exception was : Number = " + Conversions.ToString(ex.Number) + " Message = " + ex.Message;
 												num = 790;
-												result = true;
+												result = false;
 												break;
 											case 18451:
 											case 18458:

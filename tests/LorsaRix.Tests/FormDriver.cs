@@ -104,7 +104,9 @@ namespace LorsaRix.Tests
 
         public static string AllText(Control objParent)
         {
-            return objParent.Text + "\n" + string.Join("\n", objParent.Controls.Cast<Control>().Select(AllText));
+            // Mono's message box draws its text rather than holding it in a control.
+            object objMessage = objParent.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(objParent);
+            return objParent.Text + "\n" + objMessage + "\n" + string.Join("\n", objParent.Controls.Cast<Control>().Select(AllText));
         }
 
         /// <summary>
