@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace LorsaRix.MsgToPdfHelper
 {
@@ -172,9 +173,17 @@ namespace LorsaRix.MsgToPdfHelper
         /// </summary>
         public static void ExecuteShell(string strPath)
         {
-            Process.Start(strPath);
+            try
+            {
+                Process.Start(strPath);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                mErrorHandling.subGlobalErrorHandler(Information.Err().Description, Information.Err().Number, 0, "mFileHandling.ExecuteShell");
+                ProjectData.ClearProjectError();
+            }
         }
-    
 
         public static string GenerateGUID()
         {

@@ -13,11 +13,10 @@ namespace LorsaRix.MsgToPdfHelper
         {
             mFileHandling.ExecuteShell(PRODUCT_URL);
         }
-    
 
         public static void PurchaseUrl()
         {
             mFileHandling.ExecuteShell(PRODUCT_URL);
         }
-}
+    }
 }

@@ -197,11 +197,10 @@ namespace LorsaRix.OLAP.Helper
         {
             Close();
         }
-    
 
         private static void openKBArticleInBrowser(string strUrl)
         {
             mFileHandling.ExecuteShell(strUrl);
         }
-}
+    }
 }

@@ -142,7 +142,16 @@ namespace LorsaRix.OLAP.Helper
         /// </summary>
         public static void ExecuteShell(string strPath)
         {
-            System.Diagnostics.Process.Start(strPath);
+            try
+            {
+                System.Diagnostics.Process.Start(strPath);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                modErrorHandling.subGlobalErrorHandler(Information.Err(), 0, "mFileHandling.ExecuteShell");
+                ProjectData.ClearProjectError();
+            }
         }
     }
 }

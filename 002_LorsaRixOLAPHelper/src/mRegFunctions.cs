@@ -81,7 +81,6 @@ namespace LorsaRix.OLAP.Helper
                 return false;
             }
         }
-    
 
         public const string REGISTRY_KEY = @"Software\LorsaRix\OLAP";
 
@@ -120,6 +119,6 @@ namespace LorsaRix.OLAP.Helper
             }
             return false;
         }
-}
+    }
 
 }

@@ -52,7 +52,6 @@ namespace LorsaRix.OLAP.Helper
 
             return strRet;
         }
-    
 
         /// <summary>
         /// Builds the error report and shows it in frmErrorReport, from where the user can mail it.
@@ -79,6 +78,6 @@ namespace LorsaRix.OLAP.Helper
             mFileHandling.ExecuteShell("mailto:lorsarix@gmail.com?subject=" + Uri.EscapeDataString(mGlobalVariables.STRPRODUCTNAME + " error report")
                 + "&body=" + Uri.EscapeDataString(strReport ?? ""));
         }
-}
+    }
 
 }

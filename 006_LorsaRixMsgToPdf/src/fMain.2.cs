@@ -320,11 +320,6 @@ namespace LorsaRix.MsgToPdf
                             }
 
                             m_SortingColumn.Text = strOrderArrow + m_SortingColumn.Text;
-
-                            // Sorting by the column turns the arrow back to the saved order.
-                            ListView listView = lvEmails;
-                            mListViewFunctions.lvwBooks_ColumnClick(ref listView, ref m_SortingColumn, m_SortingColumn.Index);
-                            lvEmails = listView;
                         }
                     }
                 }

@@ -173,8 +173,9 @@ namespace LorsaRix.MsgToPdf
                     }
                     else
                     {
-                        // Each e-mail's converted attachments follow it; embedded ones go into the
-                        // one PDF at the end, as merging keeps no embedded files.
+                        // Each e-mail's converted attachments follow it; embedded ones, and those
+                        // not converted, go into the one PDF at the end, as merging keeps no
+                        // embedded files.
                         if (mGlobal.intAttachmentType == mGlobal.enPDFExportMode.pcEmbedAttachments)
                         {
                             colEmbedded.AddRange(mPdfMerger.GetAttachmentFiles(strAttachments));
@@ -188,6 +189,10 @@ namespace LorsaRix.MsgToPdf
                             }
                             subExportAttachments(strPdf, strAttachments, ref BackgroundWorker1, ref e, intCounter, false);
                             mGlobal.intAttachmentType = enMode;
+                            if (mGlobal.objGlobalSettings.intEmbedUnsupportedAttachmentsInOriginalFormat != 0)
+                            {
+                                colEmbedded.AddRange(mPdfMerger.GetUnconvertedAttachments(strAttachments));
+                            }
                         }
                         colPdfs.Add(strPdf);
                         colTitles.Add("Email: " + mGlobal.strEmailSubjectFromAddin);
@@ -249,7 +254,10 @@ namespace LorsaRix.MsgToPdf
                     int intConverted = 0;
                     string strDestinationFolder = "";
                     mExportToWordApp.AttachmentsToPDF(strPdf, strAttachmentsFolder, ref BackgroundWorker1, ref e, intCounter, "", ref strTitles, false, ref intConverted, ref strDestinationFolder);
-                    mPdfMerger.EmbedUnsupportedAttachmentsToPdf(strAttachmentsFolder, strPdf);
+                    if (blnFinish)
+                    {
+                        mPdfMerger.EmbedUnsupportedAttachmentsToPdf(strAttachmentsFolder, strPdf);
+                    }
                     // With the e-mail's PDF also going into the attachments' sub folder, it joins them.
                     if (blnFinish && strDestinationFolder != "" && mGlobal.objGlobalSettings.intOutputEmailPDFToSubFolder != 0 && File.Exists(strPdf))
                     {

@@ -80,11 +80,6 @@ namespace Redemption
         {
             return FindStore(EntryIDStore).GetMessage(EntryIDMessage);
         }
-
-        public void Logoff()
-        {
-            colStores.Clear();
-        }
     }
 
     public class RDOStore

@@ -24,9 +24,14 @@ namespace LorsaRix.Tests
 
         private void RecordFirstStart(DateTime dtmFirst)
         {
+            RecordFirstStart(dtmFirst.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+        }
+
+        private void RecordFirstStart(string strFirst)
+        {
             using (RegistryKey objKey = Registry.CurrentUser.CreateSubKey(LicensingLibrary.REGISTRY_KEY + strProductCode))
             {
-                objKey.SetValue(LicensingLibrary.FIRST_START_VALUE, dtmFirst.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+                objKey.SetValue(LicensingLibrary.FIRST_START_VALUE, strFirst);
             }
         }
 
@@ -51,6 +56,39 @@ namespace LorsaRix.Tests
             Assert.Contains("over", NewLicense().AdditionalInfo);
             RecordFirstStart(DateTime.Today.AddDays(30));
             Assert.False(NewLicense().CheckLicense());
+            RecordFirstStart("garbled");
+            Assert.False(NewLicense().CheckLicense());
+        }
+
+        [Fact]
+        public void BuyNowThatCannotOpenTheSiteIsReportedAndTheNagStays()
+        {
+            using (frmNag frm = new frmNag(NewLicense(), "http://localhost/buy"))
+            {
+                frm.Show();
+                string strReport = "";
+                WithoutUrlHandler(() => FormDriver.Answer(() => FormDriver.Find<Button>(frm, b => b.Text.Replace("&", "") == "Buy Now").PerformClick(),
+                    frmError => { strReport = FormDriver.AllText(frmError); frmError.Close(); }));
+                Assert.NotEqual("", strReport.Trim());
+                Assert.False(frm.IsDisposed);
+            }
+        }
+
+        /// <summary>
+        /// Runs an action where no program opens a web address.
+        /// </summary>
+        public static void WithoutUrlHandler(Action subAction)
+        {
+            string strPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", "/nonexistent");
+            try
+            {
+                subAction();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", strPath);
+            }
         }
 
         [Fact]

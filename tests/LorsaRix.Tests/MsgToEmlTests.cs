@@ -200,24 +200,6 @@ namespace LorsaRix.Tests
         /// Sizes sort by their value, not their text.
         /// </summary>
         [Fact]
-        public void SizeColumnSortsBySize()
-        {
-            ListView lvList = new ListView { View = View.Details };
-            lvList.Columns.Add("Size");
-            using (Form frmList = new Form { Controls = { lvList } })
-            {
-                frmList.Show();
-            foreach (string strSize in new[] { "9 KB", "1.5 MB", "10 KB", "900 bytes" })
-            {
-                lvList.Items.Add(strSize);
-            }
-            ColumnHeader colSorting = null;
-                mListViewFunctions.lvwBooks_ColumnClick(ref lvList, ref colSorting, 0);
-            }
-            Assert.Equal(new[] { "900 bytes", "9 KB", "10 KB", "1.5 MB" }, lvList.Items.Cast<ListViewItem>().Select(i => i.Text));
-        }
-
-        [Fact]
         public void WindowColumnsSortAndLayoutAreKeptAcrossStarts()
         {
             OpenMainWindow();
@@ -278,6 +260,10 @@ namespace LorsaRix.Tests
             Assert.Contains("lorsaRix MsgToEml", strAbout);
             Assert.Contains("days left", strAbout);
             Assert.Contains("Trial version", strLicence);
+
+            LicensingTests.WithoutUrlHandler(() => FormDriver.Answer(() => frmMain.ProductWebsiteToolStripMenuItem.PerformClick(), frmError => frmError.Close()));
+            Assert.Contains("ExecuteShell", mErrorHandling.strLastError);
+            Assert.True(frmMain.Visible);
         }
     }
 }

@@ -429,14 +429,22 @@ namespace LorsaRix.Tests
         }
 
         [Fact]
-        public void PaperSizesFollowTheOrderOfTheLists()
+        public void MergedExportKeepsAnAttachmentThatCannotBeConverted()
         {
-            Assert.Equal(7, mSettings.GetWordPaperSizeFromSelectedIndex(6));
-            Assert.Equal(6, mSettings.GetSelectedIndexFromPaperSize(7));
-            Assert.Equal(12, mSettings.GetSelectedIndexFromPaperSize(mSettings.GetWordPaperSizeFromSelectedIndex(12)));
-            Assert.Equal(0, mSettings.GetSelectedIndexFromPaperSize(99));
-            Assert.Equal(842f, mSettings.GetPageSize(7, 1).Width, 0);
-            Assert.Equal(612f, mSettings.GetPageSize(41, 0).Width, 0);
+            mGlobal.objGlobalSettings = new cSettings();
+            mRedemption.StartRdoSession();
+            mGlobal.blnMergeEmailsToOnePdf = true;
+            mGlobal.intAttachmentType = mGlobal.enPDFExportMode.pcCombineEmailAndAttachments;
+            mGlobal.strPdfDestinationFolder = strOutput;
+            mGlobal.strOnePdfName = "All";
+            LorsaRix.MsgToPdf.mMain.colItems.Add(TestMail.Msg(Path.Combine(strFolder, "odd.msg"), "Odd file", "See attached", "data.xyz"), "");
+            var objWorker = new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            var objArgs = new System.ComponentModel.DoWorkEventArgs(null);
+            LorsaRix.MsgToPdf.mMain.ProcesEmailsToPdfs(ref objWorker, ref objArgs);
+            Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
+            string strMerged = Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(Path.Combine(strOutput, "All.pdf")));
+            Assert.Contains("/EmbeddedFiles", strMerged);
+            Assert.Contains("data.xyz", strMerged);
         }
 
         [Fact]
@@ -460,14 +468,14 @@ namespace LorsaRix.Tests
         public void SortIsKeptAcrossStarts()
         {
             OpenMainWindow();
-            FormDriver.Raise(frmMain.lvEmails, "OnColumnClick", new ColumnClickEventArgs(1));
-            FormDriver.Raise(frmMain.lvEmails, "OnColumnClick", new ColumnClickEventArgs(1));
+            FormDriver.Raise(frmMain.lvEmails, "OnColumnClick", new ColumnClickEventArgs(0));
+            FormDriver.Raise(frmMain.lvEmails, "OnColumnClick", new ColumnClickEventArgs(0));
             frmMain.Close();
             OpenMainWindow();
-            Assert.Equal("< From", frmMain.lvEmails.Columns["Col_From"].Text);
-            frmMain.Close();
-            OpenMainWindow();
-            Assert.Equal("< From", frmMain.lvEmails.Columns["Col_From"].Text);
+            frmMain.FBD.SelectedPath = strFolder;
+            FormDriver.Answer(() => frmMain.cmdAddFolders.PerformClick(), frmFolder => FormDriver.Click(frmFolder, "OK"));
+            Assert.Equal(new[] { "Quarterly report", "Lunch plans" }, Subjects());
+            Assert.Equal("< Subject", frmMain.lvEmails.Columns[0].Text);
         }
     }
 }

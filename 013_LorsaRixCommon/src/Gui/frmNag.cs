@@ -47,7 +47,14 @@ namespace LorsaRix.Common.Gui
 
         private void cmdBuy_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(strPurchaseUrl);
+            try
+            {
+                System.Diagnostics.Process.Start(strPurchaseUrl);
+            }
+            catch (Exception ex)
+            {
+                GuiException.HandleException(ex);
+            }
         }
 
         private void cmdContinue_Click(object sender, EventArgs e)

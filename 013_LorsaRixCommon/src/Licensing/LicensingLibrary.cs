@@ -32,10 +32,6 @@ namespace LorsaRix.Licensing
             _productCode = productCode;
             _productName = productName;
             _webSite = webSite;
-            if (!string.IsNullOrEmpty(strLicenseKey))
-            {
-                RegisterLicense(strRegisteredEmail, strLicenseKey);
-            }
         }
 
         public string ProductName
@@ -44,7 +40,8 @@ namespace LorsaRix.Licensing
         }
 
         /// <summary>
-        /// The product's first start, recorded now when this is the first.
+        /// The product's first start, recorded now when this is the first. A record that can't be
+        /// read counts as a trial that is over.
         /// </summary>
         public DateTime FirstStart
         {
@@ -54,10 +51,14 @@ namespace LorsaRix.Licensing
                 {
                     string strDate = Convert.ToString(objKey.GetValue(FIRST_START_VALUE, ""));
                     DateTime dtmFirst;
-                    if (!DateTime.TryParseExact(strDate, DATE_FORMAT, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtmFirst))
+                    if (strDate == "")
                     {
                         dtmFirst = DateTime.Today;
                         objKey.SetValue(FIRST_START_VALUE, dtmFirst.ToString(DATE_FORMAT, CultureInfo.InvariantCulture));
+                    }
+                    else if (!DateTime.TryParseExact(strDate, DATE_FORMAT, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtmFirst))
+                    {
+                        dtmFirst = DateTime.MaxValue;
                     }
                     return dtmFirst;
                 }
