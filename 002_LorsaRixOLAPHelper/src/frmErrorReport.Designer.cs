@@ -277,12 +277,12 @@ namespace LorsaRix.OLAP.Helper
 
         private void cmdCancel_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.Close();
         }
 
         private void cmdOpenEmail_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.Close();
             modErrorHandling.subOpenEmail(txtReport.Text);
         }
 
@@ -293,7 +293,7 @@ namespace LorsaRix.OLAP.Helper
 
         private void cmdSendNow_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.Close();
             modErrorHandling.subOpenEmail(txtReport.Text);
         }
     }

@@ -28,16 +28,16 @@ namespace LorsaRix.OLAP.Helper
 
         public static void DownloadUrl()
         {
-            mFileHandling.ExecuteShell("http://www.lorsarix.com/");
+            mFileHandling.ExecuteShell(GetDownloadUrl());
         }
 
         /// <summary>
         /// The same address DownloadUrl opens, for callers that need the text instead of launching
-        /// it.
+        /// it. The setting DownloadUrl beside the program's others replaces it.
         /// </summary>
         public static string GetDownloadUrl()
         {
-            string strDownLoadURL = "http://www.lorsarix.com/";
+            string strDownLoadURL = mRegFunctions.ReadSettingFromRegistry("", "DownloadUrl", "http://www.lorsarix.com/");
             return strDownLoadURL;
         }
     }

@@ -103,7 +103,9 @@ namespace LorsaRix.OLAP.Manager
 			catch (Exception exc) when (exc is not null)
 			{
 				// Call Error Handler
+				ProjectData.SetProjectError(exc);
 				modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "fMain.tbFPS_ButtonClick");
+				ProjectData.ClearProjectError();
 			}
 		}
 
@@ -193,7 +195,9 @@ namespace LorsaRix.OLAP.Manager
 			catch (Exception exc) when (exc is not null)
 			{
 				// Call Error Handler
+				ProjectData.SetProjectError(exc);
 				modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "fMain.tbFPS_ButtonClick");
+				ProjectData.ClearProjectError();
 			}
 		}
 
@@ -268,7 +272,9 @@ namespace LorsaRix.OLAP.Manager
             catch (Exception exc) when (exc is not null)
             {
                 // Call Error Handler
+                ProjectData.SetProjectError(exc);
                 modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "fMain.tbFPS_ButtonClick");
+                ProjectData.ClearProjectError();
             }
 
         }

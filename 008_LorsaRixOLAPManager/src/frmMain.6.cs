@@ -39,7 +39,9 @@ namespace LorsaRix.OLAP.Manager
             catch (Exception __exception__)
             {
                 // Callers get null on failure, not an empty string.
+                ProjectData.SetProjectError(__exception__);
                 LorsaRix.OLAP.Helper.modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "fMain.GetProperHierarchyName", "");
+                ProjectData.ClearProjectError();
                 return null;
             }
 

@@ -254,7 +254,7 @@ namespace LorsaRix.OLAP.Manager
             optPrecedence2.Name = "optPrecedence2";
             optPrecedence2.Size = new System.Drawing.Size(100, 17);
             optPrecedence2.TabIndex = 42;
-            optPrecedence2.Text = "1st Precedence";
+            optPrecedence2.Text = "2nd Precedence";
             optPrecedence2.UseVisualStyleBackColor = true;
             // 
             // lblWarning

@@ -68,6 +68,33 @@ namespace FarPoint.Win.Spread
             grdView.CurrentCellDirtyStateChanged += (s, e) => grdView.CommitEdit(DataGridViewDataErrorContexts.Commit);
             grdView.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, new CellClickEventArgs(e.RowIndex, e.ColumnIndex));
             grdView.DataError += (s, e) => e.ThrowException = false;
+            grdView.ColumnWidthChanged += (s, e) =>
+            {
+                if (!blnRendering && ActiveSheet != null)
+                {
+                    ActiveSheet.Columns[e.Column.Index].SetWidthFromView(e.Column.Width);
+                }
+            };
+            grdView.EditingControlShowing += (s, e) =>
+            {
+                if (e.Control is ComboBox cboEdit)
+                {
+                    cboEdit.SelectedIndexChanged -= cboEdit_SelectedIndexChanged;
+                    cboEdit.SelectedIndexChanged += cboEdit_SelectedIndexChanged;
+                }
+            };
+        }
+
+        /// <summary>
+        /// A drop-down cell's choice goes into the sheet at once, as a toolbar button ends no edit.
+        /// </summary>
+        private void cboEdit_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DataGridViewCell objCell = grdView.CurrentCell;
+            if (!blnRendering && objCell != null && ActiveSheet != null && grdView.IsCurrentCellInEditMode)
+            {
+                ActiveSheet.SetValueFromView(objCell.RowIndex, objCell.ColumnIndex, Convert.ToString(((ComboBox)sender).SelectedItem));
+            }
         }
 
         public event CellClickEventHandler CellDoubleClick;
@@ -505,6 +532,11 @@ namespace FarPoint.Win.Spread
         {
             get { return sngWidth; }
             set { sngWidth = value; objSheet.Changed(); }
+        }
+
+        internal void SetWidthFromView(float sngViewWidth)
+        {
+            sngWidth = sngViewWidth;
         }
 
         public bool Visible

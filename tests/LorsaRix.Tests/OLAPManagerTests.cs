@@ -337,11 +337,61 @@ namespace LorsaRix.Tests
             string strAbout = "", strLicence = "", strUpdate = "";
             FormDriver.Answer(() => frmWindow.mnuAbout.PerformClick(), frmAbout => { strAbout = FormDriver.AllText(frmAbout); frmAbout.Close(); });
             FormDriver.Answer(() => frmWindow.mnuLicense.PerformClick(), frmLicence => { strLicence = FormDriver.AllText(frmLicence); frmLicence.Close(); });
-            FormDriver.Answer(() => frmWindow.mnuUpdate.PerformClick(), frmMessage => { strUpdate = FormDriver.AllText(frmMessage); FormDriver.Click(frmMessage, "OK"); });
             Assert.Contains("OLAP Manager", strAbout);
             Assert.Contains("days left", strAbout);
             Assert.Contains("Trial version", strLicence);
-            Assert.Contains(mLanguages.CONST_NO_INTERNET_CONNECTION_AVAILABLE, strUpdate);
+
+            // The update check asks the download address of the settings, here this machine.
+            ServeVersion("99.0.0.0;2026-12-01", () => FormDriver.Answer(() => frmWindow.mnuUpdate.PerformClick(), frmNew => { strUpdate = FormDriver.AllText(frmNew); frmNew.Close(); }));
+            Assert.Contains("A new version of OLAP tool is available (2026-12-01)", strUpdate);
+            ServeVersion(modErrorHandling.fileVersion() + ";2020-01-01", () => FormDriver.Answer(() => frmWindow.mnuUpdate.PerformClick(), frmMessage => { strUpdate = FormDriver.AllText(frmMessage); FormDriver.Click(frmMessage, "OK"); }));
+            Assert.Contains("No version newer than (" + modErrorHandling.fileVersion() + ")", strUpdate);
+        }
+
+        /// <summary>
+        /// Serves olapversion.txt from this machine at the download address of the settings while
+        /// the action runs.
+        /// </summary>
+        private static void ServeVersion(string strVersion, Action subCheck)
+        {
+            var objPort = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            objPort.Start();
+            int intPort = ((System.Net.IPEndPoint)objPort.LocalEndpoint).Port;
+            objPort.Stop();
+            var objServer = new System.Net.HttpListener();
+            objServer.Prefixes.Add("http://127.0.0.1:" + intPort + "/");
+            objServer.Start();
+            objServer.BeginGetContext(objResult =>
+            {
+                System.Net.HttpListenerContext objContext = objServer.EndGetContext(objResult);
+                byte[] bytReply = System.Text.Encoding.UTF8.GetBytes(objContext.Request.Url.AbsolutePath == "/olapversion.txt" ? strVersion : "");
+                objContext.Response.OutputStream.Write(bytReply, 0, bytReply.Length);
+                objContext.Response.Close();
+            }, null);
+            mRegFunctions.WriteSettingToRegistry("", "DownloadUrl", "http://127.0.0.1:" + intPort + "/");
+            try
+            {
+                subCheck();
+            }
+            finally
+            {
+                objServer.Close();
+            }
+        }
+
+        [Fact]
+        public void RunStatisticsWithoutTheClientIsReportedAndTheWindowGoesOn()
+        {
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "LorsaRix.OLAP.Client.exe")));
+            OpenMainWindow();
+            BrowseDatabase();
+            OpenOrders();
+            string strReport = "";
+            FormDriver.Answer(() => frmWindow.cmdRunStatistics.PerformClick(), frmReport => { strReport = FormDriver.AllText(frmReport); FormDriver.Click(frmReport, "Cancel"); });
+            Assert.Contains("fMain.tbFPS_ButtonClick", strReport);
+            Assert.DoesNotContain("Error: 0 ", strReport);
+            Assert.True(frmWindow.Enabled);
+            modErrorHandling.strErrorMessage = null;
         }
 
         [Fact]
