@@ -351,7 +351,7 @@ namespace LorsaRix.EmlToMsg
 					if (My.MyProject.Computer.FileSystem.DirectoryExists(strTempSubFolder))
 					{
 						Information.Err().Clear();
-						ResumeNext(() => My.MyProject.Computer.FileSystem.DeleteDirectory(strTempSubFolder, FileIO.UIOption.OnlyErrorDialogs, FileIO.RecycleOption.DeletePermanently));
+						ResumeNext(() => My.MyProject.Computer.FileSystem.DeleteDirectory(strTempSubFolder, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently));
 						Information.Err().Clear();
 					}
 					strTempSubFolder = "";

@@ -311,7 +311,7 @@ namespace LorsaRix.EmlToMsg
 							}
 						}
 					}
-					this.lblPSTsOpened.Text = "MSG files in List : " + Conversions.ToString(this.lvEmails.Items.Count);
+					this.lblPSTsOpened.Text = "EML files in List : " + Conversions.ToString(this.lvEmails.Items.Count);
 				}
 			}
 			catch (Exception ex)

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using LorsaRix.EmlToMsgHelper;
 
 namespace LorsaRix.EmlToMsg
 {
@@ -11,12 +12,12 @@ namespace LorsaRix.EmlToMsg
         {
             get
             {
-                return this.ad;
+                return this._lblPSTsOpened;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                this.ad = value;
+                this._lblPSTsOpened = value;
             }
         }
 
@@ -24,12 +25,12 @@ namespace LorsaRix.EmlToMsg
         {
             get
             {
-                return this.ae;
+                return this._lblLoadingFolder;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                this.ae = value;
+                this._lblLoadingFolder = value;
             }
         }
 
@@ -37,12 +38,12 @@ namespace LorsaRix.EmlToMsg
         {
             get
             {
-                return this.af;
+                return this._pbLoadingFolder;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                this.af = value;
+                this._pbLoadingFolder = value;
             }
         }
 
@@ -74,12 +75,12 @@ namespace LorsaRix.EmlToMsg
         {
             get
             {
-                return this.ag;
+                return this._lblVersion;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                this.ag = value;
+                this._lblVersion = value;
             }
         }
 
@@ -87,12 +88,12 @@ namespace LorsaRix.EmlToMsg
         {
             get
             {
-                return this.ah;
+                return this._lblFilter;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                this.ah = value;
+                this._lblFilter = value;
             }
         }
 
@@ -100,12 +101,12 @@ namespace LorsaRix.EmlToMsg
         {
             get
             {
-                return this.ai;
+                return this._FBD;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                this.ai = value;
+                this._FBD = value;
             }
         }
 
@@ -209,12 +210,12 @@ namespace LorsaRix.EmlToMsg
         {
             get
             {
-                return this.aj;
+                return this._ToolStripMenuItem7;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                this.aj = value;
+                this._ToolStripMenuItem7 = value;
             }
         }
 
@@ -228,6 +229,7 @@ namespace LorsaRix.EmlToMsg
             this.m_SortingColumn = null;
             this.blnCancelLoading = false;
             this.InitializeComponent();
+            mFunctions.subResolveButtonImageKeys(this);
             this._version = Assembly.GetExecutingAssembly().GetName().Version.Major.ToString();
             this._productCode = "EmlToMsg-V" + this._version;
             this._productName = "lorsaRix EmlToMsg";

@@ -196,6 +196,8 @@ namespace LorsaRix.EmlToMsg
                             mListViewFunctions.lvwBooks_ColumnClick(ref argList, ref m_SortingColumn, m_SortingColumn.Index);
                             lvEmails = argList;
                         }
+
+                        lblPSTsOpened.Text = "EML files in List : " + Conversions.ToString(lvEmails.Items.Count);
                     }
 
                     objFolder = null;

@@ -397,8 +397,8 @@ namespace LorsaRix.EmlToMsg
         }
 
         /// <summary>
-        /// Strips the extension only for ".msg" (case-insensitive). Other paths are returned
-        /// unchanged. For example, "C:\x\a.MSG" gives "C:\x\a".
+        /// Strips the extension only for ".msg" or ".eml" (case-insensitive). Other paths are
+        /// returned unchanged. For example, "C:\x\a.MSG" gives "C:\x\a".
         /// </summary>
         public static string GetFilePathWithoutExtension(string strFilePath)
         {
@@ -410,7 +410,7 @@ namespace LorsaRix.EmlToMsg
             {
                 bool bIsMSGFormat = false;
 
-                if (strExtensionName.ToLower() == ".msg")
+                if (strExtensionName.ToLower() == ".msg" || strExtensionName.ToLower() == ".eml")
                 {
                     bIsMSGFormat = true;
                 }

@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace LorsaRix.EmlToMsg
-{
-    public partial class fMain : Form
-    {
-    }
-}
