@@ -11,6 +11,7 @@ namespace LorsaRix.MsgToPdfHelper
         public int Form_Height;
         public int WindowState;
         public int intSplitterPreview = 250;
+        public int intSplitterPST = 250;
         public bool blnVerticalPreview;
         public int intEmailPreview = -1;
         public int Col_Subject;

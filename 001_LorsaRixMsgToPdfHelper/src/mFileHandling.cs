@@ -23,7 +23,10 @@ namespace LorsaRix.MsgToPdfHelper
                 Parent = 1,
                 Inner = 2,
                 eENABLEOFF = Parent,
-                ActionWithPercentAdvance = Parent
+                ActionWithPercentAdvance = Parent,
+                ProgressBarOverall = Overall,
+                ProgressBarParent = Parent,
+                ProgressBarChild = Inner
             }
 
             public string Text;
@@ -101,6 +104,42 @@ namespace LorsaRix.MsgToPdfHelper
         {
             string strExtension = GetExtensionNameFromFileName(strFilePath);
             return strExtension == "" ? "" : strExtension.Substring(1);
+        }
+
+        /// <summary>
+        /// The path without the extension of its file name, e.g. "C:\x\a.pdf" -&gt; "C:\x\a".
+        /// </summary>
+        public static string GetFilePathWithoutExtension(string strFilePath)
+        {
+            return strFilePath.Substring(0, strFilePath.Length - GetExtensionNameFromFileName(strFilePath).Length);
+        }
+
+        /// <summary>
+        /// Makes a folder for each level of a mail folder path below the root folder and returns
+        /// the deepest: "\\Archive.pst\Inbox" under "C:\Out" gives "C:\Out\Archive.pst\Inbox".
+        /// </summary>
+        public static string CreateFileFolderBasedOnMapiFolderPath(string strMapiFolderPath, string strRootFolder)
+        {
+            string strFolder = fncClearEndSlash(strRootFolder);
+            foreach (string strLevel in strMapiFolderPath.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                strFolder = strFolder + "\\" + GetValidWindowsFileName(strLevel);
+            }
+            Directory.CreateDirectory(strFolder);
+            return strFolder;
+        }
+
+        /// <summary>
+        /// The bitness checks of the start, answered as the mail library answers them.
+        /// </summary>
+        public static bool IsOutlook64Bit()
+        {
+            return mRedemption.IsOutlook64Bit();
+        }
+
+        public static bool IsCurrentAppRunningIn64Bit()
+        {
+            return mRedemption.IsCurrentAppRunningIn64Bit();
         }
 
         public static bool IsImageFile(string strFileName)

@@ -12,8 +12,10 @@ namespace LorsaRix.MsgToPdfHelper
         {
             Batch = 0,
             Single = 1,
+            BatchMode_PSTsToEmails = 2,
             bmEmailsToPdfs = Batch,
-            bmMsgToPdf = Single
+            bmMsgToPdf = Single,
+            BatchMode_EmailsToMsgs = Batch
         }
 
         /// <summary>
@@ -45,6 +47,11 @@ namespace LorsaRix.MsgToPdfHelper
         public static bool blnMergeEmailsToOnePdf;
         public static string strOnePdfName = "";
         public static string strPdfDestinationFolder = "";
+
+        /// <summary>
+        /// The PST file whose session the listed items come from.
+        /// </summary>
+        public static string strCurrentPstPath = "";
 
         /// <summary>
         /// The e-mail being exported: its HTML file, the folder of its saved attachments, its subject.

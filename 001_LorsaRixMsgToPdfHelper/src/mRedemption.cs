@@ -14,6 +14,11 @@ namespace LorsaRix.MsgToPdfHelper
         public static Redemption.RDOSession objRdoSession;
 
         /// <summary>
+        /// The sessions of the open PST files, one a file, keyed by the file's path.
+        /// </summary>
+        public static Microsoft.VisualBasic.Collection objRdoSessionCollection = new Microsoft.VisualBasic.Collection();
+
+        /// <summary>
         /// The bitness of the mail library, which runs inside this process.
         /// </summary>
         public static bool IsOutlook64Bit()
@@ -36,6 +41,21 @@ namespace LorsaRix.MsgToPdfHelper
                 objRdoSession = new Redemption.RDOSession();
                 RedemptionLoaded = true;
             }
+        }
+
+        /// <summary>
+        /// A date as the filters of Items.Restrict take it: the start of its day, or with
+        /// blnStartOfDay false the last second of it; blnUtc turns it into UTC first, blnDateOnly
+        /// leaves the time out.
+        /// </summary>
+        public static object GetRedemptionFriendlyDate(DateTime dteDate, bool blnStartOfDay, bool blnUtc, bool blnDateOnly)
+        {
+            DateTime dteBound = blnStartOfDay ? dteDate.Date : dteDate.Date.AddDays(1).AddSeconds(-1);
+            if (blnUtc)
+            {
+                dteBound = dteBound.ToUniversalTime();
+            }
+            return dteBound.ToString(blnDateOnly ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>

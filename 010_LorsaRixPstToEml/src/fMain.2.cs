@@ -51,6 +51,7 @@ namespace LorsaRix.PstToEml
 
 				mRedemption.objRdoSession = (Redemption.RDOSession)mRedemption.objRdoSessionCollection[strPSTFileName];
 				lvEmails.Tag = strPSTFileName;
+				mGlobal.strCurrentPstPath = strPSTFileName;
 				string strRootFolder = "";
 				strRootFolder = mMain.GetPstFolderPathFromTag(Conversions.ToString(objSelectedNode.Tag));
 				strPSTFileStoreID = mMain.GetPstFolderStoreIDFromTag(Conversions.ToString(objSelectedNode.Tag));

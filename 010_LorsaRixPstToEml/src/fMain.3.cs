@@ -152,7 +152,7 @@ namespace LorsaRix.PstToEml
 					{
 						if (My.MyProject.Computer.FileSystem.DirectoryExists(strTempSubFolder))
 						{
-							My.MyProject.Computer.FileSystem.DeleteDirectory(strTempSubFolder, FileIO.UIOption.OnlyErrorDialogs, FileIO.RecycleOption.DeletePermanently);
+							My.MyProject.Computer.FileSystem.DeleteDirectory(strTempSubFolder, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently);
 						}
 						strTempSubFolder = "";
 					}

@@ -181,7 +181,7 @@ namespace LorsaRix.PstToEml
         {
             try
             {
-                string strFilter = "";
+                string strFilter = Sql;
 
                 mMain.colPSTs.Clear();
 
@@ -206,7 +206,7 @@ namespace LorsaRix.PstToEml
                         mGlobal.strPdfDestinationFolder = FBD.SelectedPath;
                         mMain.objUISettings.FolderDestinationFolder = FBD.SelectedPath;
                         mMain.objUISettings.SaveUICommon();
-                        mGlobal.WorkMode = mGlobal.eBatchMode.ExportingEml;
+                        mGlobal.WorkMode = mGlobal.eBatchMode.BatchMode_PSTsToEmails;
                         string strPSTPath = "";
                         System.Collections.Generic.Dictionary<string, string> colFolders = null;
                         mMain.colFoldersCollection = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>>();

@@ -74,7 +74,7 @@ namespace LorsaRix.PstToEml
                                         // are all assigned before fProgress is created and shown.
                                         // The dialog is modal, so none of them change while it
                                         // runs.
-                                        LorsaRix.PstToEmlHelper.mGlobal.WorkMode = LorsaRix.PstToEmlHelper.mGlobal.eBatchMode.eToEML;
+                                        LorsaRix.PstToEmlHelper.mGlobal.WorkMode = LorsaRix.PstToEmlHelper.mGlobal.eBatchMode.BatchMode_EmailsToMsgs;
                                         Err_Erl = 140;
                                         foreach (System.Windows.Forms.ListViewItem itm in lvEmails.CheckedItems)
                                         {

@@ -29,6 +29,7 @@ namespace LorsaRix.PstToEml
             blnCancelLoading = false;
             Sql = "";
             InitializeComponent();
+            LorsaRix.PstToEmlHelper.mFunctions.subResolveButtonImageKeys(this);
             // Only the major version goes into the product code. For assembly version 3.2 this
             // gives "PstToEml-V3", while the caption below reads "lorsaRix PstToEml 3.2", so every
             // 3.x build shares one product code.
@@ -129,13 +130,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return ad;
+                return _ToolStripMenuItem8;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ad = value;
+                _ToolStripMenuItem8 = value;
             }
         }
 
@@ -195,13 +196,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return ae;
+                return _ToolStripMenuItem7;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ae = value;
+                _ToolStripMenuItem7 = value;
             }
         }
 
@@ -263,13 +264,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return af;
+                return _il;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                af = value;
+                _il = value;
             }
         }
 
@@ -329,13 +330,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return ag;
+                return _ToolStripSeparator2;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ag = value;
+                _ToolStripSeparator2 = value;
             }
         }
 
@@ -343,13 +344,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return ah;
+                return _lblPSTsOpened;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ah = value;
+                _lblPSTsOpened = value;
             }
         }
 
@@ -357,13 +358,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return ai;
+                return _lblActiveFolder;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ai = value;
+                _lblActiveFolder = value;
             }
         }
 
@@ -371,13 +372,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return aj;
+                return _lblLoadingFolder;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                aj = value;
+                _lblLoadingFolder = value;
             }
         }
 
@@ -385,13 +386,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return ak;
+                return _pbLoadingFolder;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ak = value;
+                _pbLoadingFolder = value;
             }
         }
 
@@ -427,13 +428,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return al;
+                return _lblVersion;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                al = value;
+                _lblVersion = value;
             }
         }
 
@@ -493,13 +494,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return am;
+                return _lblFilter;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                am = value;
+                _lblFilter = value;
             }
         }
 
@@ -533,13 +534,13 @@ namespace LorsaRix.PstToEml
         {
             get
             {
-                return an;
+                return _FBD;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                an = value;
+                _FBD = value;
             }
         }
     }

@@ -209,7 +209,7 @@ namespace LorsaRix.PstToEml
 						// Progress value is the folder count and the total goes with it, so the
 						// receiver can size its bar per PST; the outer status names which PST is
 						// being worked on.
-						BackgroundWorker1.ReportProgress(intFolderCount, (object)new mFileHandling.ControlWithText(strMsg, intFolderTotal, mFileHandling.ControlWithText.eStatusBar.OnlyStatusBar2, strOuterStatus));
+						BackgroundWorker1.ReportProgress(intFolderCount, (object)new mFileHandling.ControlWithText(strMsg, intFolderTotal, mFileHandling.ControlWithText.eStatusBar.ProgressBarOverall, strOuterStatus));
 
 						//
 						// Processing Folder starts from here
@@ -292,7 +292,7 @@ namespace LorsaRix.PstToEml
                             {
                                 strSubject = objRdoMail.Subject;
                                 strStatus = intCount + " of " + itemsCount + " emails converted to EMLs. Working on '" + strSubject + "'";
-                                BackgroundWorker1.ReportProgress(intCount, (object)new mFileHandling.ControlWithText(strStatus, itemsCount, mFileHandling.ControlWithText.eStatusBar.OnlyStatusBar));
+                                BackgroundWorker1.ReportProgress(intCount, (object)new mFileHandling.ControlWithText(strStatus, itemsCount, mFileHandling.ControlWithText.eStatusBar.ProgressBarParent));
 
                                 // Files are named after the subject, cut to 250 characters and
                                 // given a unique name, so mails with equal subjects do not
@@ -388,7 +388,7 @@ namespace LorsaRix.PstToEml
 
                             // show progress on status bar
                             strMsg = "Emails : " + intEmailsProcesed + " of " + intItemCount;
-                            BackgroundWorker1.ReportProgress(intEmailsProcesed, (object)new mFileHandling.ControlWithText(strMsg, intItemCount, mFileHandling.ControlWithText.eStatusBar.OnlyStatusBar, "Converting to EML files ...", strSubject));
+                            BackgroundWorker1.ReportProgress(intEmailsProcesed, (object)new mFileHandling.ControlWithText(strMsg, intItemCount, mFileHandling.ControlWithText.eStatusBar.ProgressBarParent, "Converting to EML files ...", strSubject));
 
                             //
                             // Save as EML

@@ -90,7 +90,7 @@ namespace Redemption
             To = DisplayNames(objMessage.To.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name));
             CC = DisplayNames(objMessage.Cc.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name));
             SentOn = ReceivedTime = objMessage.Date.LocalDateTime;
-            Body = objMessage.TextBody ?? "";
+            Body = objMessage.TextBody ?? HtmlToText(objMessage.HtmlBody);
             HTMLBody = objMessage.HtmlBody ?? TextToHtml(Body);
             foreach (MimePart objPart in objMessage.BodyParts.OfType<MimePart>())
             {
@@ -127,7 +127,7 @@ namespace Redemption
                 {
                     LastModificationTime = objMessage.LastModificationTime.Value.LocalDateTime;
                 }
-                Body = objMessage.BodyText ?? "";
+                Body = objMessage.BodyText ?? HtmlToText(objMessage.BodyHtml);
                 HTMLBody = objMessage.BodyHtml ?? TextToHtml(Body);
                 foreach (object objItem in objMessage.Attachments)
                 {
@@ -153,6 +153,14 @@ namespace Redemption
         private static string DisplayNames(IEnumerable<string> colNames)
         {
             return string.Join("; ", colNames);
+        }
+
+        /// <summary>
+        /// The text of an HTML body, as a message without a text body gives it.
+        /// </summary>
+        private static string HtmlToText(string strHtml)
+        {
+            return WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(strHtml ?? "", "<[^>]*>", " ")).Trim();
         }
 
         private static string TextToHtml(string strText)
