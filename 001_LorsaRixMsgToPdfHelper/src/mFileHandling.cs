@@ -26,7 +26,9 @@ namespace LorsaRix.MsgToPdfHelper
                 ActionWithPercentAdvance = Parent,
                 ProgressBarOverall = Overall,
                 ProgressBarParent = Parent,
-                ProgressBarChild = Inner
+                ProgressBarChild = Inner,
+                show = Parent,
+                hide = Inner
             }
 
             public string Text;

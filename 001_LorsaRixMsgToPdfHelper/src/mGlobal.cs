@@ -15,7 +15,10 @@ namespace LorsaRix.MsgToPdfHelper
             BatchMode_PSTsToEmails = 2,
             bmEmailsToPdfs = Batch,
             bmMsgToPdf = Single,
-            BatchMode_EmailsToMsgs = Batch
+            BatchMode_EmailsToMsgs = Batch,
+            emlfolder = Batch,
+            emlfile = Single,
+            msoutlook = 3
         }
 
         /// <summary>
@@ -32,7 +35,23 @@ namespace LorsaRix.MsgToPdfHelper
             EMAIL_WITHOUT_ATTACHMENTS = pcOnlyMsg,
             EMAIL_AND_ATTACHMENTS_AS_SEPARATE_PDF_FILES = pcAttachPdf,
             EMAIL_ATTACHMENTS_MERGED = pcCombineAttachments,
-            EMAIL_ONLY_AS_PDF = pcCombineEmailAndAttachments
+            EMAIL_ONLY_AS_PDF = pcCombineEmailAndAttachments,
+            PDFExp_Email = pcOnlyMsg,
+            PDFExp_Attachment = pcAttachPdf,
+            PDFExp_ExtractAttachment = pcExtractAttachments,
+            PDFExp_EmbedAttachment = pcEmbedAttachments,
+            PDFExp_MergeAttachmentsToOnePDF = pcCombineAttachments,
+            PDFExp_MergeEmailAndAttachmentsToOnePDF = pcCombineEmailAndAttachments,
+            NoAttachment = pcOnlyMsg,
+            AttachmentToPdf = pcAttachPdf,
+            ExtractAttachment = pcExtractAttachments,
+            EmbedAttachment = pcEmbedAttachments,
+            CombineAttachmentsToOnePdf = pcCombineAttachments,
+            CombineEmailAndAttachmentsToOnePdf = pcCombineEmailAndAttachments,
+            enAttachmentOnly = pcOnlyMsg,
+            enIndividualPdfPerAttachment = pcAttachPdf,
+            mAttachmentsAsOneEvenForIndividualEmails = pcCombineAttachments,
+            mMergePdfsAndAlsoMergeAttachmentItself = pcCombineEmailAndAttachments
         }
 
         public static cSettings objGlobalSettings;

@@ -62,7 +62,7 @@ namespace LorsaRix.EmlToPdf
 						}
 						resultText = "";
 						mExportToWordApp.SaveEmailToHtml(message, mGlobal.strOutputEmailPdfFile, false, false, resultText);
-						mGlobal.WorkMode = mGlobal.eBatchMode.SingleEmail;
+						mGlobal.WorkMode = mGlobal.eBatchMode.emlfile;
 						mMain.frmOutlookAlert = new fProgress();
 						mMain.frmOutlookAlert.lblPST.Text = "Saving Email to PDF";
 						mMain.frmOutlookAlert.lblStatusParent.Text = Conversions.ToString(NewLateBinding.LateGet(message, null, "Subject", new object[] { }, null, null, null));
@@ -172,7 +172,7 @@ namespace LorsaRix.EmlToPdf
 								}
 						}
 						mGlobal.strPdfDestinationFolder = saveDialog.tbDestinationFolder.Text;
-						mGlobal.WorkMode = mGlobal.eBatchMode.BatchConversion;
+						mGlobal.WorkMode = mGlobal.eBatchMode.emlfolder;
 						foreach (ListViewItem li in lvEmails.CheckedItems)
 						{
 							mMain.colItems.Add(li.Name, Conversions.ToString(li.Tag));

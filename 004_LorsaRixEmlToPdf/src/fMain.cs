@@ -29,6 +29,7 @@ namespace LorsaRix.EmlToPdf
 			blnFinishedLoading = false;
 			hitItem = null;
 			InitializeComponent();
+			mFunctions.subResolveButtonImageKeys(this);
 			// Only the major version feeds the product code. Version 3.2 gives "EmlToPdf-V3", so
 			// minor releases of one major version share a product code.
 			_version = Assembly.GetExecutingAssembly().GetName().Version.Major.ToString();
@@ -127,12 +128,12 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return y;
+				return _ToolStripMenuItem8;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				y = value;
+				_ToolStripMenuItem8 = value;
 			}
 		}
 		internal System.Windows.Forms.ToolStripMenuItem LicenseInformationToolStripMenuItem
@@ -181,12 +182,12 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return z;
+				return _ToolStripMenuItem7;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				z = value;
+				_ToolStripMenuItem7 = value;
 			}
 		}
 		internal System.Windows.Forms.ToolStripMenuItem AboutToolStripMenuItem
@@ -238,12 +239,12 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return aa;
+				return _il;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				aa = value;
+				_il = value;
 			}
 		}
 		internal System.Windows.Forms.RadioButton cbVertical
@@ -294,48 +295,48 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return ab;
+				return _ToolStripSeparator2;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ab = value;
+				_ToolStripSeparator2 = value;
 			}
 		}
 		internal ToolStripStatusLabel lblPSTsOpened
 		{
 			get
 			{
-				return ac;
+				return _lblPSTsOpened;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ac = value;
+				_lblPSTsOpened = value;
 			}
 		}
 		internal ToolStripStatusLabel lblLoadingFolder
 		{
 			get
 			{
-				return ad;
+				return _lblLoadingFolder;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ad = value;
+				_lblLoadingFolder = value;
 			}
 		}
 		internal ToolStripProgressBar pbLoadingFolder
 		{
 			get
 			{
-				return ae;
+				return _pbLoadingFolder;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ae = value;
+				_pbLoadingFolder = value;
 			}
 		}
 		internal ToolStripSplitButton cbCancelLoading
@@ -365,36 +366,36 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return af;
+				return _lblVersion;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				af = value;
+				_lblVersion = value;
 			}
 		}
 		internal System.Windows.Forms.ToolStripStatusLabel lblFilter
 		{
 			get
 			{
-				return ag;
+				return _lblFilter;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ag = value;
+				_lblFilter = value;
 			}
 		}
 		internal System.Windows.Forms.FolderBrowserDialog FBD
 		{
 			get
 			{
-				return ah;
+				return _FBD;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ah = value;
+				_FBD = value;
 			}
 		}
 		internal System.Windows.Forms.Button cmdPrint
@@ -445,24 +446,24 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return ai;
+				return _tblMain;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ai = value;
+				_tblMain = value;
 			}
 		}
 		internal System.Windows.Forms.Label lblLoading
 		{
 			get
 			{
-				return aj;
+				return _lblLoading;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				aj = value;
+				_lblLoading = value;
 			}
 		}
 		internal System.Windows.Forms.ToolStripButton cmdUp
@@ -490,12 +491,12 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return ak;
+				return _ToolStripSeparator4;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				ak = value;
+				_ToolStripSeparator4 = value;
 			}
 		}
 		internal System.Windows.Forms.ToolStripButton cmdDown
@@ -523,12 +524,12 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return al;
+				return _ToolStripSeparator5;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				al = value;
+				_ToolStripSeparator5 = value;
 			}
 		}
 		internal System.Windows.Forms.ToolStripButton cmdClearList
@@ -556,12 +557,12 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return am;
+				return _ToolStripSeparator6;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				am = value;
+				_ToolStripSeparator6 = value;
 			}
 		}
 		internal System.Windows.Forms.ToolStripButton cmdSaveAsPdf
@@ -591,12 +592,12 @@ namespace LorsaRix.EmlToPdf
 		{
 			get
 			{
-				return an;
+				return _ToolStripSeparator7;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				an = value;
+				_ToolStripSeparator7 = value;
 			}
 		}
 	}

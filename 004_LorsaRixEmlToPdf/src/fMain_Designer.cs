@@ -275,228 +275,52 @@ namespace LorsaRix.EmlToPdf
 
         private RadioButton _cbVertical;
 
-        internal ToolStripSeparator ToolStripMenuItem8 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripSeparator _ToolStripMenuItem8;
 
-        internal ToolStripSeparator ToolStripMenuItem7 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripSeparator _ToolStripMenuItem7;
 
-        internal ToolStripSeparator ToolStripSeparator2 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripSeparator _ToolStripSeparator2;
 
-        internal ToolStripStatusLabel lblPSTsOpened { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripStatusLabel _lblPSTsOpened;
 
-        internal ToolStripStatusLabel lblLoadingFolder { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripStatusLabel _lblLoadingFolder;
 
-        internal ToolStripProgressBar pbLoadingFolder { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripProgressBar _pbLoadingFolder;
 
-        internal ToolStripStatusLabel lblVersion { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripStatusLabel _lblVersion;
 
-        internal ToolStripStatusLabel lblFilter { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripStatusLabel _lblFilter;
 
-        internal FolderBrowserDialog FBD { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private FolderBrowserDialog _FBD;
 
         private ToolStripButton _cmdAddFolders;
 
-        internal ToolStripButton cmdAddFolders
-        {
-            get
-            {
-                return _cmdAddFolders;
-            }
+        private Panel _tblMain;
 
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                // This button adds folders, but its click goes to cmdAdd_Click.
-                EventHandler _cmdAdd_Click = new EventHandler(cmdAdd_Click);
-                if (_cmdAddFolders != null)
-                {
-                    _cmdAddFolders.Click -= _cmdAdd_Click;
-                }
-
-                _cmdAddFolders = value;
-                if (_cmdAddFolders != null)
-                {
-                    _cmdAddFolders.Click += _cmdAdd_Click;
-                }
-            }
-        }
-
-        internal Panel tblMain { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
-
-        internal Label lblLoading { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private Label _lblLoading;
 
         private ToolStripSplitButton _cbCancelLoading;
 
-        internal ToolStripSplitButton cbCancelLoading
-        {
-            get
-            {
-                return _cbCancelLoading;
-            }
+        private ToolStripSeparator _ToolStripSeparator4;
 
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                // ButtonClick fires for the main face of the split button, and DropDownItemClicked
-                // fires for its drop-down entries. Both must be detached together, or one path
-                // keeps firing after the control is replaced.
-                ToolStripItemClickedEventHandler _cmdCancelLoading_Click = new ToolStripItemClickedEventHandler(cmdCancelLoading_Click);
-                EventHandler _cmdCancelImport_Click = new EventHandler(cmdCancelImport_Click);
-                if (_cbCancelLoading != null)
-                {
-                    _cbCancelLoading.ButtonClick -= _cmdCancelImport_Click;
-                    _cbCancelLoading.DropDownItemClicked -= _cmdCancelLoading_Click;
-                }
+        private ToolStripSeparator _ToolStripSeparator5;
 
-                _cbCancelLoading = value;
-                if (_cbCancelLoading != null)
-                {
-                    _cbCancelLoading.ButtonClick += _cmdCancelImport_Click;
-                    _cbCancelLoading.DropDownItemClicked += _cmdCancelLoading_Click;
-                }
-            }
-        }
+        private ToolStripSeparator _ToolStripSeparator6;
 
-        internal ToolStripSeparator ToolStripSeparator4 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
-
-        internal ToolStripSeparator ToolStripSeparator5 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
-
-        internal ToolStripSeparator ToolStripSeparator6 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
-
-        internal ToolStripSeparator ToolStripSeparator7 { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ToolStripSeparator _ToolStripSeparator7;
 
         private Button _cmdPrint;
-        internal Button cmdPrint
-        {
-            get
-            {
-                return _cmdPrint;
-            }
-
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                EventHandler _cmdPrint_Click = new EventHandler(cmdPrint_Click);
-                if (_cmdPrint != null)
-                {
-                    _cmdPrint.Click -= _cmdPrint_Click;
-                }
-
-                _cmdPrint = value;
-                if (_cmdPrint != null)
-                {
-                    _cmdPrint.Click += _cmdPrint_Click;
-                }
-            }
-        }
-
         private CheckBox _chkEmailPreview;
 
-        internal ImageList il { get; [MethodImpl(MethodImplOptions.Synchronized)] set; }
+        private ImageList _il;
 
         private ToolStripButton _cmdUp;
 
-        internal ToolStripButton cmdUp
-        {
-            get
-            {
-                return _cmdUp;
-            }
-
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                // The up button is wired to cmdMoveUp_Click.
-                EventHandler _cmdUp_Click = new EventHandler(cmdMoveUp_Click);
-                if (_cmdUp != null)
-                {
-                    _cmdUp.Click -= _cmdUp_Click;
-                }
-
-                _cmdUp = value;
-                if (_cmdUp != null)
-                {
-                    _cmdUp.Click += _cmdUp_Click;
-                }
-            }
-        }
-
         private ToolStripButton _cmdDown;
-
-        internal ToolStripButton cmdDown
-        {
-            get
-            {
-                return _cmdDown;
-            }
-
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                // The down button is wired to cmdMoveDown_Click.
-                EventHandler _cmdDown_Click = new EventHandler(cmdMoveDown_Click);
-                if (_cmdDown != null)
-                {
-                    _cmdDown.Click -= _cmdDown_Click;
-                }
-
-                _cmdDown = value;
-                if (_cmdDown != null)
-                {
-                    _cmdDown.Click += _cmdDown_Click;
-                }
-            }
-        }
 
         private ToolStripButton _cmdClearList;
 
-        internal ToolStripButton cmdClearList
-        {
-            get
-            {
-                return _cmdClearList;
-            }
-
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                EventHandler _cmdClearList_Click = new EventHandler(cmdClearList_Click);
-                if (_cmdClearList != null)
-                {
-                    _cmdClearList.Click -= _cmdClearList_Click;
-                }
-
-                _cmdClearList = value;
-                if (_cmdClearList != null)
-                {
-                    _cmdClearList.Click += _cmdClearList_Click;
-                }
-            }
-        }
-
         private ToolStripButton _cmdSaveAsPdf;
 
-        internal ToolStripButton cmdSaveAsPdf
-        {
-            get
-            {
-                return _cmdSaveAsPdf;
-            }
-
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                EventHandler _cmdSaveAsPdf_Click = new EventHandler(cmdSaveAsPdf_Click);
-                if (_cmdSaveAsPdf != null)
-                {
-                    _cmdSaveAsPdf.Click -= _cmdSaveAsPdf_Click;
-                }
-
-                _cmdSaveAsPdf = value;
-                if (_cmdSaveAsPdf != null)
-                {
-                    _cmdSaveAsPdf.Click += _cmdSaveAsPdf_Click;
-                }
-            }
-        }
     }
 }

@@ -92,9 +92,7 @@ namespace LorsaRix.EmlToPdf
 
 					}
 
-					// The label text here says "MSG", while subUpdateCount writes "EML". Whichever
-					// ran last decides the text.
-					lblPSTsOpened.Text = "MSG files in List : " + Conversions.ToString(lvEmails.Items.Count);
+					lblPSTsOpened.Text = "EML files in List : " + Conversions.ToString(lvEmails.Items.Count);
 				}
 			}
 			catch (Exception ex)
@@ -177,9 +175,8 @@ namespace LorsaRix.EmlToPdf
 
 		private void cmdClearList_Click(object sender, EventArgs e)
 		{
-			// The count label is not refreshed here, so it keeps the old number until the next add
-			// or remove.
 			lvEmails.Items.Clear();
+			subUpdateCount();
 		}
 
 		private void cmdSaveAsPdf_Click(object sender, EventArgs e)

@@ -69,7 +69,7 @@ namespace LorsaRix.EmlToPdf
 			}
 		}
 
-		public static string AttachmentsToPDF(string DestinationFile, string strAttachmentsTempFolderPath, ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e, int intEmailCounter, string strParentMergedPDFPath = "", string strSourceFilesInFolder = "", bool blnOutputRawPDFOnly = false, int intConvertedPdfs = 0, string strDestinationAttachmentsFolder = "")
+		public static string AttachmentsToPDF(string DestinationFile, string strAttachmentsTempFolderPath, ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e, int intEmailCounter, string strParentMergedPDFPath, ref string strSourceFilesInFolder, bool blnOutputRawPDFOnly, ref int intConvertedPdfs, ref string strDestinationAttachmentsFolder)
 		{
 			try
 			{
@@ -163,7 +163,7 @@ namespace LorsaRix.EmlToPdf
 							}
 						}
 
-						functionReturnValue = Conversions.ToString(ConvertAttachmentsToPDF(strAttachmentsTempFolderPath, strAttachmentsFolder_WhereParentPdf_WillBeKept, DestinationFile, ref BackgroundWorker1, ref e, intEmailCounter, strSourceFilesInFolder, blnOutputRawPDFOnly, intConvertedPdfs));
+						functionReturnValue = Conversions.ToString(ConvertAttachmentsToPDF(strAttachmentsTempFolderPath, strAttachmentsFolder_WhereParentPdf_WillBeKept, DestinationFile, ref BackgroundWorker1, ref e, intEmailCounter, ref strSourceFilesInFolder, blnOutputRawPDFOnly, ref intConvertedPdfs));
 					}
 				}
 
@@ -178,7 +178,7 @@ namespace LorsaRix.EmlToPdf
 			}
 		}
 
-		public static object ConvertAttachmentsToPDF(string strAttachmentFolderPath, string strDestinationFolderPath, string strEmailPDFFilePath, ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e, int intEmailCounter, string strSourceFilesInFolder = "", bool blnOutputRawPDFOnly = false, int intConvertedPdfs = 0)
+		public static object ConvertAttachmentsToPDF(string strAttachmentFolderPath, string strDestinationFolderPath, string strEmailPDFFilePath, ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e, int intEmailCounter, ref string strSourceFilesInFolder, bool blnOutputRawPDFOnly, ref int intConvertedPdfs)
 		{
 			try
 			{
@@ -240,7 +240,7 @@ namespace LorsaRix.EmlToPdf
 							{
 								string strStatusMessage = intConvertedAttachments + "/" + intTotalAttachments + " attachments converted to PDF. Working on '" + objFile.Name + "'";
 
-								BackgroundWorker1.ReportProgress(intConvertedAttachments, new LorsaRix.EmlToPdfHelper.mFileHandling.ControlWithText(strStatusMessage, intTotalAttachments, LorsaRix.EmlToPdfHelper.mFileHandling.ControlWithText.eStatusBar.e_Marquee, ""));
+								BackgroundWorker1.ReportProgress(intConvertedAttachments, new LorsaRix.EmlToPdfHelper.mFileHandling.ControlWithText(strStatusMessage, intTotalAttachments, LorsaRix.EmlToPdfHelper.mFileHandling.ControlWithText.eStatusBar.hide, ""));
 
 								strOutputFile = Conversions.ToString(toPDF(objFile, strDestinationFolderPath, objDictionaryList, blnOutputRawPDFOnly));
 

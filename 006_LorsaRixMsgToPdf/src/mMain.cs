@@ -9,7 +9,8 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace LorsaRix.MsgToPdf
 {
     /// <summary>
-    /// The start of the MSG to PDF Converter, and the PDF exports that its progress dialog runs.
+    /// The start of the MSG to PDF Converter, and the PDF exports that its progress dialog runs. The
+    /// EML to PDF Converter is started and run by it too.
     /// </summary>
     public static class mMain
     {
@@ -125,7 +126,7 @@ namespace LorsaRix.MsgToPdf
         }
 
         /// <summary>
-        /// Exports the message files of colItems: a PDF each, named by the naming settings, into
+        /// Exports the message (or .eml) files of colItems: a PDF each, named by the naming settings, into
         /// the destination folder; or all into one PDF with a bookmark each.
         /// </summary>
         public static void ProcesEmailsToPdfs(ref BackgroundWorker BackgroundWorker1, ref DoWorkEventArgs e)
@@ -155,7 +156,7 @@ namespace LorsaRix.MsgToPdf
                         break;
                     }
                     intCounter++;
-                    object objMsg = NewLateBinding.LateGet(mRedemption.objRdoSession, null, "GetMessageFromMsgFile", new object[] { strMsgFile }, null, null, null);
+                    object objMsg = mWordAutomation.IsEmlFile(strMsgFile) ? fncImportEmlFile(strMsgFile) : NewLateBinding.LateGet(mRedemption.objRdoSession, null, "GetMessageFromMsgFile", new object[] { strMsgFile }, null, null, null);
                     if (objMsg == null)
                     {
                         continue;
@@ -222,6 +223,16 @@ namespace LorsaRix.MsgToPdf
                 mErrorHandling.subGlobalErrorHandler(Information.Err().Description, Information.Err().Number, Information.Erl(), "DocumentProcess.ProcesEmailsToPdfs");
                 ProjectData.ClearProjectError();
             }
+        }
+
+        /// <summary>
+        /// An .eml file (of the EML to PDF Converter) read as RFC 822 into a new message.
+        /// </summary>
+        private static object fncImportEmlFile(string strEmlFile)
+        {
+            object objMsg = NewLateBinding.LateGet(mRedemption.objRdoSession, null, "CreateMessageFromMsgFile", new object[] { mFileHandling.fncClearEndSlash(mFileHandling.fncGetTempPath()) + "\\" + mFileHandling.GenerateGUID() + ".msg" }, null, null, null);
+            NewLateBinding.LateCall(objMsg, null, "Import", new object[] { strEmlFile, 1024 }, null, null, null, true);
+            return objMsg;
         }
 
         /// <summary>

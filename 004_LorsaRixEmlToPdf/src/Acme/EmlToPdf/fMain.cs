@@ -1,4 +1,4 @@
-using Acme.EmlToPdfHelper;
+using LorsaRix.EmlToPdfHelper;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
@@ -6,7 +6,7 @@ using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace Acme.EmlToPdf
+namespace LorsaRix.EmlToPdf
 {
     public partial class fMain : Form
     {
