@@ -22,6 +22,9 @@ namespace LorsaRix.MsgToPdfHelper
         public int Col_Attachments;
         public int Col_MessageClass;
         public int Col_Path;
+        public int Col_File;
+        public int Col_Created;
+        public int Col_Modified;
         public string SortingColumnName = "";
         public string SortingColumnOrder = "";
         public string EmailDestinationFolder = "";

@@ -69,6 +69,11 @@ namespace LorsaRix.MsgToPdfHelper
             return HasExtension(strFileName, "pdf");
         }
 
+        public static bool IsPdfFile(string strFileName)
+        {
+            return HasExtension(strFileName, "pdf");
+        }
+
         public static bool IsSupportedSourceFileFormat(string strFileName)
         {
             return IsWordDocs(strFileName) || IsExcelDocs(strFileName) || IsPowerPointDocs(strFileName) || IsImageDocs(strFileName) || IsWordUnfriendlyFileFormat(strFileName);

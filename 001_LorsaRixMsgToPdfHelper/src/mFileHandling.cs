@@ -36,6 +36,8 @@ namespace LorsaRix.MsgToPdfHelper
             public eStatusBar InnerProgressBar;
             public string PstName;
             public string EmailName;
+            public bool blnInnerProgress;
+            public string FileName;
 
             public ControlWithText(string strText, int intMaximum, eStatusBar enStatusBar = eStatusBar.Inner, string strPstName = "", string strEmailName = "")
             {
@@ -44,6 +46,17 @@ namespace LorsaRix.MsgToPdfHelper
                 InnerProgressBar = enStatusBar;
                 PstName = strPstName;
                 EmailName = strEmailName;
+            }
+
+            /// <summary>
+            /// A report for the file bar (blnInner) or the overall bar, naming the file worked on.
+            /// </summary>
+            public ControlWithText(string strText, int intMaximum, bool blnInner, string strFileName = "")
+            {
+                Text = strText;
+                Maximum = intMaximum;
+                blnInnerProgress = blnInner;
+                FileName = strFileName;
             }
         }
 
@@ -142,6 +155,24 @@ namespace LorsaRix.MsgToPdfHelper
         public static bool IsCurrentAppRunningIn64Bit()
         {
             return mRedemption.IsCurrentAppRunningIn64Bit();
+        }
+
+        public static bool IsPdfFile(string strFileName)
+        {
+            return mFileFormats.IsPdfFile(strFileName);
+        }
+
+        /// <summary>
+        /// A file name as people read it: "%20" and the like decoded.
+        /// </summary>
+        public static string DecodeWindowFileName(string strFileName)
+        {
+            return Uri.UnescapeDataString(strFileName ?? "");
+        }
+
+        public static string GetFileSizeFromBytes(ulong lngBytes)
+        {
+            return GetSizeReadable((long)lngBytes);
         }
 
         public static bool IsImageFile(string strFileName)

@@ -51,8 +51,39 @@ namespace LorsaRix.MsgToPdfHelper
             enAttachmentOnly = pcOnlyMsg,
             enIndividualPdfPerAttachment = pcAttachPdf,
             mAttachmentsAsOneEvenForIndividualEmails = pcCombineAttachments,
-            mMergePdfsAndAlsoMergeAttachmentItself = pcCombineEmailAndAttachments
+            mMergePdfsAndAlsoMergeAttachmentItself = pcCombineEmailAndAttachments,
+            singlePdf = 6,
+            sametoSamePdf = 7
         }
+
+        /// <summary>
+        /// A file of the PDF programs' queue: where it comes from and what its work makes of it.
+        /// </summary>
+        public class cFileInfo
+        {
+            public string SourceFile = "";
+            public string OutputFile = "";
+            public string OutputFolder = "";
+            public string AttachmentsFolder = "";
+            public string Password = "";
+            public bool MergeAsAttachment;
+            public bool IsMsgEml;
+            public bool IsMsg;
+            public bool IsEml;
+        }
+
+        /// <summary>
+        /// The queue of the PDF programs' work, by source file, and where it goes.
+        /// </summary>
+        public struct sPDFParameters
+        {
+            public System.Collections.Generic.Dictionary<string, cFileInfo> dicFiles;
+            public enPDFExportMode PDFExportMode;
+            public string ParentPDFPath;
+            public string OutputFolderPath;
+        }
+
+        public static sPDFParameters PDFParameters;
 
         public static cSettings objGlobalSettings;
 

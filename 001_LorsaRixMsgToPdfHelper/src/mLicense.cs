@@ -48,6 +48,14 @@ namespace LorsaRix.MsgToPdfHelper
             return "Premium feature, available during the trial.";
         }
 
+        /// <summary>
+        /// Tells an unregistered user after the trial that the free edition stops here.
+        /// </summary>
+        public static void subNagUpgradeToPaidVersion()
+        {
+            Interaction.MsgBox("The trial period is over: the free edition takes no more files. Please purchase a license to go on.", MsgBoxStyle.Exclamation, LorsaRix.Common.Gui.GuiException.ProgramName);
+        }
+
         public static void subCheckSupportSubscription()
         {
             if (blnRegistered)

@@ -96,7 +96,7 @@ namespace LorsaRix.MsgToPdfHelper
         /// <summary>
         /// The PDF read into memory; null when it is missing or its password keeps it closed.
         /// </summary>
-        private static PdfReader OpenPdf(string strPdf)
+        protected static PdfReader OpenPdf(string strPdf)
         {
             if (!File.Exists(strPdf))
             {
@@ -116,7 +116,7 @@ namespace LorsaRix.MsgToPdfHelper
         /// <summary>
         /// Rewrites the PDF through a stamper that the action fills.
         /// </summary>
-        private static void StampPdf(string strPdf, Action<PdfReader, PdfStamper> subStamp)
+        protected static void StampPdf(string strPdf, Action<PdfReader, PdfStamper> subStamp)
         {
             PdfReader objReader = OpenPdf(strPdf);
             if (objReader == null)
@@ -131,7 +131,7 @@ namespace LorsaRix.MsgToPdfHelper
             File.WriteAllBytes(strPdf, objOut.ToArray());
         }
 
-        private static void ShowText(PdfContentByte objContent, BaseFont objFont, float sngSize, int intAlign, string strText, float sngX, float sngY, float sngRotation)
+        protected static void ShowText(PdfContentByte objContent, BaseFont objFont, float sngSize, int intAlign, string strText, float sngX, float sngY, float sngRotation)
         {
             objContent.BeginText();
             objContent.SetFontAndSize(objFont, sngSize);

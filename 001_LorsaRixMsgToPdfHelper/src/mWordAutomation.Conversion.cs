@@ -57,6 +57,14 @@ namespace LorsaRix.MsgToPdfHelper
         /// </summary>
         public static string fncConvertRTF2WordDocuments(string strSourceFile, string strOutputFile, bool blnUseWordFormat, bool blnAttachment, float sngWidth, float sngHeight)
         {
+            return fncConvertToPdf(strSourceFile, strOutputFile, mGlobal.objGlobalSettings.intPaperSize, mGlobal.objGlobalSettings.intPaperOrientation, sngWidth, sngHeight);
+        }
+
+        /// <summary>
+        /// The conversion on the paper and orientation given, or on a page of the width and height.
+        /// </summary>
+        protected static string fncConvertToPdf(string strSourceFile, string strOutputFile, int intPaperSize, int intOrientation, float sngWidth, float sngHeight)
+        {
             string strPdf = GetPdfPath(strOutputFile);
             dynamic objWord = GetOfficeApplication("Word.Application");
             try
@@ -70,7 +78,7 @@ namespace LorsaRix.MsgToPdfHelper
                 }
                 else
                 {
-                    Rectangle objPage = mSettings.GetPageSize(mGlobal.objGlobalSettings.intPaperSize, mGlobal.objGlobalSettings.intPaperOrientation);
+                    Rectangle objPage = mSettings.GetPageSize(intPaperSize, intOrientation);
                     objDocument.PageSetup.PageWidth = objPage.Width;
                     objDocument.PageSetup.PageHeight = objPage.Height;
                 }

@@ -903,11 +903,11 @@ namespace LorsaRix.PdfMerger
 				string SourceFile = "";
 				string strMergeAs = "";
 				
-				// dicFiles is rebuilt from scratch in list order, which sets the order of the
-				// merged output. A path already present is skipped.
+				// dicFiles is rebuilt from scratch from the checked rows in list order, which sets
+				// the order of the merged output. A path already present is skipped.
 				LorsaRix.PdfMergerHelper.mGlobal.PDFParameters.dicFiles.Clear();
 				
-				foreach (ListViewItem objEachItem in lvFiles.Items)
+				foreach (ListViewItem objEachItem in lvFiles.CheckedItems)
 				{
 					objItem = objEachItem;
 					SourceFile = objItem.Name;
@@ -1663,6 +1663,7 @@ namespace LorsaRix.PdfMerger
 		private void cmdClearList_Click(System.Object sender, System.EventArgs e)
 		{
 			lvFiles.Items.Clear();
+			UpdateCount();
 		}
 		
 		private void lvFiles_MouseUp(System.Object sender, System.Windows.Forms.MouseEventArgs e)

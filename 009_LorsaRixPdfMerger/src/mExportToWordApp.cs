@@ -142,7 +142,7 @@ namespace LorsaRix.PdfMerger
                 {
                     if (FileSystem.FileExists(newPath))
                     {
-                        strImageRTFConvert = LorsaRix.PdfMergerHelper.mWordAutomation.fncConvertRTF2WordDocuments(newPath, strOutputFile, true, -2, bestFitWidth, bestFitHeight, 0, -2);
+                        strImageRTFConvert = LorsaRix.PdfMergerHelper.mWordAutomation.fncConvertRTF2WordDocuments(newPath, strOutputFile, true, -2, 0, bestFitWidth, bestFitHeight, -2);
                     }
                 }
             }

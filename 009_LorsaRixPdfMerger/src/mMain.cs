@@ -52,11 +52,12 @@ namespace LorsaRix.PdfMerger
 
                 Application.EnableVisualStyles();
 
-                mRedemption.Bit64App = mFileHandling.IsOutlook64Bit();
+                mRedemption.Bit64Office = mFileHandling.IsOutlook64Bit();
+                mRedemption.Bit64App = mFileHandling.IsCurrentAppRunningIn64Bit();
                 // Both checks use the non-short-circuit &, so each one always runs. The warning
                 // appears only for a 64-bit process with non-64-bit Outlook, and in that case the
                 // app never opens the main form.
-                if (mFileHandling.IsCurrentAppRunningIn64Bit() & mRedemption.Bit64App == false)
+                if (mRedemption.Bit64App & mRedemption.Bit64Office == false)
                 {
                     MsgBoxResult response;
                     response = Interaction.MsgBox("It seems like you have installed the wrong setup. As you have 32-bit Office installed, you should also install the 32-bit setup of PDF Merger.\r\nDo you want to download the 32-bit setup instead?", MsgBoxStyle.Critical | MsgBoxStyle.OkCancel, "PDF Merger");
@@ -72,11 +73,11 @@ namespace LorsaRix.PdfMerger
                     // Lets iTextSharp's PdfReader open PDFs that carry an owner (permissions)
                     // password. Without it, such inputs would throw when they are merged or
                     // stamped later.
-                    PdfReader.unethicalreading = true;
+                    PdfReader.AllowOpenWithFullPermissions = true;
                     // INITILIAZE ALL THE GLOBAL VARIABLES
                     mGlobal.PDFParameters.dicFiles = new Dictionary<string, mGlobal.cFileInfo>();
-                    mGlobal.PDFParameters.PDFWatermark = default;
-                    mGlobal.PDFParameters.PDFSecurity = default;
+                    mGlobal.PDFWatermark = default;
+                    mGlobal.PDFSecurity = default;
 
                     // INITIALIZE AND READ THE SETTING INTO THE GLOBAL SETTING VARIABLE
                     mGlobal.objGlobalSettings = new cSettings();
@@ -679,6 +680,12 @@ namespace LorsaRix.PdfMerger
                                 }
                             }
                         }
+                    }
+                    // The finished file takes the name the user chose.
+                    strOutputFile = Strings.Replace(strOutputFile, ".PASSWORD", "", 1, -1, CompareMethod.Binary);
+                    if (My.MyProject.Computer.FileSystem.FileExists(strOutputFile) && strOutputFile != mGlobal.PDFParameters.ParentPDFPath)
+                    {
+                        My.MyProject.Computer.FileSystem.MoveFile(strOutputFile, mGlobal.PDFParameters.ParentPDFPath, true);
                     }
                 }
                 // SEVERAL FILES
