@@ -39,11 +39,6 @@ namespace LorsaRix.MsgToPdfHelper
         public int AddEmailBodyToIndividualPDFAttachment;
         public int intEmbedExemptedAttachmentsToPdf;
         public int intEmbedUnsupportedAttachmentsInOriginalFormat = -1;
-
-        /// <summary>
-        /// Adding a folder adds the files of its subfolders too (PDF Merger).
-        /// </summary>
-        public int intIncludeSubFolders;
         public int intEmbedPasswordProtectedPdfs;
         public int intExcludeZIP;
         public int intExcludeMSG;

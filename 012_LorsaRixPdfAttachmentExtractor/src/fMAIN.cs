@@ -2812,8 +2812,8 @@ namespace LorsaRix.PdfAttachmentExtractor
 
 		private void cmdClearList_Click(System.Object sender, System.EventArgs e)
 		{
-			// Clears the rows only. The queue count label is not refreshed here.
 			lvFiles.Items.Clear();
+			UpdateCount();
 		}
 
 		private void lvFiles_MouseClick(System.Object sender, System.Windows.Forms.MouseEventArgs e)
@@ -2989,11 +2989,10 @@ namespace LorsaRix.PdfAttachmentExtractor
 
 		private void cmdCancel_Click(System.Object sender, System.EventArgs e)
 		{
-			// The form closes right after requesting cancellation, without waiting for the worker
-			// to finish its current file.
+			// Cancellation is requested without waiting for the worker to finish its current file;
+			// RunWorkerCompleted then shows the list again.
 			BackgroundWorker1.CancelAsync();
 			BackgroundWorker1.Dispose();
-			Close();
 		}
 
 		private void BackgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -3067,6 +3066,8 @@ namespace LorsaRix.PdfAttachmentExtractor
 					foreach (ListViewItem hitItem_loopVariable in lvFiles.CheckedItems)
 					{
 						hitItem = hitItem_loopVariable;
+						// A row without a result keeps its own password.
+						strPassword = Conversions.ToString(hitItem.Tag);
 						// Only checked rows are updated, and the check state at completion is what
 						// counts.
 						if (dicListOfExtractedFile.ContainsKey(hitItem.Name))

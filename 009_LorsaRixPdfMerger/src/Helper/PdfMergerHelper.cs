@@ -44,7 +44,17 @@ namespace LorsaRix.PdfMergerHelper
         }
     }
 
-    public class mGlobal : LorsaRix.MsgToPdfHelper.mGlobal { }
+    public class mGlobal : LorsaRix.MsgToPdfHelper.mGlobal
+    {
+        /// <summary>
+        /// The family's settings object, as this program's settings.
+        /// </summary>
+        public static new cSettings objGlobalSettings
+        {
+            get { return (cSettings)LorsaRix.MsgToPdfHelper.mGlobal.objGlobalSettings; }
+            set { LorsaRix.MsgToPdfHelper.mGlobal.objGlobalSettings = value; }
+        }
+    }
 
     public class mRedemption : LorsaRix.MsgToPdfHelper.mRedemption
     {
@@ -144,7 +154,13 @@ namespace LorsaRix.PdfMergerHelper
         public int Col_Folder;
     }
 
-    public class cSettings : LorsaRix.MsgToPdfHelper.cSettings { }
+    public class cSettings : LorsaRix.MsgToPdfHelper.cSettings
+    {
+        /// <summary>
+        /// Adding a folder adds the files of its subfolders too.
+        /// </summary>
+        public int intIncludeSubFolders;
+    }
 
     public class mPdfMerger : LorsaRix.MsgToPdfHelper.mPdfMerger
     {
