@@ -84,7 +84,7 @@ namespace LorsaRix.MsgToPdfHelper
         /// The chosen fields' values joined by the separators chosen between them, led by the
         /// received date where a date format is chosen; the subject where no field gives a value.
         /// </summary>
-        private static string GetName(object objItem, string[] arrNameFields, string[] arrNameSeparators)
+        protected static string GetName(object objItem, string[] arrNameFields, string[] arrNameSeparators)
         {
             string strName = "";
             for (int intIndex = 0; intIndex < arrNameFields.Length; intIndex++)

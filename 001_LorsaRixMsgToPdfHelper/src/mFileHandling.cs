@@ -28,7 +28,11 @@ namespace LorsaRix.MsgToPdfHelper
                 ProgressBarParent = Parent,
                 ProgressBarChild = Inner,
                 show = Parent,
-                hide = Inner
+                hide = Inner,
+                ProgressBar = Overall,
+                eTotalProgress = Parent,
+                FirstProgressPercentage = Parent,
+                empty = Inner
             }
 
             public string Text;
@@ -155,6 +159,14 @@ namespace LorsaRix.MsgToPdfHelper
         public static bool IsCurrentAppRunningIn64Bit()
         {
             return mRedemption.IsCurrentAppRunningIn64Bit();
+        }
+
+        /// <summary>
+        /// True for a date that a date picker can show; false for an unset one.
+        /// </summary>
+        public static bool IsValidDate(DateTime dteDate)
+        {
+            return dteDate >= System.Windows.Forms.DateTimePicker.MinimumDateTime && dteDate <= System.Windows.Forms.DateTimePicker.MaximumDateTime;
         }
 
         public static bool IsPdfFile(string strFileName)

@@ -18,7 +18,11 @@ namespace LorsaRix.MsgToPdfHelper
             BatchMode_EmailsToMsgs = Batch,
             emlfolder = Batch,
             emlfile = Single,
-            msoutlook = 3
+            msoutlook = 3,
+            BatchSaveFolder = BatchMode_PSTsToEmails,
+            BatchSaveEmail = Batch,
+            emPstEmailConcatenateMode = Single,
+            eBatch = Batch
         }
 
         /// <summary>
@@ -53,7 +57,39 @@ namespace LorsaRix.MsgToPdfHelper
             mAttachmentsAsOneEvenForIndividualEmails = pcCombineAttachments,
             mMergePdfsAndAlsoMergeAttachmentItself = pcCombineEmailAndAttachments,
             singlePdf = 6,
-            sametoSamePdf = 7
+            sametoSamePdf = 7,
+            PDFAttachmentNone = pcOnlyMsg,
+            ToPDFOnly = pcOnlyMsg,
+            None = pcOnlyMsg,
+            eNone = pcOnlyMsg,
+            PDFAttachmentAsPDF = pcAttachPdf,
+            ConvertAttachmentsToPDF = pcAttachPdf,
+            MergeAttachmentToSeparatePDFs = pcAttachPdf,
+            MergeAttachments = pcAttachPdf,
+            eMergeAttachments = pcAttachPdf,
+            PDFAttachmentExtract = pcExtractAttachments,
+            ExtractAttachmentsToFolder = pcExtractAttachments,
+            CopyAttachmentsToFolder = pcExtractAttachments,
+            eEmailOnly = pcExtractAttachments,
+            PDF_Bytescout = pcExtractAttachments,
+            PDFAttachmentEmbed = pcEmbedAttachments,
+            EmbedAttachmentsToPDF = pcEmbedAttachments,
+            EmbedAttachments = pcEmbedAttachments,
+            ePDF = pcEmbedAttachments,
+            PDF_WordWrite = pcEmbedAttachments,
+            Attach = pcEmbedAttachments,
+            PDFAttachmentCombineAllAttachments = pcCombineAttachments,
+            CombineAttachmentsToOnePDF = pcCombineAttachments,
+            MergeAttachmentsToSinglePDFSeperately = pcCombineAttachments,
+            SeparateAttachmentsPdf = pcCombineAttachments,
+            eBoth = pcCombineAttachments,
+            PDF_Structure_Preserved = pcCombineAttachments,
+            PDFAttachmentCombineWithEmail = pcCombineEmailAndAttachments,
+            CombineEmailAndAttachmentToOnePDF = pcCombineEmailAndAttachments,
+            MergeAllIntoSinglePDF = pcCombineEmailAndAttachments,
+            MergeAndEmbedAttachments = pcCombineEmailAndAttachments,
+            eWord = pcCombineEmailAndAttachments,
+            PDF_GS_Merged = pcCombineEmailAndAttachments
         }
 
         /// <summary>
@@ -102,6 +138,12 @@ namespace LorsaRix.MsgToPdfHelper
         /// The PST file whose session the listed items come from.
         /// </summary>
         public static string strCurrentPstPath = "";
+
+        /// <summary>
+        /// The status bar's filter text of the PST programs.
+        /// </summary>
+        public const string CONST_FILTER_APPLIED = "Filter applied";
+        public const string CONST_NO_FILTER = "";
 
         /// <summary>
         /// The e-mail being exported: its HTML file, the folder of its saved attachments, its subject.

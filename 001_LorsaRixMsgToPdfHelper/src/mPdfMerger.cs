@@ -188,7 +188,7 @@ namespace LorsaRix.MsgToPdfHelper
         /// Applies the watermark and the passwords of the chosen profiles, where any applies, and
         /// returns the PDF's path.
         /// </summary>
-        public static string ProcessWatermarkPasswordAction(string strPdf, bool blnEmbedded)
+        public static string ProcessWatermarkPasswordAction(string strPdf, bool blnEmbedded = false)
         {
             if (!mGlobal.blnPasswordOrWatermarkAction || !File.Exists(strPdf))
             {

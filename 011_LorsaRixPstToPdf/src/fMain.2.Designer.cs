@@ -137,7 +137,7 @@ namespace LorsaRix.PstToPdf
 							}
 
 							mMain.frmOutlookAlert = new fProgress();
-							mMain.frmOutlookAlert.SQL = "";
+							mMain.frmOutlookAlert.SQL = Sql;
 							mMain.frmOutlookAlert.ShowDialog(this);
 							break;
 						default:

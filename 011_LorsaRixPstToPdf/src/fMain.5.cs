@@ -238,7 +238,7 @@ namespace LorsaRix.PstToPdf
 								{
 									if (LorsaRix.PstToPdfHelper.mRedemption.objRdoSessionCollection.Contains(LorsaRix.PstToPdfHelper.mGlobal.strCurrentPstPath))
 									{
-										LorsaRix.PstToPdfHelper.mRedemption.objRdoSession = RuntimeHelpers.GetObjectValue(LorsaRix.PstToPdfHelper.mRedemption.objRdoSessionCollection[LorsaRix.PstToPdfHelper.mGlobal.strCurrentPstPath]);
+										LorsaRix.PstToPdfHelper.mRedemption.objRdoSession = (Redemption.RDOSession)RuntimeHelpers.GetObjectValue(LorsaRix.PstToPdfHelper.mRedemption.objRdoSessionCollection[LorsaRix.PstToPdfHelper.mGlobal.strCurrentPstPath]);
 									}
 								}
 							}
@@ -271,12 +271,7 @@ namespace LorsaRix.PstToPdf
 								bool IsIPMTASK = hasEmbeddedImage(RuntimeHelpers.GetObjectValue(objSelectedEmail));
 								var argInput = NewLateBinding.LateGet(objSelectedEmail, null, "MessageClass", new object[] { }, null, null, null);
 								object[] args = new object[] { argInput };
-								bool[] argCopyBackClass = new[] { true };
-								object objMessageClassUpper = NewLateBinding.LateGet(null, typeof(Strings), "UCase", args, null, null, argCopyBackClass);
-								if (argCopyBackClass[0])
-								{
-									NewLateBinding.LateSetComplex(objSelectedEmail, null, "MessageClass", new object[] { args[0] }, null, null, true, false);
-								}
+								object objMessageClassUpper = NewLateBinding.LateGet(null, typeof(Strings), "UCase", args, null, null, null);
 								if (Conversions.ToBoolean(Operators.OrObject(IsIPMTASK, Operators.AndObject(Operators.CompareObjectEqual(objMessageClassUpper, "IPM.TASK", false), Operators.CompareObjectGreater(NewLateBinding.LateGet(objAttachments, null, "Count", new object[] { }, null, null, null), 0, false)))))
 								{
 									wbPreview.DocumentText = LorsaRix.PstToPdfHelper.mPreviewEmail.getPreviewEmailHtml(RuntimeHelpers.GetObjectValue(objSelectedEmail), ref strTempSubFolder);

@@ -8,29 +8,9 @@ using System.Windows.Forms;
 
 namespace LorsaRix.PstToPdf
 {
-    [DesignerGenerated()]
     public partial class fMain : System.Windows.Forms.Form
     {
         private IContainer components;
-
-        // NOTE: The following procedure is required by the Windows Form Designer
-        // It can be modified using the Windows Form Designer.  
-        // Do not modify it using the code editor.
-        [DebuggerStepThrough()]
-        protected override void Dispose(bool disposing)
-        {
-            try
-            {
-                if (disposing && components is object)
-                {
-                    components.Dispose();
-                }
-            }
-            finally
-            {
-                base.Dispose(disposing);
-            }
-        }// Required by the Windows Form Designer
 
         private string _version;
         private string _productCode;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using LorsaRix.Common;
 using LorsaRix.PstToPdfHelper;
@@ -26,7 +27,7 @@ namespace LorsaRix.PstToPdf
                     strStartPath = objSelectedNode.Name;
                     // The session collection is keyed by the file path. The path must have been
                     // added to it when the file was opened.
-                    mRedemption.objRdoSession = RuntimeHelpers.GetObjectValue(mRedemption.objRdoSessionCollection[strStartPath]);
+                    mRedemption.objRdoSession = (Redemption.RDOSession)RuntimeHelpers.GetObjectValue(mRedemption.objRdoSessionCollection[strStartPath]);
                     return;
                 }
 
@@ -46,8 +47,9 @@ namespace LorsaRix.PstToPdf
                     return;
                 }
 
-                mRedemption.objRdoSession = RuntimeHelpers.GetObjectValue(mRedemption.objRdoSessionCollection[strStartPath]);
+                mRedemption.objRdoSession = (Redemption.RDOSession)RuntimeHelpers.GetObjectValue(mRedemption.objRdoSessionCollection[strStartPath]);
                 lvEmails.Tag = strStartPath;
+                mGlobal.strCurrentPstPath = strStartPath;
                 string strPath = "";
                 strPath = mMain.GetPstFolderPathFromTag(Conversions.ToString(objSelectedNode.Tag));
                 strStoreID = mMain.GetPstFolderStoreIDFromTag(Conversions.ToString(objSelectedNode.Tag));

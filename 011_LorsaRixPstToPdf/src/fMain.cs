@@ -36,6 +36,7 @@ namespace LorsaRix.PstToPdf
             // The state fields above are set before InitializeComponent, so they already hold
             // these values if a handler runs while the controls are being set up.
             InitializeComponent();
+            mFunctions.subResolveButtonImageKeys(this);
 
             // Only the major part of the assembly version goes into the product code. For version
             // 3.2 this gives "PstToPdf-V3", while the caption below also appends the minor part
@@ -112,13 +113,13 @@ namespace LorsaRix.PstToPdf
             {
                 // Plain accessor with no event wiring. Assigning a different control only stores
                 // it and attaches no handler.
-                return y;
+                return _tlpPSTTop;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                y = value;
+                _tlpPSTTop = value;
             }
         }
 
@@ -200,13 +201,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return z;
+                return _ToolStripSeparator3;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                z = value;
+                _ToolStripSeparator3 = value;
             }
         }
 
@@ -214,13 +215,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return aa;
+                return _cmdHelp;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                aa = value;
+                _cmdHelp = value;
             }
         }
 
@@ -300,13 +301,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return ab;
+                return _ToolStripMenuItem8;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ab = value;
+                _ToolStripMenuItem8 = value;
             }
         }
 
@@ -362,13 +363,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return ac;
+                return _ToolStripMenuItem7;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ac = value;
+                _ToolStripMenuItem7 = value;
             }
         }
 
@@ -400,13 +401,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return ad;
+                return _il;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ad = value;
+                _il = value;
             }
         }
 
@@ -491,13 +492,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return ae;
+                return _ToolStripSeparator2;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ae = value;
+                _ToolStripSeparator2 = value;
             }
         }
 
@@ -505,13 +506,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return af;
+                return _lblPSTsOpened;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                af = value;
+                _lblPSTsOpened = value;
             }
         }
 
@@ -519,13 +520,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return ag;
+                return _lblActiveFolder;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ag = value;
+                _lblActiveFolder = value;
             }
         }
 
@@ -533,13 +534,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return ah;
+                return _lblLoadingFolder;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ah = value;
+                _lblLoadingFolder = value;
             }
         }
 
@@ -547,13 +548,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return ai;
+                return _pbLoadingFolder;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ai = value;
+                _pbLoadingFolder = value;
             }
         }
 
@@ -561,13 +562,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return aj;
+                return _lblVersion;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                aj = value;
+                _lblVersion = value;
             }
         }
 
@@ -649,13 +650,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return ak;
+                return _lblFilter;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                ak = value;
+                _lblFilter = value;
             }
         }
 
@@ -687,13 +688,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return al;
+                return _tlpFolderWait;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                al = value;
+                _tlpFolderWait = value;
             }
         }
 
@@ -701,13 +702,13 @@ namespace LorsaRix.PstToPdf
         {
             get
             {
-                return am;
+                return _lblLoading;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                am = value;
+                _lblLoading = value;
             }
         }
 

@@ -267,11 +267,10 @@ namespace LorsaRix.PstToPdf
                         // Clear End Slash & Add Extension:
                         string strPdfFileWithExtension = mFileHandling.fncClearEndSlash(mGlobal.strOutputEmailPdfFile) + mWordAutomation.GetExtensionFromFormatIndex();
 
-                        // This is passed by value and never reassigned here, so it stays empty and
-                        // the cleanup after the progress dialog does not run.
+                        // The folder of the saved attachments, deleted after the progress dialog.
                         string strAttachmentFolder = "";
                         // Export Email
-                        mExportToWordApp.SaveEmailToHtml(RuntimeHelpers.GetObjectValue(ouiItem), mGlobal.strOutputEmailPdfFile, false, false, strAttachmentFolder);
+                        mExportToWordApp.SaveEmailToHtml(RuntimeHelpers.GetObjectValue(ouiItem), mGlobal.strOutputEmailPdfFile, false, false, ref strAttachmentFolder);
 
                         // The mode is set before the progress dialog opens, because work that runs
                         // while the dialog is shown may read WorkMode.

@@ -15,6 +15,7 @@ namespace LorsaRix.PstToPdf
             Load += fSettings_Load;
             intTab = 0;
             InitializeComponent();
+            LorsaRix.PstToPdfHelper.mFunctions.subResolveButtonImageKeys(this);
         }
 
         //Form overrides dispose to clean up the component list.
@@ -31,6 +32,222 @@ namespace LorsaRix.PstToPdf
             finally
             {
                 base.Dispose(disposing);
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cmdSave
+        {
+            get
+            {
+                return _cmdSave;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cmdSave_Click;
+                if (_cmdSave != null)
+                {
+                    _cmdSave.Click -= EventHandler;
+                }
+
+                _cmdSave = value;
+                if (_cmdSave != null)
+                {
+                    _cmdSave.Click += EventHandler;
+                }
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cmdExit
+        {
+            get
+            {
+                return _cmdExit;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cmdExit_Click;
+                if (_cmdExit != null)
+                {
+                    _cmdExit.Click -= EventHandler;
+                }
+
+                _cmdExit = value;
+                if (_cmdExit != null)
+                {
+                    _cmdExit.Click += EventHandler;
+                }
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cmdAddNewExtension
+        {
+            get
+            {
+                return _cmdAddNewExtension;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cmdAddNewExtension_Click;
+                if (_cmdAddNewExtension != null)
+                {
+                    _cmdAddNewExtension.Click -= EventHandler;
+                }
+
+                _cmdAddNewExtension = value;
+                if (_cmdAddNewExtension != null)
+                {
+                    _cmdAddNewExtension.Click += EventHandler;
+                }
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cmdRemoveExtensions
+        {
+            get
+            {
+                return _cmdRemoveExtensions;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cmdRemoveExtensions_Click;
+                if (_cmdRemoveExtensions != null)
+                {
+                    _cmdRemoveExtensions.Click -= EventHandler;
+                }
+
+                _cmdRemoveExtensions = value;
+                if (_cmdRemoveExtensions != null)
+                {
+                    _cmdRemoveExtensions.Click += EventHandler;
+                }
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cbRemoveWatermark
+        {
+            get
+            {
+                return _cbRemoveWatermark;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cbRemoveWatermark_Click;
+                if (_cbRemoveWatermark != null)
+                {
+                    _cbRemoveWatermark.Click -= EventHandler;
+                }
+
+                _cbRemoveWatermark = value;
+                if (_cbRemoveWatermark != null)
+                {
+                    _cbRemoveWatermark.Click += EventHandler;
+                }
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cbNewWatermark
+        {
+            get
+            {
+                return _cbNewWatermark;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cbNewWatermark_Click;
+                if (_cbNewWatermark != null)
+                {
+                    _cbNewWatermark.Click -= EventHandler;
+                }
+
+                _cbNewWatermark = value;
+                if (_cbNewWatermark != null)
+                {
+                    _cbNewWatermark.Click += EventHandler;
+                }
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cbEditWatermark
+        {
+            get
+            {
+                return _cbEditWatermark;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cbEditWatermark_Click;
+                if (_cbEditWatermark != null)
+                {
+                    _cbEditWatermark.Click -= EventHandler;
+                }
+
+                _cbEditWatermark = value;
+                if (_cbEditWatermark != null)
+                {
+                    _cbEditWatermark.Click += EventHandler;
+                }
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cbRemoveSecurity
+        {
+            get
+            {
+                return _cbRemoveSecurity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cbRemoveSecurity_Click;
+                if (_cbRemoveSecurity != null)
+                {
+                    _cbRemoveSecurity.Click -= EventHandler;
+                }
+
+                _cbRemoveSecurity = value;
+                if (_cbRemoveSecurity != null)
+                {
+                    _cbRemoveSecurity.Click += EventHandler;
+                }
+            }
+        }
+
+        internal global::System.Windows.Forms.Button cbNewSecurity
+        {
+            get
+            {
+                return _cbNewSecurity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set
+            {
+                global::System.EventHandler EventHandler = cbNewSecurity_Click;
+                if (_cbNewSecurity != null)
+                {
+                    _cbNewSecurity.Click -= EventHandler;
+                }
+
+                _cbNewSecurity = value;
+                if (_cbNewSecurity != null)
+                {
+                    _cbNewSecurity.Click += EventHandler;
+                }
             }
         }
 

@@ -2,7 +2,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace LorsaRix.PstToPdf
 {
-    [DesignerGenerated()]
     public partial class fSettings : System.Windows.Forms.Form
     {
         [System.Diagnostics.DebuggerStepThrough()]

@@ -1,23 +1,22 @@
 namespace LorsaRix.PstToPdf
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class fSettings : System.Windows.Forms.Form
     {
         // Required by the Windows Form Designer
         private System.ComponentModel.IContainer components;
 
-        internal System.Windows.Forms.Button cmdSave;
-        internal System.Windows.Forms.Button cmdExit;
-        internal System.Windows.Forms.Button cmdAddNewExtension;
-        internal System.Windows.Forms.Button cmdRemoveExtensions;
-        internal System.Windows.Forms.Button cbRemoveWatermark;
-        internal System.Windows.Forms.Button cbNewWatermark;
-        internal System.Windows.Forms.Button cbEditWatermark;
-        internal System.Windows.Forms.Button cbRemoveSecurity;
-        internal System.Windows.Forms.Button cbNewSecurity;
-        internal System.Windows.Forms.Button cbEditSecurity;
-        internal System.Windows.Forms.CheckBox chkAddFooterCaption;
-        internal System.Windows.Forms.CheckBox chkAddPageNumber;
+        private System.Windows.Forms.Button _cmdSave;
+        private System.Windows.Forms.Button _cmdExit;
+        private System.Windows.Forms.Button _cmdAddNewExtension;
+        private System.Windows.Forms.Button _cmdRemoveExtensions;
+        private System.Windows.Forms.Button _cbRemoveWatermark;
+        private System.Windows.Forms.Button _cbNewWatermark;
+        private System.Windows.Forms.Button _cbEditWatermark;
+        private System.Windows.Forms.Button _cbRemoveSecurity;
+        private System.Windows.Forms.Button _cbNewSecurity;
+        private System.Windows.Forms.Button _cbEditSecurity;
+        private System.Windows.Forms.CheckBox _chkAddFooterCaption;
+        private System.Windows.Forms.CheckBox _chkAddPageNumber;
         public int intTab;
         internal System.Windows.Forms.TabControl tabMain;
         internal System.Windows.Forms.TabPage tpAttachments;
@@ -88,74 +87,5 @@ namespace LorsaRix.PstToPdf
         internal System.Windows.Forms.ImageList il17;
         internal System.Windows.Forms.ListBox lbTemplatesWatermark;
         internal System.Windows.Forms.ComboBox cboTemplatesSecurity1;
-        internal System.Windows.Forms.ListBox lbTemplatesSecurity;
-        internal System.Windows.Forms.GroupBox gbHeader;
-        internal System.Windows.Forms.TextBox tbFooterCaption;
-        internal System.Windows.Forms.GroupBox gbPageNumber;
-        private System.Windows.Forms.RadioButton optLeft;
-        private System.Windows.Forms.RadioButton optRight;
-        private System.Windows.Forms.RadioButton optBottom;
-        private System.Windows.Forms.RadioButton optTop;
-        private System.Windows.Forms.CheckBox chkAddBookmark;
-        internal System.Windows.Forms.CheckBox chkAddEmailBodyToIndividualPDFAttachment;
-        private System.Windows.Forms.GroupBox GroupBox4;
-        private System.Windows.Forms.GroupBox GroupBox6;
-        internal System.Windows.Forms.CheckBox chkPDFACompliant;
-        internal System.Windows.Forms.TextBox tbAttachmentName;
-        internal System.Windows.Forms.ComboBox cboSeparatorAttachment2;
-        internal System.Windows.Forms.Label Label6;
-        internal System.Windows.Forms.ComboBox cboAttachment2;
-        internal System.Windows.Forms.ComboBox cboSeparatorAttachment;
-        internal System.Windows.Forms.Label Label5;
-        private System.Windows.Forms.Label Label2;
-        internal System.Windows.Forms.ComboBox cboAttachment1;
-        internal System.Windows.Forms.Label Label7;
-        private System.Windows.Forms.Label Label3;
-        internal System.Windows.Forms.Label Label12;
-        private System.Windows.Forms.Label Label16;
-        internal System.Windows.Forms.Label Label15;
-        private System.Windows.Forms.Label Label17;
-        private System.Windows.Forms.Label Label14;
-        internal System.Windows.Forms.Label Label20;
-        private System.Windows.Forms.Label Label1;
-        internal System.Windows.Forms.Label Label21;
-        internal System.Windows.Forms.CheckBox chkPDFGrayscale;
-        internal System.Windows.Forms.CheckBox chkDiscardMessageHeaders;
-        internal System.Windows.Forms.CheckBox chkDiscardEmailAddresses;
-        internal System.Windows.Forms.CheckBox chkEmbedAttachmentsInOriginalFormat;
-        internal System.Windows.Forms.CheckBox chkEmbedExemptedAttachmentsToPdf;
-        internal System.Windows.Forms.CheckBox chkEmbedPasswordProtectedPdfs;
-        internal System.Windows.Forms.CheckBox chkIncludeMarkup;
-        internal System.Windows.Forms.ComboBox cboTask5;
-        internal System.Windows.Forms.ComboBox cboSeparatorTask4;
-        internal System.Windows.Forms.Label lblTask5;
-        internal System.Windows.Forms.Label lblSepTask4;
-        internal System.Windows.Forms.ComboBox cboTask4;
-        internal System.Windows.Forms.ComboBox cboSeparatorTask3;
-        internal System.Windows.Forms.Label lblTask4;
-        internal System.Windows.Forms.Label lblSepTask3;
-        internal System.Windows.Forms.ComboBox cboAppointment5;
-        internal System.Windows.Forms.ComboBox cboSeparatorAppointment4;
-        internal System.Windows.Forms.Label lblAppointment5;
-        internal System.Windows.Forms.Label lblSepAppointment4;
-        internal System.Windows.Forms.ComboBox cboAppointment4;
-        internal System.Windows.Forms.ComboBox cboSeparatorAppointment3;
-        internal System.Windows.Forms.Label lblAppointment4;
-        internal System.Windows.Forms.Label lblSepAppointment3;
-        internal System.Windows.Forms.ComboBox cboMail5;
-        internal System.Windows.Forms.ComboBox cboSeparatorMail4;
-        internal System.Windows.Forms.Label lblMail5;
-        internal System.Windows.Forms.Label lblSepMail4;
-        internal System.Windows.Forms.ComboBox cboMail4;
-        internal System.Windows.Forms.ComboBox cboSeparatorMail3;
-        internal System.Windows.Forms.Label lblMail4;
-        internal System.Windows.Forms.Label lblSepMail3;
-        internal System.Windows.Forms.GroupBox GroupBox12;
-        internal System.Windows.Forms.GroupBox GroupBox11;
-        private System.Windows.Forms.GroupBox GroupBox15;
-        internal System.Windows.Forms.GroupBox GroupBox14;
-        internal System.Windows.Forms.GroupBox GroupBox13;
-        internal System.Windows.Forms.CheckBox chkOutputSubFolderEmailToo;
-        internal System.Windows.Forms.Label Label4;
     }
 }

@@ -21,10 +21,9 @@ namespace LorsaRix.PstToPdf {
         /// Saves the item's attachments to a fresh temporary folder and records that folder in
         /// mGlobal.strAttachmentsTempFolder. Returns "0" only when the save step itself reports
         /// "0". Every other outcome, including an empty destination path, returns null. The
-        /// blnMergeMode parameter is never read, and strAttachmentTempFolder is a by-value copy, so
-        /// the caller never sees the folder assigned to it.
+        /// blnMergeMode parameter is never read; strAttachmentTempFolder receives the folder too.
         /// </summary>
-        public static string SaveEmailToHtml(object ouiItem, string strDestinationFilePath, bool blnDeleteAttachmentFolderIfExists = false, bool blnMergeMode = false, string strAttachmentTempFolder = "") {
+        public static string SaveEmailToHtml(object ouiItem, string strDestinationFilePath, bool blnDeleteAttachmentFolderIfExists, bool blnMergeMode, ref string strAttachmentTempFolder) {
             const string FUNCTION_NAME = "MSOffice.SaveEmailToHtml";
             string functionReturnValue = null;
             try {
@@ -85,10 +84,10 @@ namespace LorsaRix.PstToPdf {
         /// Works out where the attachment PDFs should go for the current export mode, creates that
         /// folder, and then runs the conversion. Returns "" when there is no temporary folder or it
         /// does not exist, and null when settings are missing, the folder cannot be created, or an
-        /// exception occurs. strDestinationAttachmentsFolder is a by-value copy, so the folder
-        /// computed here is not returned to the caller.
+        /// exception occurs. The caller receives the folder computed here in
+        /// strDestinationAttachmentsFolder.
         /// </summary>
-        public static string AttachmentsToPDF(string DestinationFile, string strAttachmentsTempFolderPath, ref System.ComponentModel.BackgroundWorker BackgroundWorker1, ref System.ComponentModel.DoWorkEventArgs e, int intEmailCounter, string strParentMergedPDFPath = "", string strSourceFilesInFolder = "", bool blnOutputRawPDFOnly = false, int intConvertedPdfs = 0, string strDestinationAttachmentsFolder = "") {
+        public static string AttachmentsToPDF(string DestinationFile, string strAttachmentsTempFolderPath, ref System.ComponentModel.BackgroundWorker BackgroundWorker1, ref System.ComponentModel.DoWorkEventArgs e, int intEmailCounter, string strParentMergedPDFPath, ref string strSourceFilesInFolder, bool blnOutputRawPDFOnly, ref int intConvertedPdfs, ref string strDestinationAttachmentsFolder) {
             const string FUNCTION_NAME = "DocumentProcess.AttachmentsToPDF";
             string functionReturnValue = null;
             try {
@@ -192,7 +191,7 @@ namespace LorsaRix.PstToPdf {
                 // ConvertAttachmentsToPDF returns an object that may be null after an error.
                 // Conversions.ToString turns null into "", whereas calling ToString() on it would
                 // throw.
-                ret = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(ConvertAttachmentsToPDF(strAttachmentsTempFolderPath, strParentFolderPath, DestinationFile, ref BackgroundWorker1, ref e, intEmailCounter, strSourceFilesInFolder, blnOutputRawPDFOnly, intConvertedPdfs));
+                ret = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(ConvertAttachmentsToPDF(strAttachmentsTempFolderPath, strParentFolderPath, DestinationFile, ref BackgroundWorker1, ref e, intEmailCounter, ref strSourceFilesInFolder, blnOutputRawPDFOnly, ref intConvertedPdfs));
                 return ret;
             }
             catch (System.Exception ex2) {
@@ -205,7 +204,7 @@ namespace LorsaRix.PstToPdf {
         }
 
         // this is the procedure that actually does the conversion
-        public static object ConvertAttachmentsToPDF(string strAttachmentFolderPath, string strDestinationFolderPath, string strEmailPDFFilePath, ref System.ComponentModel.BackgroundWorker BackgroundWorker1, ref System.ComponentModel.DoWorkEventArgs e, int intEmailCounter, string strSourceFilesInFolder, bool blnOutputRawPDFOnly = false, int intConvertedPdfs = 0) {
+        public static object ConvertAttachmentsToPDF(string strAttachmentFolderPath, string strDestinationFolderPath, string strEmailPDFFilePath, ref System.ComponentModel.BackgroundWorker BackgroundWorker1, ref System.ComponentModel.DoWorkEventArgs e, int intEmailCounter, ref string strSourceFilesInFolder, bool blnOutputRawPDFOnly, ref int intConvertedPdfs) {
             const string FUNCTION_NAME = "DocumentProcess.ConvertAttachmentsToPDF";
             object functionReturnValue = null;
             try {
@@ -389,8 +388,7 @@ namespace LorsaRix.PstToPdf {
                     strCombinedPDFPathrecheck = strCombinedPDFPath;
                 }
 
-                // This assigns only the local parameter, so the caller does not see the document
-                // list.
+                // The caller receives the document list.
                 strSourceFilesInFolder = strCombinedDocuments;
 
                 functionReturnValue = strCombinedPDFPathrecheck;

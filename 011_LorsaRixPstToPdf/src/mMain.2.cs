@@ -8,7 +8,7 @@ using LorsaRix.PstToPdfHelper;
 
 namespace LorsaRix.PstToPdf
 {
-	public sealed partial class mMain
+	public static partial class mMain
 	{
 		/// <summary>
 		/// Returns a string[] typed as object, or null on failure. The count comes back through the

@@ -13,7 +13,7 @@ using LorsaRix.PstToPdf.My;
 
 namespace LorsaRix.PstToPdf
 {
-    public sealed partial class mMain
+    public static partial class mMain
     {
         /// <summary>
         /// Converts every item of one folder in a mailbox file to PDF and returns the accumulated
@@ -41,6 +41,7 @@ namespace LorsaRix.PstToPdf
             bool blnProcessAttachments = true;
             string strStatusBarProgressText1 = "";
             string strMsgSentOn = "";
+            string strMergedAttachmentsFolder = "";
             string strController1 = "";
             string strOutputFolderNameToSubFolder = "";
             object objEmail = null;
@@ -69,7 +70,7 @@ namespace LorsaRix.PstToPdf
 
                 // One session is kept for each mailbox file path. This selects the session for the
                 // file being converted.
-                mRedemption.objRdoSession = RuntimeHelpers.GetObjectValue(mRedemption.objRdoSessionCollection[strPstFilePath]);
+                mRedemption.objRdoSession = (Redemption.RDOSession)RuntimeHelpers.GetObjectValue(mRedemption.objRdoSessionCollection[strPstFilePath]);
                 objOutlookFolder = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(mRedemption.objRdoSession, null, "GetFolderFromPath", new object[] { strPstFolderPath }, null, null, null));
 
                 if (objOutlookFolder != null)
@@ -303,11 +304,11 @@ namespace LorsaRix.PstToPdf
                                                     // because their output is combined later.
                                                     if (!mGlobal.blnMergeFolderToOnePdf && !mGlobal.blnMergePstToOnePdf)
                                                     {
-                                                        strRedemptionPdfOutputFile = mExportToWordApp.AttachmentsToPDF(strNamedOutputFile, strAttachmentFolder_Alpha, ref BackgroundWorker1, ref e, intFolderCounter, "", strMsgSentOn, false, intEmailAttCounter, strOutputFolderNameToSubFolder);
+                                                        strRedemptionPdfOutputFile = mExportToWordApp.AttachmentsToPDF(strNamedOutputFile, strAttachmentFolder_Alpha, ref BackgroundWorker1, ref e, intFolderCounter, "", ref strMsgSentOn, false, ref intEmailAttCounter, ref strOutputFolderNameToSubFolder);
                                                     }
                                                     else
                                                     {
-                                                        strRedemptionPdfOutputFile = mExportToWordApp.AttachmentsToPDF(strNamedOutputFile, strAttachmentFolder_Alpha, ref BackgroundWorker1, ref e, intFolderCounter, "", "", true, 0, "");
+                                                        strRedemptionPdfOutputFile = mExportToWordApp.AttachmentsToPDF(strNamedOutputFile, strAttachmentFolder_Alpha, ref BackgroundWorker1, ref e, intFolderCounter, "", ref strMsgSentOn, true, ref intEmailAttCounter, ref strMergedAttachmentsFolder);
                                                     }
                                                 }
 

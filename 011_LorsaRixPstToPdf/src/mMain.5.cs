@@ -8,7 +8,7 @@ using LorsaRix.PstToPdfHelper;
 
 namespace LorsaRix.PstToPdf
 {
-    public sealed partial class mMain
+    public static partial class mMain
     {
         /// <summary>
         /// Exports every entry in colItems to PDF. Each key is an item entry ID and its value is
@@ -44,6 +44,7 @@ namespace LorsaRix.PstToPdf
             object oItem = null;
             string strEmailSender = "";
             int intAttachmentProcessed = 0;
+            string strAttachmentsFolder = "";
             try
             {
                 // When merging into one PDF, the final file path is built from the user's
@@ -87,7 +88,7 @@ namespace LorsaRix.PstToPdf
                     // stands.
                     if (mRedemption.objRdoSessionCollection.Contains(mGlobal.strCurrentPstPath))
                     {
-                        mRedemption.objRdoSession = mRedemption.objRdoSessionCollection[mGlobal.strCurrentPstPath];
+                        mRedemption.objRdoSession = (Redemption.RDOSession)mRedemption.objRdoSessionCollection[mGlobal.strCurrentPstPath];
                     }
 
                     // The order of export follows the key order of colItems, and that order is
@@ -274,11 +275,11 @@ namespace LorsaRix.PstToPdf
                                                     // The last-but-three argument tells the attachment
                                                     // converter whether the output is going into one
                                                     // merged PDF.
-                                                    strAttachmentsText = mExportToWordApp.AttachmentsToPDF(strPdfPath, strToWrite, ref BackgroundWorker1, ref e, intCounter, "", "", false, 0, "");
+                                                    strAttachmentsText = mExportToWordApp.AttachmentsToPDF(strPdfPath, strToWrite, ref BackgroundWorker1, ref e, intCounter, "", ref strAttachmentTitles, false, ref intAttachmentProcessed, ref strAttachmentsFolder);
                                                 }
                                                 else
                                                 {
-                                                    strAttachmentsText = mExportToWordApp.AttachmentsToPDF(strPdfPath, strToWrite, ref BackgroundWorker1, ref e, intCounter, "", "", true, 0, "");
+                                                    strAttachmentsText = mExportToWordApp.AttachmentsToPDF(strPdfPath, strToWrite, ref BackgroundWorker1, ref e, intCounter, "", ref strAttachmentTitles, true, ref intAttachmentProcessed, ref strAttachmentsFolder);
                                                 }
                                             }
 

@@ -13,7 +13,7 @@ namespace LorsaRix.PstToPdf
     /// read and written from other modules.
     /// </summary>
     [StandardModule]
-    public sealed class mMain
+    public static partial class mMain
     {
         public static fProgress frmOutlookAlert = null;
         public static fMain frmMain = null;
@@ -195,7 +195,7 @@ namespace LorsaRix.PstToPdf
             {
                 // A tag without a pipe splits into a single element, so the result stays null.
                 string[] arrParts = Strings.Split(strTag, "|", -1, CompareMethod.Binary);
-                if (arrParts.Count() > 1)
+                if (arrParts.Count() > 3)
                 {
                     strResult = arrParts[3];
                 }
@@ -215,7 +215,7 @@ namespace LorsaRix.PstToPdf
             try
             {
                 string[] arrParts = Strings.Split(strTag, "|", -1, CompareMethod.Binary);
-                if (arrParts.Count() > 1)
+                if (arrParts.Count() > 2)
                 {
                     strResult = arrParts[2];
                 }

@@ -21,6 +21,8 @@ namespace LorsaRix.PstToPdf
         {
             string strReturnFile = "";
             string mstrEmailAttachmentsDir = "";
+            string strAttachmentTitles = "";
+            int intAttachmentsConverted = 0;
             bool mblnUseWordFormatFile = false;
 
             ProjectData.ClearProjectError();
@@ -63,7 +65,7 @@ namespace LorsaRix.PstToPdf
                     // strReturnFile may hold several paths joined by CRLF. mstrEmailAttachmentsDir
                     // is still empty here, because only the Bytescout branch sets it and that mode
                     // skips this call.
-                    strReturnFile = mExportToWordApp.AttachmentsToPDF(mGlobal.strOutputEmailPdfFile, mGlobal.strAttachmentsTempFolder, ref BackgroundWorker1, ref e, 1, "", "", false, 0, mstrEmailAttachmentsDir);
+                    strReturnFile = mExportToWordApp.AttachmentsToPDF(mGlobal.strOutputEmailPdfFile, mGlobal.strAttachmentsTempFolder, ref BackgroundWorker1, ref e, 1, "", ref strAttachmentTitles, false, ref intAttachmentsConverted, ref mstrEmailAttachmentsDir);
                 }
 
                 if (mblnUseWordFormatFile)

@@ -1,0 +1,4 @@
+// The family's filter, watermark and security dialogs.
+global using frmFilters = LorsaRix.MsgToPdfHelper.frmFilters;
+global using frmWatermark = LorsaRix.MsgToPdfHelper.frmWatermark;
+global using frmSecurity = LorsaRix.MsgToPdfHelper.frmSecurity;
