@@ -76,12 +76,43 @@ namespace LorsaRix.OLAP.Helper
 
         /// <summary>
         /// The schema file of a database's fact table: "My Documents\LorsaRix OLAP\" with the
-        /// database's location flattened into its name.
+        /// database's location flattened into its name; "" when there is none.
         /// </summary>
         public static string GetOSASchemaFile(string strDBPath, string strTableName)
         {
-            return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), mGlobalVariables.STRPRODUCTNAME,
-                mRegFunctions.EncodeFolderPath(strDBPath) + "_" + strTableName + ".olapschema");
+            string strFile = fncSchemaFilePath(strDBPath, strTableName);
+            return System.IO.File.Exists(strFile) ? strFile : "";
+        }
+
+        private static string fncSchemaFilePath(string strDBPath, string strTableName)
+        {
+            return System.IO.Path.Combine(fncOSAFolder(""), mRegFunctions.EncodeFolderPath(strDBPath) + "_" + strTableName + ".olapschema");
+        }
+
+        /// <summary>
+        /// "My Documents\LorsaRix OLAP\" and the sub folder, made where it is missing.
+        /// </summary>
+        private static string fncOSAFolder(string strSubFolder)
+        {
+            string strFolder = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), mGlobalVariables.STRPRODUCTNAME, strSubFolder);
+            System.IO.Directory.CreateDirectory(strFolder);
+            return strFolder;
+        }
+
+        /// <summary>
+        /// The folder of the saved report views, ending with a separator.
+        /// </summary>
+        public static string GetOSAViewsFolder()
+        {
+            return fncOSAFolder("Views") + System.IO.Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>
+        /// The folder of the grid's and chart's own settings.
+        /// </summary>
+        public static string GetOSASettingsFolder()
+        {
+            return fncOSAFolder("Settings");
         }
 
         public static string ReadOLAPSchemaFromFile(string strFile)
@@ -97,8 +128,7 @@ namespace LorsaRix.OLAP.Helper
         {
             try
             {
-                string strFile = GetOSASchemaFile(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(objDBInfo.GetPath()), strTableName);
-                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(strFile));
+                string strFile = fncSchemaFilePath(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(objDBInfo.GetPath()), strTableName);
                 System.IO.File.WriteAllText(strFile, "DB:=" + objDBInfo.ToText() + mGlobalVariables.ROW_SEPARATOR + "Table:=" + strTableName + mGlobalVariables.ROW_SEPARATOR
                     + "Type:=" + ((int)objDBInfo.eDBInfo).ToString() + mGlobalVariables.ROW_SEPARATOR + strFields);
                 return strFile;

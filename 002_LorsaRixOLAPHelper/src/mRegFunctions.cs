@@ -82,6 +82,30 @@ namespace LorsaRix.OLAP.Helper
             }
         }
 
+        /// <summary>
+        /// Writes a value under a key of the hive, making the key where it is missing.
+        /// </summary>
+        public static void WriteToRegistry(RegistryHive Hive, string Key, string Name, object Value)
+        {
+            using (RegistryKey BaseRegistryKey = RegistryKey.OpenBaseKey(Hive, RegistryView.Default))
+            using (RegistryKey SubKey = BaseRegistryKey.CreateSubKey(Key))
+            {
+                SubKey.SetValue(Name, Value);
+            }
+        }
+
+        /// <summary>
+        /// Reads a value under a key of the hive; Default when the key or the value is missing.
+        /// </summary>
+        public static object ReadFromRegistry(RegistryHive Hive, string Key, string Name, ref string Default)
+        {
+            using (RegistryKey BaseRegistryKey = RegistryKey.OpenBaseKey(Hive, RegistryView.Default))
+            using (RegistryKey SubKey = BaseRegistryKey.OpenSubKey(Key))
+            {
+                return SubKey == null ? Default : SubKey.GetValue(Name, Default);
+            }
+        }
+
         public const string REGISTRY_KEY = @"Software\LorsaRix\OLAP";
 
         /// <summary>

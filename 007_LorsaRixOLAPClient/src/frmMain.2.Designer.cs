@@ -51,8 +51,8 @@ namespace LorsaRix.OLAP.Client
             resumeNext(() => grid.OLAPExport.Options.CellCaptionView.AlignText = (global::System.Drawing.StringAlignment)Conversions.ToInteger(ReadGridSettings("CellCaptionView.AlignText")));
             resumeNext(() => grid.OLAPExport.Options.CellCaptionView.Background = global::System.Drawing.Color.FromArgb(Conversions.ToInteger(ReadGridSettings("CellCaptionView.Background"))));
             resumeNext(() => grid.OLAPExport.Options.CellCaptionView.BorderColor = global::System.Drawing.Color.FromArgb(Conversions.ToInteger(ReadGridSettings("CellCaptionView.BorderColor"))));
-            resumeNext(() => grid.OLAPExport.Options.CellCaptionView.Font = GetFontFromString(Conversions.ToString(ReadGridSettings("CellCaptionView.font"))));
-            resumeNext(() => grid.OLAPExport.Options.CellCaptionView.Font = GetFontFromString(Conversions.ToString(ReadGridSettings("CellCaptionView.font"))));
+            resumeNext(() => grid.OLAPExport.Options.CellCaptionView.Font = GetFontFromString(Conversions.ToString(ReadGridSettings("CellCaptionView.Font"))));
+            resumeNext(() => grid.OLAPExport.Options.CellCaptionView.Font = GetFontFromString(Conversions.ToString(ReadGridSettings("CellCaptionView.Font"))));
             resumeNext(() => grid.OLAPExport.Options.CellCaptionView.ForeColor = global::System.Drawing.Color.FromArgb(Conversions.ToInteger(ReadGridSettings("CellCaptionView.ForeColor"))));
             resumeNext(() => grid.OLAPExport.Options.CellDataTotalView.AlignLine = (global::System.Drawing.StringAlignment)Conversions.ToInteger(ReadGridSettings("CellDataTotalView.AlignLine")));
             resumeNext(() => grid.OLAPExport.Options.CellDataTotalView.AlignText = (global::System.Drawing.StringAlignment)Conversions.ToInteger(ReadGridSettings("CellDataTotalView.AlignText")));
@@ -98,7 +98,7 @@ namespace LorsaRix.OLAP.Client
             resumeNext(() => chart.OLAPExport.Options.CellCaptionView.AlignText = (global::System.Drawing.StringAlignment)Conversions.ToInteger(ReadChartSettings("CellCaptionView.AlignText")));
             resumeNext(() => chart.OLAPExport.Options.CellCaptionView.Background = global::System.Drawing.Color.FromArgb(Conversions.ToInteger(ReadChartSettings("CellCaptionView.Background"))));
             resumeNext(() => chart.OLAPExport.Options.CellCaptionView.BorderColor = global::System.Drawing.Color.FromArgb(Conversions.ToInteger(ReadChartSettings("CellCaptionView.BorderColor"))));
-            resumeNext(() => chart.OLAPExport.Options.CellCaptionView.Font = GetFontFromString(Conversions.ToString(ReadChartSettings("CellCaptionView.font"))));
+            resumeNext(() => chart.OLAPExport.Options.CellCaptionView.Font = GetFontFromString(Conversions.ToString(ReadChartSettings("CellCaptionView.Font"))));
             resumeNext(() => chart.OLAPExport.Options.CellCaptionView.ForeColor = global::System.Drawing.Color.FromArgb(Conversions.ToInteger(ReadChartSettings("CellCaptionView.ForeColor"))));
             resumeNext(() => chart.OLAPExport.Options.CellDataTotalView.AlignLine = (global::System.Drawing.StringAlignment)Conversions.ToInteger(ReadChartSettings("CellDataTotalView.AlignLine")));
             resumeNext(() => chart.OLAPExport.Options.CellDataTotalView.AlignText = (global::System.Drawing.StringAlignment)Conversions.ToInteger(ReadChartSettings("CellDataTotalView.AlignText")));

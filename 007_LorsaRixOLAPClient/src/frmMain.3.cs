@@ -28,10 +28,9 @@ namespace LorsaRix.OLAP.Client
                     argopenFileDialog1.Filter = "Offline Cube file (*.offlinecube)|*.offlinecube";
                     argopenFileDialog1.FilterIndex = 0;
                     argopenFileDialog1.Multiselect = false;
-                    // The dialog result is not checked, so the path is taken from FileName whether
-                    // or not the user cancelled.
-                    argopenFileDialog1.ShowDialog();
-                    strDateiPfad = argopenFileDialog1.FileName;
+                    // Cancel leaves the path empty.
+                    if (argopenFileDialog1.ShowDialog() == DialogResult.OK)
+                        strDateiPfad = argopenFileDialog1.FileName;
                 }
                 else
                 {
@@ -76,6 +75,7 @@ namespace LorsaRix.OLAP.Client
             }
             catch (Exception ex)
             {
+                ProjectData.SetProjectError(ex);
                 modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "fMain.ShowOpenOfflineCubeFile");
             }
 
@@ -92,8 +92,8 @@ namespace LorsaRix.OLAP.Client
                     argopenFileDialog1.Filter = "OLAP Report View (*.olapreport)|*.olapreport";
                     argopenFileDialog1.FilterIndex = 0;
                     argopenFileDialog1.Multiselect = false;
-                    argopenFileDialog1.ShowDialog();
-                    strDateiPfad = argopenFileDialog1.FileName;
+                    if (argopenFileDialog1.ShowDialog() == DialogResult.OK)
+                        strDateiPfad = argopenFileDialog1.FileName;
                 }
 
                 if (Operators.CompareString(strDateiPfad, "", false) != 0)
@@ -107,6 +107,7 @@ namespace LorsaRix.OLAP.Client
             }
             catch (Exception ex)
             {
+                ProjectData.SetProjectError(ex);
                 modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "fMain.ShowOpenReportViewFromFile");
             }
         }
@@ -122,17 +123,17 @@ namespace LorsaRix.OLAP.Client
                     argsaveFileDialog1.FilterIndex = 0;
                     // The dialog itself asks before an existing file is replaced.
                     argsaveFileDialog1.OverwritePrompt = true;
-                    argsaveFileDialog1.ShowDialog();
-                    strDateiPfad = argsaveFileDialog1.FileName;
+                    if (argsaveFileDialog1.ShowDialog() == DialogResult.OK)
+                        strDateiPfad = argsaveFileDialog1.FileName;
                 }
 
-                // A cancelled dialog yields its current FileName, which may be empty; callers must
-                // check it before saving.
+                // A cancelled dialog yields an empty path; callers must check it before saving.
                 return strDateiPfad;
             }
             catch (Exception ex)
             {
-                modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Err().Number, Conversions.ToString(Information.Erl()), "fMain.ShowSaveReportViewToFile");
+                ProjectData.SetProjectError(ex);
+                modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "fMain.ShowSaveReportViewToFile");
             }
 
             // Returned only after an error has been passed to the global handler.
@@ -188,9 +189,10 @@ namespace LorsaRix.OLAP.Client
         {
             // The style field is the sum of four flags, each converted with Visual Basic rules
             // where true becomes -1, so bold plus italic gives -2 and a plain font gives 0.
-            // Example: Arial, 9.75 pt, bold, points gives "Arial,9.75,-1,3".
+            // Example: Arial, 9.75 pt, bold, points gives "Arial,9.75,-1,3"; the size always has a
+            // decimal point, as the comma separates the parts.
             return oFont.FontFamily.Name + "," + 
-                    Conversions.ToString(oFont.SizeInPoints) + "," + 
+                    oFont.SizeInPoints.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + 
                     Conversions.ToString(Conversions.ToInteger(oFont.Bold) + Conversions.ToInteger(oFont.Underline) + Conversions.ToInteger(oFont.Strikeout) + Conversions.ToInteger(oFont.Italic)) + "," + 
                     Conversions.ToString((int)oFont.Unit);
         }
@@ -202,13 +204,12 @@ namespace LorsaRix.OLAP.Client
         {
             object arrInfo = Strings.Split(strFontString, ",", -1, CompareMethod.Binary);
             // Only fields 0, 1 and 3 are read; the style field is skipped and every font comes
-            // back regular. The size goes through an integer conversion, so 9.75 comes back as 10.
-            // A string with fewer than four fields fails on the index lookup.
+            // back regular. A string with fewer than four fields fails on the index lookup.
             return new Font(Conversions.ToString(NewLateBinding.LateIndexGet(arrInfo, new object[] {
                 0
-            }, null)), Conversions.ToInteger(NewLateBinding.LateIndexGet(arrInfo, new object[] {
+            }, null)), float.Parse(Conversions.ToString(NewLateBinding.LateIndexGet(arrInfo, new object[] {
                 1
-            }, null)), FontStyle.Regular, (GraphicsUnit)Conversions.ToInteger(NewLateBinding.LateIndexGet(arrInfo, new object[] {
+            }, null)), System.Globalization.CultureInfo.InvariantCulture), FontStyle.Regular, (GraphicsUnit)Conversions.ToInteger(NewLateBinding.LateIndexGet(arrInfo, new object[] {
                 3
             }, null)));
         }

@@ -82,8 +82,7 @@ namespace LorsaRix.OLAP.Client
                                 cViewField ViewDimension = new cViewField();
                                 ViewDimension.FromText(MyNode.InnerText);
 
-                                if ((Strings.Trim(Conversions.ToString(ViewDimensions.dicList.Contains(ViewDimension.DisplayName))) ?? "")
-                                            != "")
+                                if (!ViewDimensions.dicList.Contains(ViewDimension.DisplayName))
                                 {
                                     ViewDimensions.dicList.Add(ViewDimension, ViewDimension.DisplayName);
                                 }
@@ -108,7 +107,7 @@ namespace LorsaRix.OLAP.Client
                                 cViewField ViewMeasure = new cViewField();
                                 ViewMeasure.FromText(MyNode.InnerText);
 
-                                if ((Strings.Trim(Conversions.ToString(ViewMeasures.dicList.Contains(ViewMeasure.DisplayName))) ?? "") != "")
+                                if (!ViewMeasures.dicList.Contains(ViewMeasure.DisplayName))
                                 {
                                     ViewMeasures.dicList.Add(ViewMeasure, ViewMeasure.DisplayName);
                                 }
@@ -119,10 +118,10 @@ namespace LorsaRix.OLAP.Client
                     xmlDoc = null;
                     bool blnSelectCube = false;
 
-                    // A DB value ending in "rsdata" (any case) marks an offline cube report. Such
+                    // A DB value ending in "offlinecube" (any case) marks an offline cube report. Such
                     // reports, and any report opened in offline mode, skip the database cube check
                     // and go to the branch below.
-                    if (!IsOfflineCubeMode & (Strings.Right(Strings.LCase(strCubeFile), 6) ?? "") != "rsdata")
+                    if (!IsOfflineCubeMode & (Strings.Right(Strings.LCase(strCubeFile), 11) ?? "") != "offlinecube")
                     {
                         if (objSelectedFields == null)
                         {
@@ -182,7 +181,7 @@ namespace LorsaRix.OLAP.Client
                     }
                     else if ((strCubeFile ?? "") != "")
                     {
-                        if (((Strings.Right(Strings.LCase(strCubeFile), 6) ?? "") == "rsdata"))
+                        if (((Strings.Right(Strings.LCase(strCubeFile), 11) ?? "") == "offlinecube"))
                         {
                             // A false result means the offline cube file could not be opened, so
                             // the layout is not applied.
@@ -347,8 +346,9 @@ namespace LorsaRix.OLAP.Client
                         My.MyProject.Forms.frmReportName.Dispose();
 
                         // For example, report name "Sales" becomes the views folder path followed
-                        // by "Sales.olapreport". An existing file with that name is deleted first.
-                        newFilePath = mFunctions.GetOSAViewsFolder() + reportName + ".olapreport";
+                        // by "Sales.olapreport". An existing file with that name is deleted first;
+                        // Cancel gives no name and no path.
+                        newFilePath = reportName == "" ? "" : mFunctions.GetOSAViewsFolder() + reportName + ".olapreport";
                         
                         if (My.MyProject.Computer.FileSystem.FileExists(newFilePath))
                         {

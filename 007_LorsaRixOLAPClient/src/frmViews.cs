@@ -53,9 +53,8 @@ public partial class frmViews : System.Windows.Forms.Form
 					// Need to check that xmlfile and TableName are not empty. The view file can have
 					// a dead MDB link or else it might not be in a relational mode.
 					if ((IsOfflineCubeMode | ((xmlFile != "" & TableName != "")))) {
-						// The display name is cut by the length of the full path, not the file
-						// name, so the cut is not a fixed four characters off the file name.
-						ListViewItem n = lv.Items.Add(ff, Strings.Left(mFileHandling.fncGetFileName(ff), Strings.Len(ff) - 4), "view");
+						// The display name is the file name without ".olapreport".
+						ListViewItem n = lv.Items.Add(ff, Strings.Left(mFileHandling.fncGetFileName(ff), Strings.Len(mFileHandling.fncGetFileName(ff)) - 11), "view");
 						n.Tag = ff;
 						n.SubItems.Add(strDBName);
 					}

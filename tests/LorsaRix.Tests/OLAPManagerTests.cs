@@ -7,6 +7,7 @@ using LorsaRix.OLAP.Helper;
 using LorsaRix.OLAP.Manager;
 using Mono.Data.Sqlite;
 using Xunit;
+using frmMain = LorsaRix.OLAP.Manager.frmMain;
 
 namespace LorsaRix.Tests
 {
@@ -43,7 +44,10 @@ namespace LorsaRix.Tests
                 frmWindow.Close();
             }
             mDB.CloseConnection();
-            File.Delete(SchemaFile());
+            if (SchemaFile() != "")
+            {
+                File.Delete(SchemaFile());
+            }
             Directory.Delete(strFolder, true);
             Assert.Null(modErrorHandling.strErrorMessage);
         }
