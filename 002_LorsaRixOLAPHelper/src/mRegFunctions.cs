@@ -114,18 +114,12 @@ namespace LorsaRix.OLAP.Helper
         /// </summary>
         public static string ReadSettingFromRegistry(string strSection, string strName, string strDefault)
         {
-            using (RegistryKey objKey = Registry.CurrentUser.OpenSubKey(REGISTRY_KEY + (strSection == "" ? "" : "\\" + strSection)))
-            {
-                return objKey == null ? strDefault : Conversions.ToString(objKey.GetValue(strName, strDefault));
-            }
+            return Conversions.ToString(ReadFromRegistry(RegistryHive.CurrentUser, REGISTRY_KEY + (strSection == "" ? "" : "\\" + strSection), strName, ref strDefault));
         }
 
         public static void WriteSettingToRegistry(string strSection, string strName, string strValue)
         {
-            using (RegistryKey objKey = Registry.CurrentUser.CreateSubKey(REGISTRY_KEY + (strSection == "" ? "" : "\\" + strSection)))
-            {
-                objKey.SetValue(strName, strValue);
-            }
+            WriteToRegistry(RegistryHive.CurrentUser, REGISTRY_KEY + (strSection == "" ? "" : "\\" + strSection), strName, strValue);
         }
 
         /// <summary>

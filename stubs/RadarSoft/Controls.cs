@@ -296,12 +296,6 @@ namespace RadarSoft.WinForms
             splitMain.SplitterDistance = int.Parse(objDocument.DocumentElement.GetAttribute("TreeWidth"), CultureInfo.InvariantCulture);
         }
 
-        public int TreeWidth
-        {
-            get { return splitMain.SplitterDistance; }
-            set { splitMain.SplitterDistance = value; }
-        }
-
         public override void Refresh()
         {
             Redraw();
@@ -317,7 +311,7 @@ namespace RadarSoft.WinForms
         /// The cube's rows aggregated by the members of the row and column hierarchies, for each
         /// measure shown; the total row aggregates each column over all rows.
         /// </summary>
-        public TPivot Pivot()
+        private TPivot Pivot()
         {
             var objPivot = new TPivot();
             if (objCube == null || !objCube.Active)
@@ -397,7 +391,7 @@ namespace RadarSoft.WinForms
         /// <summary>
         /// The series of the pivot: a column member and a measure, ordered as the measure position says.
         /// </summary>
-        public List<KeyValuePair<string, TMeasure>> Series(TPivot objPivot)
+        protected List<KeyValuePair<string, TMeasure>> Series(TPivot objPivot)
         {
             if (AxesLayout.MeasurePosition == TMeasurePosition.mpFirst)
             {
@@ -406,7 +400,7 @@ namespace RadarSoft.WinForms
             return objPivot.Columns.SelectMany(c => objPivot.Measures.Select(m => new KeyValuePair<string, TMeasure>(c, m))).ToList();
         }
 
-        public static string SeriesName(KeyValuePair<string, TMeasure> objSeries)
+        protected static string SeriesName(KeyValuePair<string, TMeasure> objSeries)
         {
             return objSeries.Key == "" ? objSeries.Value.DisplayName : objSeries.Key + " - " + objSeries.Value.DisplayName;
         }
@@ -474,7 +468,7 @@ namespace RadarSoft.WinForms.Grid
     /// </summary>
     public class TOLAPGrid : TCustomOLAPControl
     {
-        public readonly DataGridView grdCells = new DataGridView();
+        private readonly DataGridView grdCells = new DataGridView();
 
         public TOLAPGrid()
         {

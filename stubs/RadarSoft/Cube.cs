@@ -104,7 +104,6 @@ namespace RadarSoft.WinForms.Desktop
         /// </summary>
         public void MakeUpCompositeHierarchy(string strDimension, string strName, IList<string> colNames)
         {
-            Items.RemoveAll(i => i.Name == strName && i.Kind != "Measure");
             Items.Add(new TCubeItem { Kind = "Composite", Dimension = strDimension, Name = strName, Parts = new List<string>(colNames).ToArray() });
         }
 

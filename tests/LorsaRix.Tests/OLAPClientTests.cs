@@ -133,7 +133,7 @@ namespace LorsaRix.Tests
         /// </summary>
         private string[] Cells()
         {
-            DataGridView grdCells = frmWindow.TolapGrid1.grdCells;
+            DataGridView grdCells = FormDriver.Find<DataGridView>(frmWindow.TolapGrid1);
             return grdCells.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))).ToArray();
         }
 
@@ -158,7 +158,7 @@ namespace LorsaRix.Tests
 
             frmWindow.TolapGrid1.Measures.FindByDisplayName("Quantity").Visible = false;
             LayOut(frmWindow.TolapGrid1);
-            Assert.Equal(new[] { "Customer", "Apples - Amount", "Pears - Amount", "Plums - Amount" }, frmWindow.TolapGrid1.grdCells.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal(new[] { "Customer", "Apples - Amount", "Pears - Amount", "Plums - Amount" }, FormDriver.Find<DataGridView>(frmWindow.TolapGrid1).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
             Assert.Equal(new[] { "Alpha|" + Sum(1, 1) + "|" + Sum(1, 2) + "|", "Beta||" + Sum(2, 2) + "|" + Sum(2, 3), "Total|15.5|50|8.25" }, Cells());
 
             // The date by its parts, and the chart's bars.
@@ -271,12 +271,12 @@ namespace LorsaRix.Tests
 
             frmWindow.TolapGrid1.OLAPExport.Options.Title = "Sales";
             frmWindow.TolapChart1.OLAPExport.Options.CellDataView.Font = new System.Drawing.Font("Arial", 9.75f);
-            frmWindow.TolapGrid1.TreeWidth = 222;
+            FormDriver.Find<SplitContainer>(frmWindow.TolapGrid1).SplitterDistance = 222;
             frmWindow.Close();
             OpenMainWindow();
             Assert.Equal("Sales", frmWindow.TolapGrid1.OLAPExport.Options.Title);
             Assert.Equal(9.75f, frmWindow.TolapChart1.OLAPExport.Options.CellDataView.Font.SizeInPoints);
-            Assert.Equal(222, frmWindow.TolapGrid1.TreeWidth);
+            Assert.Equal(222, FormDriver.Find<SplitContainer>(frmWindow.TolapGrid1).SplitterDistance);
         }
 
         /// <summary>
