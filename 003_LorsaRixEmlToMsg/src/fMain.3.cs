@@ -226,7 +226,11 @@ namespace LorsaRix.EmlToMsg
 
 		private void fMain_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			SaveUISettings();
+			// When the trial is over the window closes from Load, before its settings were read.
+			if (lvEmails.Columns.Count > 0)
+			{
+				SaveUISettings();
+			}
 		}
 
 		private void ReadUISettings()

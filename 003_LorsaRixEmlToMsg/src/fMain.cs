@@ -117,8 +117,9 @@ namespace LorsaRix.EmlToMsg
                     {
                         AddMsgFileToList(obStrPSTFiles);
                         // Cancel is checked after the current file is added, so the file in
-                        // progress is always finished; blnCancelLoading is expected to be set by
-                        // the cancel control while AddMsgFileToList runs.
+                        // progress is always finished; the pending window messages, a click on
+                        // the cancel control among them, are handled first.
+                        Application.DoEvents();
                         if (blnCancelLoading)
                             break;
                         intPosCounter = checked(intPosCounter + 1);
@@ -180,6 +181,7 @@ namespace LorsaRix.EmlToMsg
                             // well.
                             if (Strings.LCase(objFile.Extension) == ".eml")
                                 AddMsgFileToList(objFile.FullName);
+                            Application.DoEvents();
                             if (blnCancelLoading)
                                 break;
                             intPosCounter = checked(intPosCounter + 1);

@@ -209,7 +209,11 @@ namespace LorsaRix.EmlToPdf
 
 		private void fMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			SaveUISettings();
+			// When the trial is over the window closes from Load, before its settings were read.
+			if (lvEmails.Columns.Count > 0)
+			{
+				SaveUISettings();
+			}
 		}
 
 		// Reads settings from previous session

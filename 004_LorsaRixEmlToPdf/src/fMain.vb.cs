@@ -134,6 +134,7 @@ namespace LorsaRix.EmlToPdf
                     var c = 0;
                     foreach (var s in strPSTFiles)
                     {
+                        Application.DoEvents();
                         if (blnCancelLoading)
                             break;
                         // Paths that no longer exist are skipped silently and are not counted.
@@ -228,6 +229,7 @@ namespace LorsaRix.EmlToPdf
 
                             // Cancel is checked after each file here, while ListEmailsInLV checks
                             // it before each file.
+                            Application.DoEvents();
                             if (blnCancelLoading)
                                 break;
                         }

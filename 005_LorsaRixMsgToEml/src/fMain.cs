@@ -145,6 +145,7 @@ namespace LorsaRix.MsgToEml
                     {
                         AddMsgFileToList(strMsgFile);
 
+                        Application.DoEvents();
                         if (blnCancelLoading)
                         {
                             break;
@@ -208,6 +209,7 @@ namespace LorsaRix.MsgToEml
                                 AddMsgFileToList(f.FullName);
                             }
 
+                            Application.DoEvents();
                             if (blnCancelLoading)
                             {
                                 break;

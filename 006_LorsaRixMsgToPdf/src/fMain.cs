@@ -176,6 +176,7 @@ namespace LorsaRix.MsgToPdf
                         // The cancel flag is checked after each file is added. Files loaded before
                         // the cancel stay in the list, and the progress bar stops short of its
                         // maximum.
+                        Application.DoEvents();
                         if (blnCancelLoading)
                             break;
 
@@ -252,6 +253,7 @@ namespace LorsaRix.MsgToPdf
                                 AddMsgFileToList(file.FullName);
                             }
 
+                            Application.DoEvents();
                             if (blnCancelLoading)
                                 break;
 

@@ -121,7 +121,11 @@ namespace LorsaRix.PdfMerger
 		
 		private void fMain_FormClosing(System.Object sender, FormClosingEventArgs e)
 		{
-			SaveUISettings();
+			// When the trial is over the window closes from Load, before its settings were read.
+			if (lvFiles.Columns.Count > 0)
+			{
+				SaveUISettings();
+			}
 		}
 
 		#endregion
@@ -380,6 +384,7 @@ namespace LorsaRix.PdfMerger
                         }
                         // The flag is set only by cbCancelLoading_ButtonClick and is checked after
                         // each file.
+                        Application.DoEvents();
                         if (blnCancelLoading) break;
 						intProgress += 1;
 						// Progress counts every entry, banned ones too, so Value reaches at most
@@ -492,6 +497,7 @@ namespace LorsaRix.PdfMerger
                                 }
                             }
 
+                            Application.DoEvents();
                             if (blnCancelLoading) break;
                             intProgress = intProgress + 1;
                             pbLoadingFolder.Value = intProgress;

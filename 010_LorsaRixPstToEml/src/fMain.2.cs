@@ -123,8 +123,8 @@ namespace LorsaRix.PstToEml
 					}
 
 					intMessagesCount = colMessages.Count;
-					// An empty folder leaves the progress controls hidden and skips the sort call;
-					// the folder label is still updated.
+					// An empty folder leaves the progress controls hidden; the sort call and the
+					// folder label still run, so the sorting mark swapped above is swapped back.
 					if (intMessagesCount > 0)
 					{
 						pbLoadingFolder.Maximum = intMessagesCount;
@@ -140,6 +140,7 @@ namespace LorsaRix.PstToEml
 							// blnCancelLoading is reset at the start of each load, so only a
 							// cancel during this loop stops it. Rows already added stay in the
 							// list.
+							Application.DoEvents();
 							if (blnCancelLoading)
 							{
 								break;
@@ -184,18 +185,18 @@ namespace LorsaRix.PstToEml
 						pbLoadingFolder.Visible = false;
 						lblLoadingFolder.Visible = false;
 						cbCancelLoading.Visible = false;
-						if (m_SortingColumn != null)
-						{
-							// The control is passed by ref through a local, and the returned
-							// reference is written back to lvEmails.
-							System.Windows.Forms.ListView argControl = lvEmails;
-							mListViewFunctions.lvwBooks_ColumnClick(ref argControl, ref m_SortingColumn, m_SortingColumn.Index);
-							lvEmails = argControl;
-						}
-
 						object objComMessages = colMessages;
 						mRedemption.ReleaseCOM(ref objComMessages, true);
 						colMessages = null;
+					}
+
+					if (m_SortingColumn != null)
+					{
+						// The control is passed by ref through a local, and the returned
+						// reference is written back to lvEmails.
+						System.Windows.Forms.ListView argControl = lvEmails;
+						mListViewFunctions.lvwBooks_ColumnClick(ref argControl, ref m_SortingColumn, m_SortingColumn.Index);
+						lvEmails = argControl;
 					}
 
 					lblActiveFolder.Text = "Active Folder: " + strRootFolder;

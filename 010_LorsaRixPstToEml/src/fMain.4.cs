@@ -321,7 +321,11 @@ namespace LorsaRix.PstToEml
         private void fMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             //SAVE UI SETTINGS
-            SaveUISettings();
+            // When the trial is over the window closes from Load, before its settings were read.
+            if (lvEmails.Columns.Count > 0)
+            {
+                SaveUISettings();
+            }
         }
 
         /// <summary>

@@ -401,6 +401,8 @@ namespace LorsaRix.PstToEml
                                         lvEmails.Items.Clear();
                                         Err_Erl = 190;
                                         lblFolderName.Text = "";
+                                        lblActiveFolder.Text = "Active Folder:";
+                                        lblPSTsOpened.Text = "PSTs Opened: " + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(tvFolders.Nodes.Count);
                                         Err_Erl = 200;
                                         resetEmailPreview();
                                         Err_Erl = 210;

@@ -349,6 +349,7 @@ namespace LorsaRix.PstToPdf
 						objParentNode.Remove();
 						lvEmails.Items.Clear();
 						lblFolderName.Text = "";
+						lblPSTsOpened.Text = "PSTs Opened: " + Conversions.ToString(tvFolders.Nodes.Count);
 						resetEmailPreview();
 					}
 				}

@@ -405,7 +405,11 @@ namespace LorsaRix.PstToPdf
 
         private void fMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            SaveUISettings();
+            // When the trial is over the window closes from Load, before its settings were read.
+            if (lvEmails.Columns.Count > 0)
+            {
+                SaveUISettings();
+            }
         }
 
         /// <summary>

@@ -193,6 +193,7 @@ namespace LorsaRix.PstToPdf
                             // The cancel flag is checked before the counter advances, so a
                             // cancelled load keeps the rows already added. Sorting, cleanup and
                             // panel switching still run after the loop ends.
+                            Application.DoEvents();
                             if (blnCancelLoading)
                             {
                                 break;
@@ -281,16 +282,6 @@ namespace LorsaRix.PstToPdf
                         pbLoadingFolder.Visible = false;
                         lblLoadingFolder.Visible = false;
                         cbCancelLoading.Visible = false;
-                        if (m_SortingColumn is not null)
-                        {
-                            ListView listViewLocalRef;
-                            listViewLocalRef = this.lvEmails;
-                            // The list view is passed by reference and then assigned back to the
-                            // field, since the sort call may replace it.
-                            mListViewFunctions.lvwBooks_ColumnClick(ref listViewLocalRef, ref m_SortingColumn, m_SortingColumn.Index);
-                            this.lvEmails = listViewLocalRef;
-                        }
-
                         mRedemption.ReleaseCOM(ref iEmails, true);
                         iEmails = null;
                         // The folder list is restored into the same container that the wait panel
@@ -309,6 +300,16 @@ namespace LorsaRix.PstToPdf
                             tlpFolder.Visible = true;
                             tlpFolderWait.Visible = false;
                         }
+                    }
+
+                    if (m_SortingColumn is not null)
+                    {
+                        ListView listViewLocalRef;
+                        listViewLocalRef = this.lvEmails;
+                        // The list view is passed by reference and then assigned back to the
+                        // field, since the sort call may replace it.
+                        mListViewFunctions.lvwBooks_ColumnClick(ref listViewLocalRef, ref m_SortingColumn, m_SortingColumn.Index);
+                        this.lvEmails = listViewLocalRef;
                     }
 
                     lblActiveFolder.Text = "Active Folder: " + strPath;

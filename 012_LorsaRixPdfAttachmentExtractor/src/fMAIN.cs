@@ -1607,6 +1607,7 @@ namespace LorsaRix.PdfAttachmentExtractor
 								itemCount += 1;
 							}
 						}
+						Application.DoEvents();
 						if (blnCancelLoading)
 							break;
 
@@ -1716,6 +1717,7 @@ namespace LorsaRix.PdfAttachmentExtractor
 							}
 						}
 
+						Application.DoEvents();
 						if (blnCancelLoading)
 							break;
 
@@ -2007,7 +2009,11 @@ namespace LorsaRix.PdfAttachmentExtractor
 		private void fMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Column widths, the sort column and the window size are persisted only on close.
-			SaveUISettings();
+			// When the trial is over the window closes from Load, before its settings were read.
+			if (lvFiles.Columns.Count > 0)
+			{
+				SaveUISettings();
+			}
 		}
 
 		private void ReadUISettings()
@@ -2242,6 +2248,7 @@ namespace LorsaRix.PdfAttachmentExtractor
 						tlpMain.Visible = false;
 						tlpProgress.Dock = DockStyle.Fill;
 						tlpProgress.Visible = true;
+						cmdCancel.Visible = true;
 						var strMode = "";
 						// A filter value of 0 leaves the mode text empty. Values 1 and 2 show the
 						// active filter in the status column header.

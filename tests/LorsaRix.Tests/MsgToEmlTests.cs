@@ -218,6 +218,18 @@ namespace LorsaRix.Tests
         }
 
         [Fact]
+        public void CancelClickedWhileAFolderIsAddedStopsAfterTheFirstFile()
+        {
+            OpenMainWindow();
+            // Cancel is clicked as soon as it shows; the click waits in the window's queue until
+            // the loading lets it through.
+            frmMain.cbCancelLoading.VisibleChanged += (s, e) => frmMain.BeginInvoke(new Action(frmMain.cbCancelLoading.PerformButtonClick));
+            frmMain.FBD.SelectedPath = strFolder;
+            FormDriver.Answer(() => frmMain.cmdAddFolders.PerformClick(), frmFolder => FormDriver.Click(frmFolder, "OK"));
+            Assert.Single(frmMain.lvEmails.Items);
+        }
+
+        [Fact]
         public void StartShowsTheTrialNagAndTheFreeEdition()
         {
             string strNag = "", strCaption = "";

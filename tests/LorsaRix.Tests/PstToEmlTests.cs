@@ -103,6 +103,7 @@ namespace LorsaRix.Tests
             Assert.Equal(new[] { strPst }, frmMain.tvFolders.Nodes.Cast<TreeNode>().Select(n => n.Name));
             Assert.False(mRedemption.objRdoSessionCollection.Contains(strOther));
             Assert.Empty(Subjects());
+            Assert.Equal("PSTs Opened: 1", frmMain.lblPSTsOpened.Text);
         }
 
         [Fact]

@@ -115,7 +115,27 @@ namespace LorsaRix.Tests
             frmMain.cmdClosePst.PerformClick();
             Assert.Equal(new[] { strPst }, frmMain.tvFolders.Nodes.Cast<TreeNode>().Select(n => n.Name));
             Assert.False(mRedemption.objRdoSessionCollection.Contains(strOther));
+            Assert.Equal("PSTs Opened: 1", frmMain.lblPSTsOpened.Text);
             Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
+        }
+
+        [Fact]
+        public void AnEmptyFolderLeavesTheSortOfTheNextListing()
+        {
+            string strMailbox = PstToEmlTests.MakePst(strFolder, "Sorted",
+                ("Inbox/report.eml", TestMail.Message("Quarterly report", "Sales went up")),
+                ("Inbox/lunch.eml", TestMail.Message("Lunch plans", "Pizza at noon")),
+                ("Archive/readme.txt", TestMail.Message("Not an item", "")));
+            OpenMainWindow();
+            OpenPst(strMailbox);
+            frmMain.tvFolders.SelectedNode = Folder("Inbox");
+            FormDriver.Raise(frmMain.lvEmails, "OnColumnClick", new ColumnClickEventArgs(0));
+            string strMark = frmMain.lvEmails.Columns["Col_Subject"].Text;
+            frmMain.tvFolders.SelectedNode = Folder("Archive");
+            Assert.Empty(Subjects());
+            frmMain.tvFolders.SelectedNode = Folder("Inbox");
+            Assert.Equal(new[] { "Lunch plans", "Quarterly report" }, Subjects());
+            Assert.Equal(strMark, frmMain.lvEmails.Columns["Col_Subject"].Text);
         }
 
         [Fact]
@@ -368,6 +388,28 @@ namespace LorsaRix.Tests
             Assert.False(blnOffered);
             Assert.Equal(new[] { "Mailbox.pst/Inbox/Inbox.pdf", "Mailbox.pst/Sent/Sent.pdf" }, Pdfs());
             Assert.Empty(Directory.GetFiles(strOutput, "figures.*", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void AfterTheTrialTheProgramClosesWithoutAnError()
+        {
+            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "PstToPdf-V1";
+            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
+            {
+                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
+            }
+            string strNag = "";
+            try
+            {
+                FormDriver.Answer(mMain.Main, frmNag => { strNag = FormDriver.AllText(frmNag); FormDriver.Click(frmNag, "Continue"); });
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
+            }
+            // An error box would have stayed open, unanswered.
+            Assert.Contains("trial period is over", strNag);
+            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f is fMain && f.Visible));
         }
 
         [Fact]
