@@ -54,7 +54,7 @@ namespace LorsaRix.MsgToPdfHelper
         public string strDefaultNameAttachment1 = "Subject";
         public string strDefaultNameAttachment2 = "";
         public string strDefaultNameSeparatorAttachment = "";
-        public string strDefaultNameSeparatorAttachment2 = "";
+        public string strDefaultNameSeparatorAttachment2 = "_";
         public string strDefaultNameMail1 = "Subject";
         public string strDefaultNameMail2 = "";
         public string strDefaultNameMail3 = "";

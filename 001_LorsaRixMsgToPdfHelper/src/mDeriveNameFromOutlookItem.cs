@@ -72,12 +72,13 @@ namespace LorsaRix.MsgToPdfHelper
         }
 
         /// <summary>
-        /// The name that a message's attachments carry, from the attachment fields of the settings.
+        /// The prefix of a message's attachments' names: the attachment fields of the settings, and
+        /// the separator that joins them to the attachment's own name.
         /// </summary>
         public static string GetDefaultNameForAttachment(object objItem)
         {
             cSettings objSettings = mGlobal.objGlobalSettings;
-            return GetName(objItem, new[] { objSettings.strDefaultNameAttachment1, objSettings.strDefaultNameAttachment2 }, new[] { objSettings.strDefaultNameSeparatorAttachment });
+            return GetName(objItem, new[] { objSettings.strDefaultNameAttachment1, objSettings.strDefaultNameAttachment2 }, new[] { objSettings.strDefaultNameSeparatorAttachment }) + objSettings.strDefaultNameSeparatorAttachment2;
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace LorsaRix.EmlToPdf
 
 					mGlobal.strHTMLTempPathForEmail = LorsaRix.EmlToPdfHelper.mWordAutomation.ReplaceinlineImageCIDToFilePath(ouiItem, "");
 
-					string strAttachmentsTempFolder_TaskDone = LorsaRix.EmlToPdfHelper.mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(ouiItem);
+					mGlobal.strAttachmentPrefix = LorsaRix.EmlToPdfHelper.mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(ouiItem);
 
 					mGlobal.strAttachmentsTempFolder = "";
 

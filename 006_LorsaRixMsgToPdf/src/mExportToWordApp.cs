@@ -30,7 +30,7 @@ namespace LorsaRix.MsgToPdf
                     // The HTML file written here decides everything below: if it does not exist,
                     // no attachments are saved and the shared folder stays empty.
                     strHTMLTempPathForEmail = mWordAutomation.ReplaceinlineImageCIDToFilePath(ouiItem, "");
-                    string strEmailSubject = mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(ouiItem);
+                    strAttachmentPrefix = mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(ouiItem);
                     // Cleared first, so a folder left by the previous message is never reused when
                     // this one saves nothing.
                     strAttachmentsTempFolder = "";

@@ -143,6 +143,8 @@ namespace LorsaRix.MsgToPdf
                     strWorkFolder = mFileHandling.fncClearEndSlash(mFileHandling.fncGetTempPath()) + "\\" + mFileHandling.GenerateGUID();
                     Directory.CreateDirectory(strWorkFolder);
                 }
+                string strOnePdf = mFileHandling.fncClearEndSlash(mGlobal.strPdfDestinationFolder) + "\\" + mFileHandling.GetValidWindowsFileName(mGlobal.strOnePdfName == "" ? "Emails" : mGlobal.strOnePdfName) + mWordAutomation.CONST_PDF_EXTENSION;
+                strOnePdf = mFileHandling.GetFileNamePathWithoutOverwriting(strOnePdf);
                 List<string> colPdfs = new List<string>();
                 List<string> colTitles = new List<string>();
                 List<string> colEmbedded = new List<string>();
@@ -162,6 +164,7 @@ namespace LorsaRix.MsgToPdf
                         continue;
                     }
                     mGlobal.strEmailSubjectFromAddin = Conversions.ToString(NewLateBinding.LateGet(objMsg, null, "Subject", new object[0], null, null, null));
+                    mGlobal.strAttachmentPrefix = mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(objMsg);
                     BackgroundWorker1.ReportProgress(intCounter, new mFileHandling.ControlWithText("Emails : " + intCounter + " of " + colItems.Count, colItems.Count, mFileHandling.ControlWithText.eStatusBar.Parent));
                     string strPdf = mFileHandling.GetFileNamePathWithoutOverwriting(mFileHandling.fncClearEndSlash(strWorkFolder) + "\\" + mDeriveNameFromOutlookItem.GetDefaultNameForDocument(objMsg) + mWordAutomation.CONST_PDF_EXTENSION);
                     string strHtml = mWordAutomation.ReplaceinlineImageCIDToFilePath(objMsg, "");
@@ -188,7 +191,8 @@ namespace LorsaRix.MsgToPdf
                             {
                                 mGlobal.intAttachmentType = mGlobal.enPDFExportMode.pcCombineEmailAndAttachments;
                             }
-                            subExportAttachments(strPdf, strAttachments, ref BackgroundWorker1, ref e, intCounter, false);
+                            // Extracted attachments go beside the one PDF: the work folder is deleted after the merge.
+                            subExportAttachments(enMode == mGlobal.enPDFExportMode.pcExtractAttachments ? strOnePdf : strPdf, strAttachments, ref BackgroundWorker1, ref e, intCounter, false);
                             mGlobal.intAttachmentType = enMode;
                             if (mGlobal.objGlobalSettings.intEmbedUnsupportedAttachmentsInOriginalFormat != 0)
                             {
@@ -204,8 +208,6 @@ namespace LorsaRix.MsgToPdf
                 }
                 if (mGlobal.blnMergeEmailsToOnePdf && colPdfs.Count > 0)
                 {
-                    string strOnePdf = mFileHandling.fncClearEndSlash(mGlobal.strPdfDestinationFolder) + "\\" + mFileHandling.GetValidWindowsFileName(mGlobal.strOnePdfName == "" ? "Emails" : mGlobal.strOnePdfName) + mWordAutomation.CONST_PDF_EXTENSION;
-                    strOnePdf = mFileHandling.GetFileNamePathWithoutOverwriting(strOnePdf);
                     mPdfMerger.PerformPDFMerger(mWordAutomation.EncodeFriendlyCommandParameter(string.Join("\r\n", colPdfs)) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(string.Join("\r\n", colTitles)) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strOnePdf) + "|0|0|0|0||");
                     mPdfMerger.EmbedAttachmentToExistingPdfFile(strOnePdf, colEmbedded.ToArray(), "", 1, "");
                     mPdfMerger.AddPageNumberAndFooterCaption(strOnePdf);

@@ -34,7 +34,7 @@ namespace LorsaRix.PstToPdf {
                     // resulting HTML path is kept globally. The attachment step below runs only if
                     // that HTML file exists.
                     LorsaRix.PstToPdfHelper.mGlobal.strHTMLTempPathForEmail = LorsaRix.PstToPdfHelper.mWordAutomation.ReplaceinlineImageCIDToFilePath(RuntimeHelpers.GetObjectValue(ouiItem), "");
-                    string defaultNameForAttachment = LorsaRix.PstToPdfHelper.mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(RuntimeHelpers.GetObjectValue(ouiItem));
+                    LorsaRix.PstToPdfHelper.mGlobal.strAttachmentPrefix = LorsaRix.PstToPdfHelper.mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(RuntimeHelpers.GetObjectValue(ouiItem));
                     // Cleared before the attachment check, so a folder left over from a previous
                     // email cannot be mistaken for this one's when attachment export is off or the
                     // HTML is missing.

@@ -147,9 +147,9 @@ namespace LorsaRix.Tests
             Assert.Contains("text of figures.txt", strText);
 
             SaveReport("optAttachmentToPdf", "separate");
-            Assert.Contains("text of figures.txt", MsgToPdfTests.PdfText(Path.Combine(strOutput, "figures.pdf")));
+            Assert.Contains("text of figures.txt", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Quarterly report_figures.pdf")));
             SaveReport("optExtractAttachment", "extract");
-            Assert.Equal("text of figures.txt", File.ReadAllText(Path.Combine(strOutput, "figures.txt")));
+            Assert.Equal("text of figures.txt", File.ReadAllText(Path.Combine(strOutput, "Quarterly report_figures.txt")));
             Assert.Contains("/EmbeddedFiles", Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(SaveReport("optEmbedAttachment", "embed"))));
             SaveReport("optCombineAttachmentsToOnePdf", "merged");
             Assert.Contains("text of figures.txt", MsgToPdfTests.PdfText(Path.Combine(strOutput, "merged_AttachmentsMerged.pdf")));
@@ -215,6 +215,45 @@ namespace LorsaRix.Tests
             mMain.ProcesEmailsToPdfs(ref objWorker, ref objArgs);
             Assert.True(objArgs.Cancel);
             Assert.Equal(intFiles, Directory.GetFiles(strOutput, "*", SearchOption.AllDirectories).Length);
+        }
+
+        [Fact]
+        public void AttachmentsAreNamedAsTheSettingsSaySoThatBatchesKeepThemApart()
+        {
+            string strOther = TestMail.Eml(Path.Combine(strFolder, "other.eml"), "Other report", "Sales went down", "figures.txt");
+            OpenMainWindow();
+            FormDriver.Answer(() => frmMain.cmdSettings.PerformClick(), frmOpen =>
+            {
+                var frmSettings = (fSettings)frmOpen;
+                frmSettings.cboAttachment1.SelectedItem = "SenderName";
+                frmSettings.cboSeparatorAttachment.SelectedItem = " ";
+                frmSettings.cboAttachment2.SelectedItem = "Subject";
+                frmSettings.cboSeparatorAttachment2.SelectedItem = " - ";
+                frmSettings.cmdSave.PerformClick();
+            });
+            AddFiles(strReport, strOther);
+            SaveChecked(frmOptions =>
+            {
+                Control<ComboBox>(frmOptions, "cmbPDF").SelectedIndex = 0;
+                Control<RadioButton>(frmOptions, "optAttachmentToPdf").Checked = true;
+            });
+            Assert.Contains("text of figures.txt", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Ann Sender Quarterly report - figures.pdf")));
+            Assert.Contains("text of figures.txt", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Ann Sender Other report - figures.pdf")));
+        }
+
+        [Fact]
+        public void MergedMessagesKeepTheirExtractedAttachmentsBesideTheOnePdf()
+        {
+            OpenMainWindow();
+            AddFiles(strReport, strLunch);
+            SaveChecked(frmOptions =>
+            {
+                Control<ComboBox>(frmOptions, "cmbPDF").SelectedIndex = 1;
+                Control<TextBox>(frmOptions, "tbOnePdfName").Text = "All";
+                Control<RadioButton>(frmOptions, "optCombineExtractAttachment").Checked = true;
+            });
+            Assert.Equal(2, new PdfReader(Path.Combine(strOutput, "All.pdf")).NumberOfPages);
+            Assert.Equal("text of figures.txt", File.ReadAllText(Path.Combine(strOutput, "Quarterly report_figures.txt")));
         }
 
         [Fact]

@@ -178,12 +178,12 @@ namespace LorsaRix.Tests
             Assert.Equal(842f, new PdfReader(strOnly).GetPageSizeWithRotation(1).Width, 0);
 
             ExportReport(mGlobal.enPDFExportMode.pcAttachPdf, "separate");
-            Assert.Contains("text of figures.txt", PdfText(Path.Combine(strOutput, "figures.pdf")));
-            Assert.Equal(2, new PdfReader(Path.Combine(strOutput, "scan.pdf")).NumberOfPages);
-            Assert.Contains("/Image", Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(strOutput, "photo.pdf"))));
+            Assert.Contains("text of figures.txt", PdfText(Path.Combine(strOutput, "Quarterly report_figures.pdf")));
+            Assert.Equal(2, new PdfReader(Path.Combine(strOutput, "Quarterly report_scan.pdf")).NumberOfPages);
+            Assert.Contains("/Image", Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(strOutput, "Quarterly report_photo.pdf"))));
 
             ExportReport(mGlobal.enPDFExportMode.pcExtractAttachments, "extract");
-            Assert.Equal("text of figures.txt", File.ReadAllText(Path.Combine(strOutput, "figures.txt")));
+            Assert.Equal("text of figures.txt", File.ReadAllText(Path.Combine(strOutput, "Quarterly report_figures.txt")));
 
             string strEmbedded = ExportReport(mGlobal.enPDFExportMode.pcEmbedAttachments, "embed");
             Assert.Contains("figures.txt", Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(strEmbedded)));

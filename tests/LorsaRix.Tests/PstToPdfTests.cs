@@ -214,7 +214,7 @@ namespace LorsaRix.Tests
             Assert.DoesNotContain("text of figures.txt", strOnly);
 
             SaveReport("optExtractAttachment", "extract");
-            Assert.Equal("text of figures.txt", File.ReadAllText(Directory.GetFiles(strOutput, "figures.txt", SearchOption.AllDirectories).Single()));
+            Assert.Equal("text of figures.txt", File.ReadAllText(Directory.GetFiles(strOutput, "Quarterly report_figures.txt", SearchOption.AllDirectories).Single()));
         }
 
         [Fact]
