@@ -587,6 +587,9 @@ namespace LorsaRix.PdfMerger
                         // SourceFile may hold several newline-separated paths. They are embedded
                         // as files behind a cover note and not converted.
                         string[] arrSrcFiles = Strings.Split(strSourceFile, "\r\n");
+                        // A row merged as attachment has no output file of its own: the cover
+                        // note is the finished PDF.
+                        strOutputFile = mGlobal.PDFParameters.ParentPDFPath;
                         mPdfMerger.WriteCoverNotePdfPortfolio(strOutputFile, strSourceFile, arrSrcFiles);
                         mPdfMerger.EmbedAttachmentToExistingPdfFile(strOutputFile, arrSrcFiles, "", 1, "");
                         mPdfMerger.AddPageNumberAndFooterCaption(strOutputFile);
@@ -614,14 +617,16 @@ namespace LorsaRix.PdfMerger
                         // REPORT ON PROGRESS
                         strMsg = "Converting to Pdf : (" + mFileHandling.DecodeWindowFileName(strFile) + ")";
                         BackgroundWorker1.ReportProgress(1, new mFileHandling.ControlWithText(strMsg, 1, false, outputPDFFileName));
-                        // GET THE DESTINATION PATH
-                        strDestinationFolder = mFileHandling.fncGetFolderPath(strOutputFile);
+                        // The attachments are converted in a folder of their own (FolderToPDF's
+                        // single mode), which the output PDF is copied into, not in the output's.
+                        strDestinationFolder = "";
                         // CONVERT 
                         if (blnZipFile == false && Operators.CompareString(strOutputFile, "", false) != 0)
                         {
                             if (mFileFormats.IsSupportedSourceFileFormat(strSourceFile))
                             {
                                 strOutputFile = FileToPDF(strSourceFile, strOutputFile, true);
+                                strOutputFile = Strings.Replace(strOutputFile, ".PASSWORD", "", 1, -1, CompareMethod.Binary);
                                 mPdfMerger.PrintFileNameinFooter(strOutputFile, strFile);
                             }
                             strProcessedFiles = strFile;
@@ -859,13 +864,11 @@ namespace LorsaRix.PdfMerger
                                 }
 
                                 mPdfMerger.EmbedAttachmentToExistingPdfFile(strParentPDFFilePath, arrSrcFiles, "", 1, "");
-                                // Unsupported attachment files are embedded only when there are
-                                // also MergeAsAttachment items; otherwise the dictionary is left
-                                // unused in the multi-item path.
-                                if (dicUnsupportedFilesInMSGEMLZip.Count > 0)
-                                {
-                                    mPdfMerger.EmbedFilesWithDescription(strParentPDFFilePath, dicUnsupportedFilesInMSGEMLZip);
-                                }
+                            }
+                            // Unsupported files found in messages and archives are embedded too.
+                            if (dicUnsupportedFilesInMSGEMLZip.Count > 0)
+                            {
+                                mPdfMerger.EmbedFilesWithDescription(strParentPDFFilePath, dicUnsupportedFilesInMSGEMLZip);
                             }
                             // The footer, page numbers and then watermark/password are applied
                             // last, after all merging and embedding, so that later steps do not

@@ -232,6 +232,50 @@ namespace LorsaRix.Tests
         }
 
         /// <summary>
+        /// A merge of one row gives what that row gives in a merge of several.
+        /// </summary>
+        [Fact]
+        public void OneRowIsMergedWithItsPageNumbersAttachmentsAndCoverNote()
+        {
+            OpenMainWindow();
+            mGlobal.objGlobalSettings.intAddPageNumber = 1;
+            AddFiles(strTwo);
+            MergeToOne(Path.Combine(strOutput, "numbered.pdf"));
+            Assert.Contains("Page 2 of 2", MsgToPdfTests.PdfText(Path.Combine(strOutput, "numbered.pdf")));
+
+            frmMain.cmdClearList.PerformClick();
+            AddFiles(TestMail.Eml(Path.Combine(strFolder, "mail.eml"), "Quarterly report", "Sales went up", "figures.txt"));
+            MergeToOne(Path.Combine(strOutput, "mail.pdf"));
+            string strText = MsgToPdfTests.PdfText(Path.Combine(strOutput, "mail.pdf"));
+            Assert.Contains("Sales went up", strText);
+            Assert.Contains("text of figures.txt", strText);
+
+            frmMain.cmdClearList.PerformClick();
+            AddFiles(strOne);
+            Select(strOne);
+            FormDriver.Answer(() => frmMain.cmdMergeAs.PerformClick(), frmOptions =>
+            {
+                ((fMergeOptions)frmOptions).cboOptions.SelectedItem = "Merge File as Attachment";
+                ((fMergeOptions)frmOptions).cmdSave.PerformClick();
+            });
+            MergeToOne(Path.Combine(strOutput, "note.pdf"));
+            Assert.Contains("a one.pdf", Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(Path.Combine(strOutput, "note.pdf"))));
+        }
+
+        [Fact]
+        public void UnsupportedFilesOfMessagesAreEmbeddedInAMergeOfSeveralRows()
+        {
+            OpenMainWindow();
+            string strEml = Path.Combine(strFolder, "mail.eml");
+            TestMail.Message("Quarterly report", "Sales went up", null, false, ("data.xyz", Encoding.ASCII.GetBytes("raw data"))).WriteTo(strEml);
+            AddFiles(strOne, strEml);
+            MergeToOne(Path.Combine(strOutput, "merged.pdf"));
+            string strRaw = Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(Path.Combine(strOutput, "merged.pdf")));
+            Assert.Contains("/EmbeddedFiles", strRaw);
+            Assert.Contains("data.xyz", strRaw);
+        }
+
+        /// <summary>
         /// After the trial: only PDF files, at most ten, and no watermark or password.
         /// </summary>
         [Fact]
