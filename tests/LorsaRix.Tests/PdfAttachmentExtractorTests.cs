@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
 using LorsaRix.PdfAttachmentExtractor;
@@ -98,7 +99,7 @@ namespace LorsaRix.Tests
         /// Runs the extraction of the checked PDFs with the options the action chooses, and waits
         /// for it to end.
         /// </summary>
-        private void ExtractChecked(Action<Form> subChoose, Action subWhileRunning = null)
+        private void ExtractChecked(Action<Form> subChoose)
         {
             FormDriver.Answer(() => frmMain.cmdCombineToOnePdf.PerformClick(), frmOptions =>
             {
@@ -107,9 +108,8 @@ namespace LorsaRix.Tests
                 subChoose(frmOptions);
                 FormDriver.Click(frmOptions, "Extract");
             });
-            for (int i = 0; i < 100 && !frmMain.tlpMain.Visible; i++)
+            for (int i = 0; i < 600 && !frmMain.tlpMain.Visible; i++)
             {
-                subWhileRunning?.Invoke();
                 System.Threading.Thread.Sleep(50);
                 Application.DoEvents();
             }
@@ -206,23 +206,93 @@ namespace LorsaRix.Tests
             Assert.Equal("No Match Found", Cell(strLocked, 6));
             Assert.Equal("secret", frmMain.lvFiles.Items[strLocked].Tag);
             Assert.True(File.Exists(Path.Combine(strOutput, "report_figures (1).txt")));
-            Assert.Equal("0", Cell(strReport, 1));
+            Assert.Equal("1", Cell(strReport, 1));
+        }
+
+        /// <summary>
+        /// The texts of the PDF's streams, embedded files' data among them.
+        /// </summary>
+        private static string[] StreamTexts(string strPdf, string strPassword)
+        {
+            PdfReader objReader = new PdfReader(strPdf, Encoding.ASCII.GetBytes(strPassword));
+            return Enumerable.Range(1, objReader.XrefSize - 1).Select(objReader.GetPdfObject).OfType<PrStream>().Select(o => Encoding.ASCII.GetString(PdfReader.GetStreamBytes(o))).ToArray();
         }
 
         [Fact]
-        public void CancelStopsTheExtractionAndTheWindowStays()
+        public void RemovalTakesOutOnlyTheExtractedFilesAndKeepsThePassword()
+        {
+            string strSecret = MakePdf(Path.Combine(strFolder, "secret.pdf"), "secret", ("hidden.txt", "the hidden text"), ("kept.doc", "the kept notes"));
+            OpenMainWindow();
+            AddFiles(strReport, strSecret);
+            frmMain.lvFiles.Items[strSecret].Tag = "secret";
+            frmMain.lvFiles.Items[strSecret].Checked = true;
+            ExtractChecked(frmOptions =>
+            {
+                Control<RadioButton>(frmOptions, "optExtractMatchingExtensions").Checked = true;
+                Control<TextBox>(frmOptions, "tbExtensions").Text = "txt";
+                Control<CheckBox>(frmOptions, "chkRemoveAttachments").Checked = true;
+            });
+            Assert.Equal(new[] { "figures.txt", "hidden.txt" }, Directory.GetFiles(strOutput).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal("1", Cell(strReport, 1));
+            Assert.Equal("1", Cell(strSecret, 1));
+            Assert.Contains("the notes", StreamTexts(strReport, ""));
+            Assert.DoesNotContain("the figures", StreamTexts(strReport, ""));
+            Assert.Throws<BadPasswordException>(() => new PdfReader(strSecret));
+            Assert.Contains("the kept notes", StreamTexts(strSecret, "secret"));
+            Assert.DoesNotContain("the hidden text", StreamTexts(strSecret, "secret"));
+        }
+
+        /// <summary>
+        /// Hands what the worker posts to the window and waits until the window has done it.
+        /// </summary>
+        private class cWaitingContext : SynchronizationContext
+        {
+            private readonly SynchronizationContext objWindow;
+
+            public cWaitingContext(SynchronizationContext objWindowContext)
+            {
+                objWindow = objWindowContext;
+            }
+
+            public override void Post(SendOrPostCallback objCallback, object objState)
+            {
+                objWindow.Send(objCallback, objState);
+            }
+        }
+
+        [Fact]
+        public void CancelStopsEachRunAfterTheFileInWorkAndTheWindowStays()
         {
             OpenMainWindow();
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < 5; i++)
             {
                 File.Copy(strReport, Path.Combine(strFolder, "copy" + i + ".pdf"));
             }
             frmMain.FBD.SelectedPath = strFolder;
             FormDriver.Answer(() => frmMain.cmdAddFolders.PerformClick(), frmFolder => FormDriver.Click(frmFolder, "OK"));
-            ExtractChecked(frmOptions => { }, () => frmMain.cmdCancel.PerformClick());
-            Assert.False(frmMain.IsDisposed);
+            // The worker waits at each progress report until the window has shown it; the user
+            // presses Cancel when the first file is reported.
+            frmMain.BackgroundWorker1.ProgressChanged += (s, e) =>
+            {
+                if (e.ProgressPercentage == 1)
+                {
+                    frmMain.cmdCancel.PerformClick();
+                }
+            };
+            SynchronizationContext objWindow = SynchronizationContext.Current;
+            try
+            {
+                for (int intRun = 1; intRun <= 2; intRun++)
+                {
+                    ExtractChecked(frmOptions => SynchronizationContext.SetSynchronizationContext(new cWaitingContext(objWindow)));
+                    Assert.Equal(2 * intRun, Directory.GetFiles(strOutput).Length);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(objWindow);
+            }
             Assert.True(frmMain.Visible);
-            Assert.InRange(Directory.GetFiles(strOutput).Length, 1, 61);
         }
 
         [Fact]

@@ -136,6 +136,39 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
             }
         }
 
+        private static bool IsNamed(PdfDictionary objSpec, HashSet<string> colNames)
+        {
+            List<KeyValuePair<string, PdfDictionary>> colFile = new List<KeyValuePair<string, PdfDictionary>>();
+            AddFileSpecification(colFile, objSpec);
+            return colFile.Count > 0 && colNames.Contains(colFile[0].Key);
+        }
+
+        /// <summary>
+        /// Takes the named files out of a name tree node and its kids.
+        /// </summary>
+        private static void RemoveFromNameTree(PdfDictionary objNode, HashSet<string> colNames)
+        {
+            PdfArray objEntries = objNode?.GetAsArray(PdfName.Names);
+            if (objEntries != null)
+            {
+                PdfArray objKept = new PdfArray();
+                for (int intIndex = 0; intIndex + 1 < objEntries.Size; intIndex += 2)
+                {
+                    if (!IsNamed(PdfReader.GetPdfObject(objEntries[intIndex + 1]) as PdfDictionary, colNames))
+                    {
+                        objKept.Add(objEntries[intIndex]);
+                        objKept.Add(objEntries[intIndex + 1]);
+                    }
+                }
+                objNode.Put(PdfName.Names, objKept);
+            }
+            PdfArray objKids = objNode?.GetAsArray(PdfName.Kids);
+            for (int intIndex = 0; objKids != null && intIndex < objKids.Size; intIndex++)
+            {
+                RemoveFromNameTree(objKids.GetAsDict(intIndex), colNames);
+            }
+        }
+
         private static byte[] GetFileBytes(PdfDictionary objSpec)
         {
             return PdfReader.GetStreamBytes((PrStream)PdfReader.GetPdfObject(objSpec.GetAsDict(new PdfName("EF")).Get(PdfName.F)));
@@ -214,6 +247,7 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
             }
             cSettings objSettings = mGlobal.objGlobalSettings;
             List<string> colWritten = new List<string>();
+            HashSet<string> colExtracted = new HashSet<string>();
             foreach (KeyValuePair<string, PdfDictionary> objFile in GetEmbeddedFiles(objReader))
             {
                 bool blnTaken = objSettings.intFilter == 1 ? objSettings.objFilterExtensions.dicList.ContainsKey(mFileHandling.GetExtensionNameWithoutDotFromFileName(objFile.Key))
@@ -222,11 +256,12 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
                 if (blnTaken && WriteFile(GetFileBytes(objFile.Value), strOutputFolder, strName, objSettings.intOverwritePolicy))
                 {
                     colWritten.Add(strName);
+                    colExtracted.Add(objFile.Key);
                 }
             }
             if (objSettings.intRemoveAttachments != 0 && colWritten.Count > 0)
             {
-                RemoveAttachments(strPdf, strPassword);
+                RemoveAttachments(strPdf, strPassword, colExtracted);
             }
             return string.Join(",", colWritten);
         }
@@ -263,13 +298,15 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
         }
 
         /// <summary>
-        /// Rewrites the PDF without its embedded files and file attachment annotations.
+        /// Rewrites the PDF without the named embedded files, in its EmbeddedFiles name tree and its
+        /// file attachment annotations, and without their data; an encrypted PDF keeps its
+        /// password and permissions.
         /// </summary>
-        private static void RemoveAttachments(string strPdf, string strPassword)
+        private static void RemoveAttachments(string strPdf, string strPassword, HashSet<string> colNames)
         {
             PdfReader.AllowOpenWithFullPermissions = true;
             PdfReader objReader = OpenWithPassword(strPdf, strPassword);
-            objReader.Catalog.GetAsDict(PdfName.Names)?.Remove(PdfName.Embeddedfiles);
+            RemoveFromNameTree(objReader.Catalog.GetAsDict(PdfName.Names)?.GetAsDict(PdfName.Embeddedfiles), colNames);
             for (int intPage = 1; intPage <= objReader.NumberOfPages; intPage++)
             {
                 PdfDictionary objPage = objReader.GetPageN(intPage);
@@ -279,7 +316,8 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
                     PdfArray objKept = new PdfArray();
                     for (int intIndex = 0; intIndex < objAnnotations.Size; intIndex++)
                     {
-                        if (!PdfName.Fileattachment.Equals(objAnnotations.GetAsDict(intIndex)?.GetAsName(PdfName.Subtype)))
+                        PdfDictionary objAnnotation = objAnnotations.GetAsDict(intIndex);
+                        if (!PdfName.Fileattachment.Equals(objAnnotation?.GetAsName(PdfName.Subtype)) || !IsNamed(objAnnotation.GetAsDict(PdfName.Fs), colNames))
                         {
                             objKept.Add(objAnnotations[intIndex]);
                         }
@@ -287,8 +325,16 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
                     objPage.Put(PdfName.Annots, objKept);
                 }
             }
+            objReader.RemoveUnusedObjects();
             MemoryStream objOut = new MemoryStream();
             PdfStamper objStamper = new PdfStamper(objReader, objOut);
+            if (objReader.IsEncrypted())
+            {
+                // Opened with the owner password, the user password is worked out from it.
+                byte[] bytPassword = string.IsNullOrEmpty(strPassword) ? null : Encoding.UTF8.GetBytes(strPassword);
+                byte[] bytUserPassword = objReader.ComputeUserPassword();
+                objStamper.SetEncryption(bytUserPassword ?? bytPassword, bytUserPassword == null ? null : bytPassword, objReader.Permissions, objReader.GetCryptoMode());
+            }
             objStamper.Close();
             File.WriteAllBytes(strPdf, objOut.ToArray());
         }
