@@ -109,9 +109,9 @@ namespace LorsaRix.OLAP.Client
             if (lv.SelectedItems[0] is object)
             {
                 strSelectedSchemaPath = Conversions.ToString(lv.SelectedItems[0].Tag);
-                // Hide rather than close, so the caller can still read strSelectedSchemaPath after
-                // the dialog returns.
-                this.Hide();
+                // Closing a dialog leaves it undisposed, so the caller can still read
+                // strSelectedSchemaPath after the dialog returns.
+                this.Close();
             }
         }
 
@@ -119,7 +119,7 @@ namespace LorsaRix.OLAP.Client
         {
             // An empty path tells the caller nothing was chosen.
             strSelectedSchemaPath = "";
-            this.Hide();
+            this.Close();
         }
 
         private void cmdRemove_Click(object sender, EventArgs e)

@@ -193,7 +193,7 @@ namespace LorsaRix.OLAP.Client
 		{
 			// An empty strReportName is how the caller tells a cancel from a save.
 			strReportName = "";
-			this.Hide();
+			this.Close();
 		}
 		private void cmdSave_Click(System.Object sender, System.EventArgs e)
 		{
@@ -205,9 +205,8 @@ namespace LorsaRix.OLAP.Client
 				Interaction.MsgBox("Please enter a valid name", MsgBoxStyle.Information, "LorsaRix OLAP");
 				return;
 			}
-			// Hide rather than Close keeps the form undisposed so the caller can still read
-			// strReportName.
-			this.Hide();
+			// Closing a dialog leaves it undisposed, so the caller can still read strReportName.
+			this.Close();
 		}
 		
 		[AccessedThroughProperty("cmdSave")]

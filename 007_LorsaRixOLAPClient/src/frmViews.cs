@@ -108,12 +108,12 @@ public partial class frmViews : System.Windows.Forms.Form
 
 	private void cmdLoad_Click(System.Object sender, System.EventArgs e)
 	{
-		// The form is hidden before the selection check, so a click with nothing selected still
+		// The form is closed before the selection check, so a click with nothing selected still
 		// closes the dialog, and SelectedItems[0] then throws with no handler.
-		Visible = false;
+		Close();
 		if (lv.SelectedItems[0] != null) {
 			ViewFieldPath = Conversions.ToString(lv.SelectedItems[0].Tag);
-			this.Hide();
+			this.Close();
 		}
 	}
 
@@ -140,7 +140,7 @@ public partial class frmViews : System.Windows.Forms.Form
 	{
 		// An empty ViewFieldPath tells the caller that no view was chosen.
 		ViewFieldPath = "";
-		this.Hide();
+		this.Close();
 	}
 
 	private void frmViews_Load(object sender, EventArgs e)

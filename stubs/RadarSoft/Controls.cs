@@ -304,7 +304,7 @@ namespace RadarSoft.WinForms
 
         private string Key(TAxis objAxis, DataRow objRow)
         {
-            return string.Join(TOLAPCube.MEMBER_SEPARATOR, objAxis.Select(h => objCube.Member(h.Item, objRow)));
+            return string.Join(TOLAPCube.AXIS_SEPARATOR, objAxis.Select(h => objCube.Member(h.Item, objRow)));
         }
 
         /// <summary>
@@ -502,7 +502,7 @@ namespace RadarSoft.WinForms.Grid
             foreach (string strRow in objPivot.Rows)
             {
                 var colCells = new List<object>();
-                string[] arrMembers = strRow == TPivot.TOTAL ? new[] { TPivot.TOTAL } : strRow.Split(new[] { TOLAPCube.MEMBER_SEPARATOR }, StringSplitOptions.None);
+                string[] arrMembers = strRow == TPivot.TOTAL ? new[] { TPivot.TOTAL } : strRow.Split(new[] { TOLAPCube.AXIS_SEPARATOR }, StringSplitOptions.None);
                 for (int i = 0; i < intRowColumns; i++)
                 {
                     colCells.Add(i < arrMembers.Length ? arrMembers[i] : "");

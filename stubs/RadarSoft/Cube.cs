@@ -51,6 +51,8 @@ namespace RadarSoft.WinForms.Desktop
     public class TOLAPCube : Component
     {
         public const string MEMBER_SEPARATOR = " / ";
+        // Between the members of an axis' hierarchies: apart from the levels of one member.
+        public const string AXIS_SEPARATOR = " | ";
 
         public event TCalculateFieldEvent OnCalculateField;
 

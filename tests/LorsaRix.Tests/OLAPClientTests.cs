@@ -168,6 +168,42 @@ namespace LorsaRix.Tests
         }
 
         [Fact]
+        public void RowsOfAMultiLevelDimensionShowTheirWholeMembers()
+        {
+            OpenMainWindow();
+            OpenCube();
+            frmWindow.TolapGrid1.Measures.FindByDisplayName("Quantity").Visible = false;
+            frmWindow.TolapGrid1.PivotingLast(frmWindow.TolapGrid1.Dimensions.FindHierarchyByDisplayName("OrderDate"), TLayoutArea.laRow);
+            Assert.Contains("2026 / Q1 / January / 15 / 9|7.25", Cells());
+            Assert.Contains("2026 / Q2 / May / 2 / 14|1", Cells());
+        }
+
+        /// <summary>
+        /// Whether the window takes the user's input: Mono disables it while a dialog is open.
+        /// </summary>
+        private static bool TakesInput(Form frmForm)
+        {
+            Type tHwnd = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd");
+            object objHwnd = tHwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { frmForm.Handle });
+            return (bool)tHwnd.GetProperty("Enabled").GetValue(objHwnd);
+        }
+
+        [Fact]
+        public void MainWindowTakesInputAgainAfterEachDialog()
+        {
+            OpenMainWindow();
+            FormDriver.Answer(() => frmWindow.tsOpenSchema.PerformClick(), frmFavorites => FormDriver.Click(frmFavorites, "Cancel"));
+            Assert.True(TakesInput(frmWindow));
+            OpenCube();
+            Assert.True(TakesInput(frmWindow));
+            FormDriver.Answer(() => frmWindow.tsOpenView.PerformClick(), frmViews => FormDriver.Click(frmViews, "Cancel"));
+            Assert.True(TakesInput(frmWindow));
+            LayOut(frmWindow.TolapGrid1);
+            FormDriver.Answer(() => frmWindow.tsSaveView.PerformClick(), frmName => FormDriver.Click(frmName, "Cancel"));
+            Assert.True(TakesInput(frmWindow));
+        }
+
+        [Fact]
         public void ViewsAreSavedByNameAndAsFileAndOpenedAgain()
         {
             OpenMainWindow();
