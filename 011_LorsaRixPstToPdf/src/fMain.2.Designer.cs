@@ -350,6 +350,7 @@ namespace LorsaRix.PstToPdf
 						lvEmails.Items.Clear();
 						lblFolderName.Text = "";
 						lblPSTsOpened.Text = "PSTs Opened: " + Conversions.ToString(tvFolders.Nodes.Count);
+						lblActiveFolder.Text = "Active Folder:";
 						resetEmailPreview();
 					}
 				}

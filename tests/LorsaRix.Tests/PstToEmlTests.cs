@@ -104,6 +104,7 @@ namespace LorsaRix.Tests
             Assert.False(mRedemption.objRdoSessionCollection.Contains(strOther));
             Assert.Empty(Subjects());
             Assert.Equal("PSTs Opened: 1", frmMain.lblPSTsOpened.Text);
+            Assert.Equal("Active Folder:", frmMain.lblActiveFolder.Text);
         }
 
         [Fact]

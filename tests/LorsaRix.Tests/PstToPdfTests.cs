@@ -116,6 +116,7 @@ namespace LorsaRix.Tests
             Assert.Equal(new[] { strPst }, frmMain.tvFolders.Nodes.Cast<TreeNode>().Select(n => n.Name));
             Assert.False(mRedemption.objRdoSessionCollection.Contains(strOther));
             Assert.Equal("PSTs Opened: 1", frmMain.lblPSTsOpened.Text);
+            Assert.Equal("Active Folder:", frmMain.lblActiveFolder.Text);
             Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
         }
 
