@@ -282,21 +282,12 @@ namespace LorsaRix.Tests
         {
             OpenMainWindow();
             AddFiles(strReport);
-            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "EmlToPdf-V1";
-            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
-            {
-                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
-            }
-            try
+            LicensingTests.AfterTheTrial("EmlToPdf-V1", () =>
             {
                 string strText = MsgToPdfTests.PdfText(SaveReport("optCombineEmailAndAttachmentsToOnePdf", "trial"));
                 Assert.Contains("Sales went up", strText);
                 Assert.DoesNotContain("text of figures.txt", strText);
-            }
-            finally
-            {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
-            }
+            });
         }
 
         [Fact]

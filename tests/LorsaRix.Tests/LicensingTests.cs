@@ -75,6 +75,26 @@ namespace LorsaRix.Tests
         }
 
         /// <summary>
+        /// Runs an action with the program's trial over: its first start recorded 30 days ago.
+        /// </summary>
+        public static void AfterTheTrial(string strProgramCode, Action subAction)
+        {
+            string strKey = LicensingLibrary.REGISTRY_KEY + strProgramCode;
+            using (RegistryKey objKey = Registry.CurrentUser.CreateSubKey(strKey))
+            {
+                objKey.SetValue(LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            }
+            try
+            {
+                subAction();
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(strKey);
+            }
+        }
+
+        /// <summary>
         /// Runs an action where no program opens a web address.
         /// </summary>
         public static void WithoutUrlHandler(Action subAction)

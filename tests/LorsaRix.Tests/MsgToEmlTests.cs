@@ -244,20 +244,11 @@ namespace LorsaRix.Tests
         [Fact]
         public void AfterTheTrialTheProgramCloses()
         {
-            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "MsgToEml-V1";
-            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
-            {
-                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
-            }
             string strNag = "";
-            try
+            LicensingTests.AfterTheTrial("MsgToEml-V1", () =>
             {
                 FormDriver.Answer(mMain.Main, frmNag => { strNag = FormDriver.AllText(frmNag); FormDriver.Click(frmNag, "Continue"); });
-            }
-            finally
-            {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
-            }
+            });
             Assert.Contains("trial period is over", strNag);
             Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f is fMain && f.Visible));
         }

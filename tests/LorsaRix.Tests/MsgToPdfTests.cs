@@ -322,25 +322,16 @@ namespace LorsaRix.Tests
             OpenMainWindow();
             AddFiles(strReport);
             SaveProfiles("Test " + Guid.NewGuid().ToString("N"), "DRAFT", "secret");
-            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "MsgToPdf-V1";
-            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
-            {
-                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
-            }
             string strTarget = Path.Combine(strOutput, "late");
             string strAbout = "";
-            try
+            LicensingTests.AfterTheTrial("MsgToPdf-V1", () =>
             {
                 frmMain.lvEmails.Items[strReport].Selected = true;
                 FormDriver.Answer(() => frmMain.cmdSaveAsPdfEmail.PerformClick(),
                     frmOptions => { Assert.False(Control<RadioButton>(frmOptions, "optCombineEmailAndAttachmentsToOnePdf").Enabled); FormDriver.Click(frmOptions, "Convert"); },
                     FormDriver.ChooseFile(strTarget, "Save"));
                 FormDriver.Answer(() => frmMain.AboutToolStripMenuItem.PerformClick(), frmAbout => { strAbout = FormDriver.AllText(frmAbout); frmAbout.Close(); });
-            }
-            finally
-            {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
-            }
+            });
             string strText = PdfText(strTarget + ".pdf");
             Assert.Contains("Sales went up", strText);
             Assert.DoesNotContain("text of figures.txt", strText);

@@ -401,14 +401,9 @@ namespace LorsaRix.Tests
         [Fact]
         public void AfterTheTrialNoDatabaseCanBeOpenedAndTheProgramCloses()
         {
-            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "OLAPManager-V1";
-            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
-            {
-                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
-            }
             bool blnTopEnabled = true;
             string strStatus = "";
-            try
+            LicensingTests.AfterTheTrial("OLAPManager-V1", () =>
             {
                 FormDriver.Answer(mMain.Main, frmNag =>
                 {
@@ -417,11 +412,7 @@ namespace LorsaRix.Tests
                     strStatus = frmOpen.tsFields.Text;
                     FormDriver.Click(frmNag, "Continue");
                 });
-            }
-            finally
-            {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
-            }
+            });
             Assert.False(blnTopEnabled);
             Assert.Equal(mLanguages.LNGTRIALENDED, strStatus);
             Assert.DoesNotContain(Application.OpenForms.OfType<frmMain>(), f => f.Visible);

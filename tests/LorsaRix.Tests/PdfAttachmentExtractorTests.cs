@@ -299,23 +299,14 @@ namespace LorsaRix.Tests
         public void AfterTheTrialOnePdfIsQueued()
         {
             OpenMainWindow();
-            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "PdfAttachmentExtractor-V1";
-            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
-            {
-                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
-            }
-            try
+            LicensingTests.AfterTheTrial("PdfAttachmentExtractor-V1", () =>
             {
                 AddFiles(strReport);
                 string strNag = "";
                 FormDriver.Answer(() => frmMain.cmdAddFiles.PerformClick(), FormDriver.ChooseFile(strPlain, "Open"), frmMessage => { strNag = FormDriver.AllText(frmMessage); FormDriver.Click(frmMessage, "OK"); });
                 Assert.Equal(1, frmMain.lvFiles.Items.Count);
                 Assert.Contains("trial period is over", strNag);
-            }
-            finally
-            {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
-            }
+            });
         }
 
         [Fact]

@@ -282,12 +282,7 @@ namespace LorsaRix.Tests
         public void AfterTheTrialOnlyTenPdfsAndNoProfiles()
         {
             OpenMainWindow();
-            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "PdfMerger-V1";
-            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
-            {
-                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
-            }
-            try
+            LicensingTests.AfterTheTrial("PdfMerger-V1", () =>
             {
                 for (int i = 0; i < 11; i++)
                 {
@@ -303,11 +298,7 @@ namespace LorsaRix.Tests
                 mGlobal.objGlobalSettings.DefaultTemplateWatermark1 = "Any";
                 mMain.InitializeWatermarkSecurity();
                 Assert.False(mGlobal.blnPasswordOrWatermarkAction);
-            }
-            finally
-            {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
-            }
+            });
         }
 
         [Fact]

@@ -366,13 +366,8 @@ namespace LorsaRix.Tests
             OpenMainWindow();
             OpenPst(strPst);
             frmMain.lblFoldersList.Checked = true;
-            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "PstToPdf-V1";
-            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
-            {
-                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
-            }
             bool blnOffered = true;
-            try
+            LicensingTests.AfterTheTrial("PstToPdf-V1", () =>
             {
                 FormDriver.Answer(() => frmMain.cmdSaveAsPdfFolders.PerformClick(), frmSave =>
                 {
@@ -381,11 +376,7 @@ namespace LorsaRix.Tests
                     FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbDestinationFolder").Text = strOutput;
                     FormDriver.Click(frmSave, "Convert");
                 });
-            }
-            finally
-            {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
-            }
+            });
             Assert.False(blnOffered);
             Assert.Equal(new[] { "Mailbox.pst/Inbox/Inbox.pdf", "Mailbox.pst/Sent/Sent.pdf" }, Pdfs());
             Assert.Empty(Directory.GetFiles(strOutput, "figures.*", SearchOption.AllDirectories));
@@ -394,20 +385,11 @@ namespace LorsaRix.Tests
         [Fact]
         public void AfterTheTrialTheProgramClosesWithoutAnError()
         {
-            string strKey = LorsaRix.Licensing.LicensingLibrary.REGISTRY_KEY + "PstToPdf-V1";
-            using (Microsoft.Win32.RegistryKey objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKey))
-            {
-                objKey.SetValue(LorsaRix.Licensing.LicensingLibrary.FIRST_START_VALUE, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
-            }
             string strNag = "";
-            try
+            LicensingTests.AfterTheTrial("PstToPdf-V1", () =>
             {
                 FormDriver.Answer(mMain.Main, frmNag => { strNag = FormDriver.AllText(frmNag); FormDriver.Click(frmNag, "Continue"); });
-            }
-            finally
-            {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(strKey);
-            }
+            });
             // An error box would have stayed open, unanswered.
             Assert.Contains("trial period is over", strNag);
             Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f is fMain && f.Visible));
