@@ -129,18 +129,20 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
 
         private static void AddFileSpecification(List<KeyValuePair<string, PdfDictionary>> colFiles, PdfDictionary objSpec)
         {
-            PdfString objName = objSpec == null ? null : objSpec.GetAsString(PdfName.Uf) ?? objSpec.GetAsString(PdfName.F);
-            if (objName != null && objSpec.GetAsDict(new PdfName("EF")) != null)
+            string strName = FileName(objSpec);
+            if (strName != null)
             {
-                colFiles.Add(new KeyValuePair<string, PdfDictionary>(objName.ToUnicodeString(), objSpec));
+                colFiles.Add(new KeyValuePair<string, PdfDictionary>(strName, objSpec));
             }
         }
 
-        private static bool IsNamed(PdfDictionary objSpec, HashSet<string> colNames)
+        /// <summary>
+        /// The name of the file a specification embeds; null when it embeds none.
+        /// </summary>
+        private static string FileName(PdfDictionary objSpec)
         {
-            List<KeyValuePair<string, PdfDictionary>> colFile = new List<KeyValuePair<string, PdfDictionary>>();
-            AddFileSpecification(colFile, objSpec);
-            return colFile.Count > 0 && colNames.Contains(colFile[0].Key);
+            PdfString objName = objSpec == null ? null : objSpec.GetAsString(PdfName.Uf) ?? objSpec.GetAsString(PdfName.F);
+            return objName != null && objSpec.GetAsDict(new PdfName("EF")) != null ? objName.ToUnicodeString() : null;
         }
 
         /// <summary>
@@ -154,7 +156,7 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
                 PdfArray objKept = new PdfArray();
                 for (int intIndex = 0; intIndex + 1 < objEntries.Size; intIndex += 2)
                 {
-                    if (!IsNamed(PdfReader.GetPdfObject(objEntries[intIndex + 1]) as PdfDictionary, colNames))
+                    if (!colNames.Contains(FileName(PdfReader.GetPdfObject(objEntries[intIndex + 1]) as PdfDictionary)))
                     {
                         objKept.Add(objEntries[intIndex]);
                         objKept.Add(objEntries[intIndex + 1]);
@@ -317,7 +319,7 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
                     for (int intIndex = 0; intIndex < objAnnotations.Size; intIndex++)
                     {
                         PdfDictionary objAnnotation = objAnnotations.GetAsDict(intIndex);
-                        if (!PdfName.Fileattachment.Equals(objAnnotation?.GetAsName(PdfName.Subtype)) || !IsNamed(objAnnotation.GetAsDict(PdfName.Fs), colNames))
+                        if (!PdfName.Fileattachment.Equals(objAnnotation?.GetAsName(PdfName.Subtype)) || !colNames.Contains(FileName(objAnnotation.GetAsDict(PdfName.Fs))))
                         {
                             objKept.Add(objAnnotations[intIndex]);
                         }
