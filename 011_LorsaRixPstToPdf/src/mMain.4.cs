@@ -214,6 +214,7 @@ namespace LorsaRix.PstToPdf
                                 BackgroundWorker1.ReportProgress(intFolderCounter, new mFileHandling.ControlWithText(strStatusBarProgressText1, intTotalFiles, mFileHandling.ControlWithText.eStatusBar.eTotalProgress, "", ""));
                                 strInputFile = mWordAutomation.ReplaceinlineImageCIDToFilePath(objEmail, "");
                                 strDefaultNameAttachment = mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(objEmail);
+                                mGlobal.strAttachmentPrefix = strDefaultNameAttachment;
 
                                 // Attachments are saved only when the message body was exported to
                                 // an input file and the mode is not eNone. Each item gets its own

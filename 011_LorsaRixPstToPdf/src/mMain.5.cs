@@ -191,6 +191,7 @@ namespace LorsaRix.PstToPdf
                             // object is released.
                             strInline = mWordAutomation.ReplaceinlineImageCIDToFilePath(oItem, "");
                             strEmailSender = mDeriveNameFromOutlookItem.GetDefaultNameForAttachment(oItem);
+                            mGlobal.strAttachmentPrefix = strEmailSender;
                             if (My.MyProject.Computer.FileSystem.FileExists(strInline))
                             {
                                 if (mGlobal.intAttachmentType != mGlobal.enPDFExportMode.None)

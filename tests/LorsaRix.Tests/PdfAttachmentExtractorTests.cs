@@ -221,7 +221,8 @@ namespace LorsaRix.Tests
         [Fact]
         public void RemovalTakesOutOnlyTheExtractedFilesAndKeepsThePassword()
         {
-            string strSecret = MakePdf(Path.Combine(strFolder, "secret.pdf"), "secret", ("hidden.txt", "the hidden text"), ("kept.doc", "the kept notes"));
+            // The second hidden.txt is not written, as its name then stands in the folder.
+            string strSecret = MakePdf(Path.Combine(strFolder, "secret.pdf"), "secret", ("hidden.txt", "the hidden text"), ("kept.doc", "the kept notes"), ("hidden.txt", "the other text"));
             OpenMainWindow();
             AddFiles(strReport, strSecret);
             frmMain.lvFiles.Items[strSecret].Tag = "secret";
@@ -230,15 +231,17 @@ namespace LorsaRix.Tests
             {
                 Control<RadioButton>(frmOptions, "optExtractMatchingExtensions").Checked = true;
                 Control<TextBox>(frmOptions, "tbExtensions").Text = "txt";
+                Control<RadioButton>(frmOptions, "optOverwriteNone").Checked = true;
                 Control<CheckBox>(frmOptions, "chkRemoveAttachments").Checked = true;
             });
             Assert.Equal(new[] { "figures.txt", "hidden.txt" }, Directory.GetFiles(strOutput).Select(Path.GetFileName).OrderBy(f => f));
             Assert.Equal("1", Cell(strReport, 1));
-            Assert.Equal("1", Cell(strSecret, 1));
+            Assert.Equal("2", Cell(strSecret, 1));
             Assert.Contains("the notes", StreamTexts(strReport, ""));
             Assert.DoesNotContain("the figures", StreamTexts(strReport, ""));
             Assert.Throws<BadPasswordException>(() => new PdfReader(strSecret));
             Assert.Contains("the kept notes", StreamTexts(strSecret, "secret"));
+            Assert.Contains("the other text", StreamTexts(strSecret, "secret"));
             Assert.DoesNotContain("the hidden text", StreamTexts(strSecret, "secret"));
         }
 

@@ -244,6 +244,28 @@ namespace LorsaRix.Tests
             Assert.Equal(2, Pages(Path.Combine(strOutput, "All.pdf")));
         }
 
+        [Fact]
+        public void CheckedMessagesConvertTheirAttachmentsEachUnderItsOwnPrefix()
+        {
+            string strTwins = PstToEmlTests.MakePst(strFolder, "Twins",
+                ("Inbox/charlie.eml", TestMail.Message("Charlie", "From Charlie", null, false, ("report.txt", System.Text.Encoding.ASCII.GetBytes("Charlie's figures")))),
+                ("Inbox/delta.eml", TestMail.Message("Delta", "From Delta", null, false, ("report.txt", System.Text.Encoding.ASCII.GetBytes("Delta's figures")))));
+            OpenMainWindow();
+            OpenPst(strTwins);
+            frmMain.tvFolders.SelectedNode = Folder("Inbox");
+            frmMain.lblFolderName.Checked = true;
+            FormDriver.Answer(() => frmMain.cmdSaveAsPdfEmails.PerformClick(), frmSave =>
+            {
+                FormDriver.Find<ComboBox>(frmSave, c => c.Name == "cmbPDF").SelectedIndex = 0;
+                FormDriver.Find<RadioButton>(frmSave, o => o.Name == "optAttachmentToPdf").Checked = true;
+                FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbDestinationFolder").Text = strOutput;
+                FormDriver.Click(frmSave, "Convert");
+            });
+            Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
+            Assert.Contains("Charlie's figures", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Charlie_report.pdf")));
+            Assert.Contains("Delta's figures", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Delta_report.pdf")));
+        }
+
         /// <summary>
         /// The checked folders of the open PSTs: a PDF per message in a folder per PST folder, a
         /// PDF per folder with a page per message, or one PDF per PST.

@@ -146,9 +146,9 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
         }
 
         /// <summary>
-        /// Takes the named files out of a name tree node and its kids.
+        /// Takes the given file specifications out of a name tree node and its kids.
         /// </summary>
-        private static void RemoveFromNameTree(PdfDictionary objNode, HashSet<string> colNames)
+        private static void RemoveFromNameTree(PdfDictionary objNode, HashSet<PdfDictionary> colSpecs)
         {
             PdfArray objEntries = objNode?.GetAsArray(PdfName.Names);
             if (objEntries != null)
@@ -156,7 +156,7 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
                 PdfArray objKept = new PdfArray();
                 for (int intIndex = 0; intIndex + 1 < objEntries.Size; intIndex += 2)
                 {
-                    if (!colNames.Contains(FileName(PdfReader.GetPdfObject(objEntries[intIndex + 1]) as PdfDictionary)))
+                    if (!colSpecs.Contains(PdfReader.GetPdfObject(objEntries[intIndex + 1]) as PdfDictionary))
                     {
                         objKept.Add(objEntries[intIndex]);
                         objKept.Add(objEntries[intIndex + 1]);
@@ -167,7 +167,7 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
             PdfArray objKids = objNode?.GetAsArray(PdfName.Kids);
             for (int intIndex = 0; objKids != null && intIndex < objKids.Size; intIndex++)
             {
-                RemoveFromNameTree(objKids.GetAsDict(intIndex), colNames);
+                RemoveFromNameTree(objKids.GetAsDict(intIndex), colSpecs);
             }
         }
 
@@ -249,7 +249,7 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
             }
             cSettings objSettings = mGlobal.objGlobalSettings;
             List<string> colWritten = new List<string>();
-            HashSet<string> colExtracted = new HashSet<string>();
+            HashSet<PdfDictionary> colExtracted = new HashSet<PdfDictionary>();
             foreach (KeyValuePair<string, PdfDictionary> objFile in GetEmbeddedFiles(objReader))
             {
                 bool blnTaken = objSettings.intFilter == 1 ? objSettings.objFilterExtensions.dicList.ContainsKey(mFileHandling.GetExtensionNameWithoutDotFromFileName(objFile.Key))
@@ -258,12 +258,12 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
                 if (blnTaken && WriteFile(GetFileBytes(objFile.Value), strOutputFolder, strName, objSettings.intOverwritePolicy))
                 {
                     colWritten.Add(strName);
-                    colExtracted.Add(objFile.Key);
+                    colExtracted.Add(objFile.Value);
                 }
             }
             if (objSettings.intRemoveAttachments != 0 && colWritten.Count > 0)
             {
-                RemoveAttachments(strPdf, strPassword, colExtracted);
+                RemoveAttachments(objReader, strPdf, strPassword, colExtracted);
             }
             return string.Join(",", colWritten);
         }
@@ -300,15 +300,14 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
         }
 
         /// <summary>
-        /// Rewrites the PDF without the named embedded files, in its EmbeddedFiles name tree and its
-        /// file attachment annotations, and without their data; an encrypted PDF keeps its
-        /// password and permissions.
+        /// Rewrites the PDF that the reader read without the given embedded files, in its
+        /// EmbeddedFiles name tree and its file attachment annotations, and without their data; an
+        /// encrypted PDF keeps its password and permissions.
         /// </summary>
-        private static void RemoveAttachments(string strPdf, string strPassword, HashSet<string> colNames)
+        private static void RemoveAttachments(PdfReader objReader, string strPdf, string strPassword, HashSet<PdfDictionary> colSpecs)
         {
             PdfReader.AllowOpenWithFullPermissions = true;
-            PdfReader objReader = OpenWithPassword(strPdf, strPassword);
-            RemoveFromNameTree(objReader.Catalog.GetAsDict(PdfName.Names)?.GetAsDict(PdfName.Embeddedfiles), colNames);
+            RemoveFromNameTree(objReader.Catalog.GetAsDict(PdfName.Names)?.GetAsDict(PdfName.Embeddedfiles), colSpecs);
             for (int intPage = 1; intPage <= objReader.NumberOfPages; intPage++)
             {
                 PdfDictionary objPage = objReader.GetPageN(intPage);
@@ -319,7 +318,7 @@ namespace LorsaRix.PdfAttachmentExtractorHelper
                     for (int intIndex = 0; intIndex < objAnnotations.Size; intIndex++)
                     {
                         PdfDictionary objAnnotation = objAnnotations.GetAsDict(intIndex);
-                        if (!PdfName.Fileattachment.Equals(objAnnotation?.GetAsName(PdfName.Subtype)) || !colNames.Contains(FileName(objAnnotation.GetAsDict(PdfName.Fs))))
+                        if (!PdfName.Fileattachment.Equals(objAnnotation?.GetAsName(PdfName.Subtype)) || !colSpecs.Contains(objAnnotation.GetAsDict(PdfName.Fs)))
                         {
                             objKept.Add(objAnnotations[intIndex]);
                         }
