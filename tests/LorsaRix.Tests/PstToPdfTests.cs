@@ -218,6 +218,23 @@ namespace LorsaRix.Tests
             Assert.Equal("text of figures.txt", File.ReadAllText(Directory.GetFiles(strOutput, "Quarterly report_figures.txt", SearchOption.AllDirectories).Single()));
         }
 
+        /// <summary>
+        /// Saves the checked messages as the PDF type and attachment option say, a merged PDF as
+        /// "All".
+        /// </summary>
+        private void SaveChecked(int intPdfType, string strAttachmentOption = "optNone")
+        {
+            FormDriver.Answer(() => frmMain.cmdSaveAsPdfEmails.PerformClick(), frmSave =>
+            {
+                FormDriver.Find<ComboBox>(frmSave, c => c.Name == "cmbPDF").SelectedIndex = intPdfType;
+                FormDriver.Find<RadioButton>(frmSave, o => o.Name == strAttachmentOption).Checked = true;
+                FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbDestinationFolder").Text = strOutput;
+                FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbOnePdfName").Text = "All";
+                FormDriver.Click(frmSave, "Convert");
+            });
+            Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
+        }
+
         [Fact]
         public void CheckedMessagesAreSavedAsPdfsEachOrMerged()
         {
@@ -225,17 +242,6 @@ namespace LorsaRix.Tests
             OpenPst(strPst);
             frmMain.tvFolders.SelectedNode = Folder("Inbox");
             frmMain.lblFolderName.Checked = true;
-            void SaveChecked(int intPdfType)
-            {
-                FormDriver.Answer(() => frmMain.cmdSaveAsPdfEmails.PerformClick(), frmSave =>
-                {
-                    FormDriver.Find<ComboBox>(frmSave, c => c.Name == "cmbPDF").SelectedIndex = intPdfType;
-                    FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbDestinationFolder").Text = strOutput;
-                    FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbOnePdfName").Text = "All";
-                    FormDriver.Click(frmSave, "Convert");
-                });
-                Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
-            }
             SaveChecked(0);
             Assert.Equal(new[] { "Lunch plans.pdf", "Quarterly report.pdf" }, Pdfs());
             Assert.Contains("Pizza at noon", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Lunch plans.pdf")));
@@ -254,14 +260,7 @@ namespace LorsaRix.Tests
             OpenPst(strTwins);
             frmMain.tvFolders.SelectedNode = Folder("Inbox");
             frmMain.lblFolderName.Checked = true;
-            FormDriver.Answer(() => frmMain.cmdSaveAsPdfEmails.PerformClick(), frmSave =>
-            {
-                FormDriver.Find<ComboBox>(frmSave, c => c.Name == "cmbPDF").SelectedIndex = 0;
-                FormDriver.Find<RadioButton>(frmSave, o => o.Name == "optAttachmentToPdf").Checked = true;
-                FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbDestinationFolder").Text = strOutput;
-                FormDriver.Click(frmSave, "Convert");
-            });
-            Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
+            SaveChecked(0, "optAttachmentToPdf");
             Assert.Contains("Charlie's figures", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Charlie_report.pdf")));
             Assert.Contains("Delta's figures", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Delta_report.pdf")));
         }
