@@ -350,7 +350,7 @@ namespace LorsaRix.EmlToPdf
 				if (mGlobal.intAttachmentType != mGlobal.enPDFExportMode.enIndividualPdfPerAttachment)
 				{
 					//*** HANDLES NON-MERGING ONLY ***
-					if (intConvertedPdfs <= 1)
+					if (intConvertedPdfs <= 1 && Operators.CompareString(strSourceFilesInFolder1, "", false) != 0)
 					{
 						//*** ATTACHMENTS MERGED CASE
 						if (mGlobal.intAttachmentType == mGlobal.enPDFExportMode.mAttachmentsAsOneEvenForIndividualEmails)
