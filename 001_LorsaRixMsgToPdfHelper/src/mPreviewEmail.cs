@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace LorsaRix.MsgToPdfHelper
@@ -16,7 +17,25 @@ namespace LorsaRix.MsgToPdfHelper
         public static string getPreviewEmailHtml(object objItem, ref string strTempSubFolder)
         {
             strTempSubFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            return fncSaveInlineImages(objItem, strTempSubFolder, true);
+            return fncRemoveActiveContent(fncSaveInlineImages(objItem, strTempSubFolder, true));
+        }
+
+        /// <summary>
+        /// Removes scripts, embedded objects, event handlers and script urls from the HTML that a preview shows.
+        /// </summary>
+        public static string fncRemoveActiveContent(string strHtml)
+        {
+            if (string.IsNullOrEmpty(strHtml))
+            {
+                return strHtml;
+            }
+
+            const RegexOptions objOptions = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+            strHtml = Regex.Replace(strHtml, @"<\s*(script|iframe|object|embed|applet)\b.*?<\s*/\s*\1\s*>", "", objOptions);
+            strHtml = Regex.Replace(strHtml, @"<\s*/?\s*(script|iframe|frameset|frame|object|embed|applet|meta|base)\b[^>]*>", "", objOptions);
+            strHtml = Regex.Replace(strHtml, @"<\s*style\b.*?<\s*/\s*style\s*>", m => Regex.Replace(m.Value, @"expression\s*\(|behavior\s*:|(javascript|vbscript|livescript)\s*:", "", objOptions), objOptions);
+            strHtml = Regex.Replace(strHtml, @"<[^>]+>", m => Regex.Replace(Regex.Replace(m.Value, @"[\s/]on[a-z]+\s*=\s*(""[^""]*""|'[^']*'|[^\s>]*)", " ", objOptions), @"expression\s*\(|behavior\s*:|(javascript|vbscript|livescript)\s*:", "", objOptions), objOptions);
+            return strHtml;
         }
 
         /// <summary>

@@ -533,7 +533,7 @@ namespace LorsaRix.MsgToEml
                         }
                         else
                         {
-                            wbPreview.DocumentText = objSelectedEmail.HTMLBody;
+                            wbPreview.DocumentText = mPreviewEmail.fncRemoveActiveContent(objSelectedEmail.HTMLBody);
                         }
 
                         mRedemption.ReleaseCOM(ref objAttachments, true);
