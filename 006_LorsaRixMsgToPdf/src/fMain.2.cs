@@ -134,28 +134,32 @@ namespace LorsaRix.MsgToPdf
 						return be;
 					}
 
-					try
+					// An error of the dialog itself is kept for the checks below.
+					if (Information.Err().Number == 0)
 					{
-						// The folder is remembered before the chosen name is checked, so a path
-						// rejected as too long still becomes the next initial directory.
-						mMain.objUISettings.EmailDestinationFolder = mFileHandling.fncGetFolderPath(SaveFileDialog1.FileName);
-					}
-					catch (Exception ex)
-					{
-						ProjectData.SetProjectError(ex);
-					}
-					try
-					{
-						mMain.objUISettings.SaveUICommon();
-					}
-					catch (Exception ex)
-					{
-						ProjectData.SetProjectError(ex);
-					}
+						try
+						{
+							// The folder is remembered before the chosen name is checked, so a path
+							// rejected as too long still becomes the next initial directory.
+							mMain.objUISettings.EmailDestinationFolder = mFileHandling.fncGetFolderPath(SaveFileDialog1.FileName);
+						}
+						catch (Exception ex)
+						{
+							ProjectData.SetProjectError(ex);
+						}
+						try
+						{
+							mMain.objUISettings.SaveUICommon();
+						}
+						catch (Exception ex)
+						{
+							ProjectData.SetProjectError(ex);
+						}
 
-					// This clears any error from storing the destination folder or saving the
-					// settings, so only a failure to read FileName decides the outcome below.
-					ProjectData.ClearProjectError();
+						// This clears any error from storing the destination folder or saving the
+						// settings, so only a failure to read FileName decides the outcome below.
+						ProjectData.ClearProjectError();
+					}
 					try
 					{
 						be = SaveFileDialog1.FileName;
