@@ -497,7 +497,8 @@ namespace LorsaRix.MsgToPdf
                                 {
                                     try
                                     {
-                                        File.WriteAllText(objFile.FullName, File.ReadAllText(objFile.FullName).Replace("<style>", "<!-- <style>").Replace("<STYLE>", "<!-- <STYLE>").Replace("<Style>", "<!-- <Style>").Replace("</style>", "</style> -->").Replace("</STYLE>", "</STYLE> -->").Replace("</Style>", "</Style> -->"), Encoding.UTF8);
+                                        Encoding encByteKeeping = Encoding.GetEncoding("iso-8859-1");
+                                        File.WriteAllBytes(objFile.FullName, encByteKeeping.GetBytes(encByteKeeping.GetString(File.ReadAllBytes(objFile.FullName)).Replace("<style>", "<!-- <style>").Replace("<STYLE>", "<!-- <STYLE>").Replace("<Style>", "<!-- <Style>").Replace("</style>", "</style> -->").Replace("</STYLE>", "</STYLE> -->").Replace("</Style>", "</Style> -->")));
                                     }
                                     catch (Exception)
                                     {
