@@ -51,6 +51,7 @@ namespace LorsaRix.OLAP.Client
 						DBInfo.eDBInfo = (LorsaRix.OLAP.Helper.mDB.eDB)Conversions.ToInteger(Strings.Replace(Conversions.ToString(Line), "Type:=", "", 1, -1, CompareMethod.Binary));
 					} else {
 						object sList = Strings.Split(Conversions.ToString(Line), ";", -1, CompareMethod.Binary);
+						if (((Array)sList).Length < 8) continue;
 						SelectedField = new cSelectedField();
 						{
 							cSelectedField argSelectedField = SelectedField;
