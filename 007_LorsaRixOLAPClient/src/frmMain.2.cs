@@ -154,6 +154,8 @@ namespace LorsaRix.OLAP.Client
                 ResetChart();
                 var Myiterator = TolapChart1;
                 ((TCustomOLAPControl)Myiterator).BeginUpdate();
+                try
+                {
                 foreach (cViewField ModelField in colHierarchy.dicList)
                 {
                     // Null entries in dicList are skipped here, but the measure loop and the grid
@@ -228,13 +230,17 @@ namespace LorsaRix.OLAP.Client
                         mUI.Visible = true;
                     }
                 }
-                ((TCustomOLAPControl)Myiterator).EndUpdate();
+                }
+                finally
+                {
+                    ((TCustomOLAPControl)Myiterator).EndUpdate();
+                }
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                // If any step above throws, EndUpdate is skipped, so the chart can stay in update
-                // mode after the error is reported.
+                // If any step after BeginUpdate throws, EndUpdate still runs before the error is
+                // reported.
                 modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "frmMain.ShowReportChartDynamic", "");
                 ProjectData.ClearProjectError();
             }
@@ -247,6 +253,8 @@ namespace LorsaRix.OLAP.Client
                 // one, since the loops below only add fields and never remove them.
                 ResetGrid();
                 ((TCustomOLAPControl)TolapGrid1).BeginUpdate();
+                try
+                {
                 foreach (cViewField ModelField in colHierarchy.dicList)
                 {
                     THierarchy fImensionUI = ((TCustomOLAPControl)TolapGrid1).Dimensions.FindHierarchyByDisplayName(ModelField.DisplayName);
@@ -290,13 +298,17 @@ namespace LorsaRix.OLAP.Client
                         mUI.Visible = true;
                     }
                 }
-                ((TCustomOLAPControl)TolapGrid1).EndUpdate();
+                }
+                finally
+                {
+                    ((TCustomOLAPControl)TolapGrid1).EndUpdate();
+                }
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                // If any step above throws, EndUpdate is skipped, so the grid can stay in update
-                // mode after the error is reported.
+                // If any step after BeginUpdate throws, EndUpdate still runs before the error is
+                // reported.
                 modErrorHandling.subGlobalErrorHandler(Information.Err(), Information.Erl(), "frmMain.ShowReportGridDynamic", "");
                 ProjectData.ClearProjectError();
             }
