@@ -98,6 +98,7 @@ namespace LorsaRix.OLAP.Manager
 					intCount = Conversions.ToInteger(fNZ(lblFieldsHierarchy.Tag, VariantType.Integer));
 					intCount += 1;
 					lblFieldsHierarchy.Text = "Hierarchy Fields (" + Conversions.ToString(intCount) + ")";
+					lblFieldsHierarchy.Tag = intCount;
 				}
 			}
 			catch (Exception exc) when (exc is not null)
@@ -190,6 +191,7 @@ namespace LorsaRix.OLAP.Manager
 					intCount = Conversions.ToInteger(fNZ(lblFieldsCalculated.Tag, VariantType.Integer));
 					intCount += 1;
 					lblFieldsCalculated.Text = "Calculated Fields (" + Conversions.ToString(intCount) + ")";
+					lblFieldsCalculated.Tag = intCount;
 				}
 			}
 			catch (Exception exc) when (exc is not null)
