@@ -159,9 +159,9 @@ namespace LorsaRix.OLAP.Manager
                         // 2nd runtime Precedence
                         if (Operators.CompareString(strOperator3, "/", false) == 0)
                         {
-                            // Here the inner parenthesis opened for second precedence is still
-                            // unclosed inside the IIf.
-                            str5 = "IIf(" + str3 + ">0," + str5 + " " + strOperator3 + " " + str3 + ", 0)";
+                            // Here the inner parenthesis opened for second precedence is closed
+                            // inside the IIf: "IIf(c>0,a + (b / c), 0)".
+                            str5 = "IIf(" + str3 + ">0," + str5 + " " + strOperator3 + " " + str3 + "), 0)";
                         }
                         else
                         {
