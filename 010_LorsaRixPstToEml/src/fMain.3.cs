@@ -173,7 +173,7 @@ namespace LorsaRix.PstToEml
 							}
 							else
 							{
-								wbPreview.DocumentText = objSelectedEmail.HTMLBody;
+								wbPreview.DocumentText = mPreviewEmail.fncRemoveActiveContent(objSelectedEmail.HTMLBody);
 							}
 							wbPreview.Tag = objSelectedEmail.EntryID;
 							tbFrom.Text = "From: " + objSelectedEmail.SenderName + " <" + objSelectedEmail.SenderEmailAddress + "> on " + Conversions.ToString(objSelectedEmail.ReceivedTime);
