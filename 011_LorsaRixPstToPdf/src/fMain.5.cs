@@ -278,7 +278,7 @@ namespace LorsaRix.PstToPdf
 								}
 								else
 								{
-									wbPreview.DocumentText = Conversions.ToString(NewLateBinding.LateGet(objSelectedEmail, null, "HTMLBody", new object[] { }, null, null, null));
+									wbPreview.DocumentText = LorsaRix.PstToPdfHelper.mPreviewEmail.fncRemoveActiveContent(Conversions.ToString(NewLateBinding.LateGet(objSelectedEmail, null, "HTMLBody", new object[] { }, null, null, null)));
 								}
 
 								wbPreview.Tag = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objSelectedEmail, null, "EntryID", new object[] { }, null, null, null));
