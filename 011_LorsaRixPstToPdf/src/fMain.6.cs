@@ -208,13 +208,16 @@ namespace LorsaRix.PstToPdf
                         break;
                     }
 
-                    RunStatement(110, () => mMain.objUISettings.EmailDestinationFolder = mFileHandling.fncGetFolderPath(SaveFileDialog1.FileName));
-                    RunStatement(120, () => mMain.objUISettings.SaveUICommon());
+                    if (Information.Err().Number == 0)
+                    {
+                        RunStatement(110, () => mMain.objUISettings.EmailDestinationFolder = mFileHandling.fncGetFolderPath(SaveFileDialog1.FileName));
+                        RunStatement(120, () => mMain.objUISettings.SaveUICommon());
 
-                    DebugBreadCrumb = 130;
-                    // Errors from remembering the folder or saving settings are discarded here, so
-                    // they never block returning the chosen file.
-                    ProjectData.ClearProjectError();
+                        DebugBreadCrumb = 130;
+                        // Errors from remembering the folder or saving settings are discarded here, so
+                        // they never block returning the chosen file.
+                        ProjectData.ClearProjectError();
+                    }
 
                     RunStatement(140, () => strFile = SaveFileDialog1.FileName);
 
