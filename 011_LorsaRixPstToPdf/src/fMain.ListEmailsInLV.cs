@@ -323,6 +323,25 @@ namespace LorsaRix.PstToPdf
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError( ex );
+                if (tlpFolderWait.Visible)
+                {
+                    if (chkEmailPreview.Checked)
+                    {
+                        tblRight.Panel1.Controls.Add(tlpFolder);
+                    }
+                    else
+                    {
+                        tblMain.Panel2.Controls.Add(tlpFolder);
+                    }
+
+                    tlpFolder.Dock = DockStyle.Fill;
+                    tlpFolder.Visible = true;
+                    tlpFolderWait.Visible = false;
+                    pbLoadingFolder.Visible = false;
+                    lblLoadingFolder.Visible = false;
+                    cbCancelLoading.Visible = false;
+                }
+
                 // Errors are reported under the label given here, not under this method's name.
                 LorsaRix.PstToPdfHelper.mErrorHandling.subGlobalErrorHandler(Microsoft.VisualBasic.Information.Err().Description, Microsoft.VisualBasic.Information.Err().Number,
 Microsoft.VisualBasic.Information.Erl(),
