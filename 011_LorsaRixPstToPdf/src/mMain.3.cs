@@ -74,8 +74,9 @@ namespace LorsaRix.PstToPdf
                         MyProject.Computer.FileSystem.CreateDirectory(strMainTempFolder);
                         strMergePstName = colPSTs[strFoldersCollection];
                         // strSaveAsPdfMergeFilePath is only set when the mapped name is non-empty.
-                        // Otherwise it keeps the previous data file's value, which can be an empty
-                        // string. The merge below is skipped only while it is still empty.
+                        // Otherwise it starts empty for this data file. The merge below is skipped
+                        // only while it is still empty.
+                        strSaveAsPdfMergeFilePath = "";
                         if (Operators.CompareString(strMergePstName, "", false) != 0)
                         {
                             strSaveAsPdfMergeFilePath = mFileHandling.fncClearEndSlash(mGlobal.strPdfDestinationFolder) + @"\" + strMergePstName + ".pdf";
