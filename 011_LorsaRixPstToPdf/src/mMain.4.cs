@@ -518,7 +518,7 @@ namespace LorsaRix.PstToPdf
                                                 {
                                                     strAttachmentsToEmbed = Strings.Join(strAttachments, "\r\n");
                                                 }
-                                                else
+                                                else if (intAttachmentCount > 0)
                                                 {
                                                     strAttachmentsToEmbed = strAttachmentsToEmbed + "\r\n" + Strings.Join(strAttachments, "\r\n");
                                                 }
