@@ -478,13 +478,14 @@ namespace LorsaRix.PstToPdf
                                                 }
                                             }
 
-                                            // The file list is appended even when empty, so an
-                                            // email without attachments adds an empty line.
+                                            // The file list is appended only when the email has
+                                            // attachments, so its lines stay matched with the
+                                            // location lines.
                                             if (Operators.CompareString(strAttachmentFiles, "", false) == 0)
                                             {
                                                 strAttachmentFiles = Strings.Join(strTempInfos, "\r\n");
                                             }
-                                            else
+                                            else if (intAttachmentCount > 0)
                                             {
                                                 strAttachmentFiles = strAttachmentFiles + "\r\n" + Strings.Join(strTempInfos, "\r\n");
                                             }
@@ -734,7 +735,7 @@ namespace LorsaRix.PstToPdf
 
                 // Removes the temp folder that held the per-item PDFs, since the merged file lives
                 // elsewhere. The path is the redirected global, and failures are ignored.
-                if (mGlobal.blnMergeEmailsToOnePdf)
+                if (mGlobal.blnMergeEmailsToOnePdf && Operators.CompareString(strOnePdfPath, "", false) != 0)
                 {
                     try
                     {
