@@ -60,7 +60,7 @@ namespace LorsaRix.EmlToMsg
                         }
                         else
                         {
-                            wbPreview.DocumentText = objSelectedEmail.HTMLBody;
+                            wbPreview.DocumentText = mPreviewEmail.fncRemoveActiveContent(objSelectedEmail.HTMLBody);
                         }
 
                         mRedemption.ReleaseCOM(ref recipients, true);

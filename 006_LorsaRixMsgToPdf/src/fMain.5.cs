@@ -48,7 +48,7 @@ namespace LorsaRix.MsgToPdf
                     }
                     else
                     {
-                        wbPreview.DocumentText = Conversions.ToString(LateGet(objSelectedEmail, "HTMLBody"));
+                        wbPreview.DocumentText = mPreviewEmail.fncRemoveActiveContent(Conversions.ToString(LateGet(objSelectedEmail, "HTMLBody")));
                     }
                     mRedemption.ReleaseCOM(ref objSelectedEmail, true);
                 }
