@@ -63,12 +63,15 @@ namespace LorsaRix.EmlToMsg
 
 				if (blnOk)
 				{
-					ResumeNext(() => mMain.objUISettings.EmailDestinationFolder = mFileHandling.fncGetFolderPath(SaveFileDialog1.FileName));
-					ResumeNext(() => mMain.objUISettings.SaveUICommon());
+					if (Information.Err().Number == 0)
+					{
+						ResumeNext(() => mMain.objUISettings.EmailDestinationFolder = mFileHandling.fncGetFolderPath(SaveFileDialog1.FileName));
+						ResumeNext(() => mMain.objUISettings.SaveUICommon());
 
-					// Errors from storing the folder are dropped here. Only reading FileName
-					// decides the outcome below.
-					ProjectData.ClearProjectError();
+						// Errors from storing the folder are dropped here. Only the dialog or
+						// reading FileName decides the outcome below.
+						ProjectData.ClearProjectError();
+					}
 					ResumeNext(() => strFile = SaveFileDialog1.FileName);
 
 					// When path is too long, exception arises, retry with shorter file name and folder.

@@ -142,15 +142,18 @@ namespace LorsaRix.PstToEml
                     RunStep(true, () => blnAccepted = SaveFileDialog1.ShowDialog() == DialogResult.OK);
                     if (blnAccepted)
                     {
-                        // REMEMBER CURRENT PATH
-                        RunStep(true, () => mMain.objUISettings.EmailDestinationFolder = mFileHandling.fncGetFolderPath(SaveFileDialog1.FileName));
+                        if (Information.Err().Number == 0)
+                        {
+                            // REMEMBER CURRENT PATH
+                            RunStep(true, () => mMain.objUISettings.EmailDestinationFolder = mFileHandling.fncGetFolderPath(SaveFileDialog1.FileName));
 
-                        // SAVE CURRENT PATH TO FILE
-                        RunStep(true, () => mMain.objUISettings.SaveUICommon());
+                            // SAVE CURRENT PATH TO FILE
+                            RunStep(true, () => mMain.objUISettings.SaveUICommon());
 
-                        // This discards any error from remembering or saving the folder. Only a
-                        // failure when reading FileName reaches the checks below.
-                        ProjectData.ClearProjectError();
+                            // This discards any error from remembering or saving the folder. Only a
+                            // failure of the dialog or when reading FileName reaches the checks below.
+                            ProjectData.ClearProjectError();
+                        }
 
                         // GET FILENAME SELECTED
                         RunStep(true, () => strFilename = SaveFileDialog1.FileName);
