@@ -479,7 +479,8 @@ namespace LorsaRix.EmlToPdf
 								{
 									try
 									{
-										string tempContents = LorsaRix.EmlToPdf.My.MyProject.Computer.FileSystem.ReadAllText(objFile.FullName);
+										System.Text.Encoding encByteKeeping = System.Text.Encoding.GetEncoding("iso-8859-1");
+										string tempContents = encByteKeeping.GetString(File.ReadAllBytes(objFile.FullName));
 
 
 
@@ -496,7 +497,7 @@ namespace LorsaRix.EmlToPdf
 										// The attachment file in the temp folder is overwritten in
 										// place; a read or write failure is ignored and the
 										// unmodified file is converted.
-										LorsaRix.EmlToPdf.My.MyProject.Computer.FileSystem.WriteAllText(objFile.FullName, tempContents, false);
+										File.WriteAllBytes(objFile.FullName, encByteKeeping.GetBytes(tempContents));
 									}
 									catch (Exception)
 									{

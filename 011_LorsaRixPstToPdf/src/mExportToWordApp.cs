@@ -472,14 +472,15 @@ namespace LorsaRix.PstToPdf {
                                     // is converted as it is.
                                     Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                                     try {
-                                        strHTMLSource = My.MyProject.Computer.FileSystem.ReadAllText(objFile.FullName);
+                                        System.Text.Encoding encByteKeeping = System.Text.Encoding.GetEncoding("iso-8859-1");
+                                        strHTMLSource = encByteKeeping.GetString(System.IO.File.ReadAllBytes(objFile.FullName));
                                         strHTMLSource = Microsoft.VisualBasic.Strings.Replace(strHTMLSource, "<style>", "<!-- <style>", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
                                         strHTMLSource = Microsoft.VisualBasic.Strings.Replace(strHTMLSource, "<STYLE>", "<!-- <STYLE>", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
                                         strHTMLSource = Microsoft.VisualBasic.Strings.Replace(strHTMLSource, "<Style>", "<!-- <Style>", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
                                         strHTMLSource = Microsoft.VisualBasic.Strings.Replace(strHTMLSource, "</style>", "</style> -->", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
                                         strHTMLSource = Microsoft.VisualBasic.Strings.Replace(strHTMLSource, "</STYLE>", "</STYLE> -->", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
                                         strHTMLSource = Microsoft.VisualBasic.Strings.Replace(strHTMLSource, "</Style>", "</Style> -->", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
-                                        My.MyProject.Computer.FileSystem.WriteAllText(objFile.FullName, strHTMLSource, false);
+                                        System.IO.File.WriteAllBytes(objFile.FullName, encByteKeeping.GetBytes(strHTMLSource));
                                     }
                                     catch (System.Exception ex1) {
                                         Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex1);
