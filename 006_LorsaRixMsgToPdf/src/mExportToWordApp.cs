@@ -378,7 +378,7 @@ namespace LorsaRix.MsgToPdf
                 {
                     // With at most one converted PDF in merged mode, no merge runs: the single
                     // file is copied to the target. Clearing the list skips the merge below.
-                    if (intConvertedPdfs > 1 == false)
+                    if (intConvertedPdfs > 1 == false && (strSingleEmailAttachmentTitles ?? "") != "")
                     {
                         if (intAttachmentType == enPDFExportMode.EMAIL_ATTACHMENTS_MERGED)
                         {

@@ -363,8 +363,8 @@ namespace LorsaRix.PstToPdf {
                     // When one attachment or none was converted there is nothing to merge. In
                     // "attachments merged" mode the single PDF is copied directly, with its
                     // ".PASSWORD" marker removed so the copy is made from the real file name. With
-                    // zero PDFs the copy source is "".
-                    if (!(intConvertedPdfs > 1)) {
+                    // zero PDFs there is nothing to copy.
+                    if (!(intConvertedPdfs > 1) && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(strCombinedPDFPath, "", false) != 0) {
                         if (LorsaRix.PstToPdfHelper.mGlobal.intAttachmentType == LorsaRix.PstToPdfHelper.mGlobal.enPDFExportMode.MergeAttachmentsToSinglePDFSeperately) {
                             strCombinedPDFPath = strCombinedPDFPath.Replace(".PASSWORD", "");
                             strMergedPDFFilePath = LorsaRix.PstToPdfHelper.mFileHandling.GetTruncatedFullFilePath(strMergedPDFFilePath);
