@@ -241,6 +241,22 @@ namespace LorsaRix.Tests
             });
             Assert.Contains("already exists", strWarning);
 
+            // The second precedence groups the second and third operands, a divisor inside its IIf.
+            FormDriver.Answer(() => frmWindow.cmdNewCalculatedField.PerformClick(), frm =>
+            {
+                var frmNew = (frmNewCalculatedMember)frm;
+                frmNew.txtCaption.Text = "Share";
+                frmNew.cboFirst.SelectedItem = "Orders.Amount";
+                frmNew.cboOperator1.SelectedItem = "ADD";
+                frmNew.cboSecond.SelectedItem = "Products.Price";
+                frmNew.optPrecedence2.Checked = true;
+                frmNew.cboOperator2.SelectedItem = "DIVIDE";
+                frmNew.cboThird.SelectedItem = "Orders.Amount";
+                FormDriver.Click(frmNew, "Add");
+            });
+            Assert.Equal("CALCULATED(IIf([Orders].[Amount]>0,[Orders].[Amount] + ([Products].[Price] / [Orders].[Amount]), 0))", Cell(Row("Orders,Products", "Share"), 5));
+            Assert.Equal("Calculated Fields (2)", frmWindow.lblFieldsCalculated.Text);
+
             string strSelected = "";
             FormDriver.Answer(() => DoubleClickRow(intHierarchy), frm =>
             {

@@ -222,14 +222,14 @@ namespace LorsaRix.Tests
         /// Saves the checked messages as the PDF type and attachment option say, a merged PDF as
         /// "All".
         /// </summary>
-        private void SaveChecked(int intPdfType, string strAttachmentOption = "optNone")
+        private void SaveChecked(int intPdfType, string strAttachmentOption = "optNone", string strOnePdfName = "All")
         {
             FormDriver.Answer(() => frmMain.cmdSaveAsPdfEmails.PerformClick(), frmSave =>
             {
                 FormDriver.Find<ComboBox>(frmSave, c => c.Name == "cmbPDF").SelectedIndex = intPdfType;
                 FormDriver.Find<RadioButton>(frmSave, o => o.Name == strAttachmentOption).Checked = true;
                 FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbDestinationFolder").Text = strOutput;
-                FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbOnePdfName").Text = "All";
+                FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbOnePdfName").Text = strOnePdfName;
                 FormDriver.Click(frmSave, "Convert");
             });
             Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
@@ -248,6 +248,10 @@ namespace LorsaRix.Tests
 
             SaveChecked(1);
             Assert.Equal(2, Pages(Path.Combine(strOutput, "All.pdf")));
+
+            // Without a name for the one PDF, the destination folder and what it holds stay.
+            SaveChecked(1, strOnePdfName: "");
+            Assert.True(File.Exists(Path.Combine(strOutput, "All.pdf")));
         }
 
         [Fact]
