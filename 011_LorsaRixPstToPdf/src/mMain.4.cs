@@ -17,7 +17,7 @@ namespace LorsaRix.PstToPdf
     {
         /// <summary>
         /// Converts every item of one folder in a mailbox file to PDF and returns the accumulated
-        /// strController2 list, or null when settings are missing or an exception is caught. The
+        /// list of PDFs, or null when settings are missing or an exception is caught. The
         /// ref strings are appended to across calls, using "\r\n" as the separator, so one set can
         /// be collected over several folders. intTotalFiles is overwritten with this folder's item
         /// count.
@@ -32,17 +32,17 @@ namespace LorsaRix.PstToPdf
             int intFolderCounter = 0;
             string strNamedOutputFile = "";
             string strInputFile = "";
-            string strController2 = "";
+            string strPdfList = "";
             string strPdfOutputFile = "";
-            string strRedemptionPdfOutputFile = "";
-            string strAttachmentFolder_Alpha = "";
+            string strAttachmentsPdfFile = "";
+            string strAttachmentFolder = "";
             string strMsgSubject = "";
             bool blnEmbedImagesInFile = false;
             bool blnProcessAttachments = true;
             string strStatusBarProgressText1 = "";
-            string strMsgSentOn = "";
+            string strAttachmentTitles = "";
             string strMergedAttachmentsFolder = "";
-            string strController1 = "";
+            string strSubjects = "";
             string strOutputFolderNameToSubFolder = "";
             object objEmail = null;
             string strDefaultNameAttachment = "";
@@ -201,10 +201,10 @@ namespace LorsaRix.PstToPdf
                                 // item never leak into this one's file names or lists.
                                 blnProcessAttachments = false;
                                 intEmailAttCounter = 0;
-                                strMsgSentOn = "";
-                                strRedemptionPdfOutputFile = "";
+                                strAttachmentTitles = "";
+                                strAttachmentsPdfFile = "";
                                 strMsgSubject = "";
-                                strAttachmentFolder_Alpha = "";
+                                strAttachmentFolder = "";
                                 strNamedOutputFile = "";
                                 strOutputFolderNameToSubFolder = "";
                                 mGlobal.strEmailSubjectFromAddin = "";
@@ -229,7 +229,7 @@ namespace LorsaRix.PstToPdf
                                         // Saved into a fresh GUID folder, so attachments with the
                                         // same name from different items never overwrite each
                                         // other.
-                                        strAttachmentFolder_Alpha = mWordAutomation.subSaveAttachmentsToFolder(objEmail, mFileHandling.fncClearEndSlash(mFileHandling.fncGetTempPath()), mFileHandling.GenerateGUID(), blnStrictSettings, blnAttachmentOption, false, false, strInputFile, false);
+                                        strAttachmentFolder = mWordAutomation.subSaveAttachmentsToFolder(objEmail, mFileHandling.fncClearEndSlash(mFileHandling.fncGetTempPath()), mFileHandling.GenerateGUID(), blnStrictSettings, blnAttachmentOption, false, false, strInputFile, false);
                                     }
                                     else
                                     {
@@ -261,15 +261,15 @@ namespace LorsaRix.PstToPdf
 
                                 // Every attachments folder is recorded, one per line. In merge
                                 // mode, the step after the loop embeds from and deletes each one.
-                                if (!string.IsNullOrEmpty(strAttachmentFolder_Alpha))
+                                if (!string.IsNullOrEmpty(strAttachmentFolder))
                                 {
                                     if (string.IsNullOrEmpty(strAllAttachmentsFolders))
                                     {
-                                        strAllAttachmentsFolders = strAttachmentFolder_Alpha;
+                                        strAllAttachmentsFolders = strAttachmentFolder;
                                     }
                                     else
                                     {
-                                        strAllAttachmentsFolders = strAllAttachmentsFolders + "\r\n" + strAttachmentFolder_Alpha;
+                                        strAllAttachmentsFolders = strAllAttachmentsFolders + "\r\n" + strAttachmentFolder;
                                     }
                                 }
 
@@ -298,37 +298,37 @@ namespace LorsaRix.PstToPdf
                                         {
                                             if (blnProcessAttachments)
                                             {
-                                                if (!string.IsNullOrEmpty(strAttachmentFolder_Alpha))
+                                                if (!string.IsNullOrEmpty(strAttachmentFolder))
                                                 {
                                                     // Standalone items pass the sent date and subfolder
                                                     // name. Merge modes pass true and no subfolder,
                                                     // because their output is combined later.
                                                     if (!mGlobal.blnMergeFolderToOnePdf && !mGlobal.blnMergePstToOnePdf)
                                                     {
-                                                        strRedemptionPdfOutputFile = mExportToWordApp.AttachmentsToPDF(strNamedOutputFile, strAttachmentFolder_Alpha, ref BackgroundWorker1, ref e, intFolderCounter, "", ref strMsgSentOn, false, ref intEmailAttCounter, ref strOutputFolderNameToSubFolder);
+                                                        strAttachmentsPdfFile = mExportToWordApp.AttachmentsToPDF(strNamedOutputFile, strAttachmentFolder, ref BackgroundWorker1, ref e, intFolderCounter, "", ref strAttachmentTitles, false, ref intEmailAttCounter, ref strOutputFolderNameToSubFolder);
                                                     }
                                                     else
                                                     {
-                                                        strRedemptionPdfOutputFile = mExportToWordApp.AttachmentsToPDF(strNamedOutputFile, strAttachmentFolder_Alpha, ref BackgroundWorker1, ref e, intFolderCounter, "", ref strMsgSentOn, true, ref intEmailAttCounter, ref strMergedAttachmentsFolder);
+                                                        strAttachmentsPdfFile = mExportToWordApp.AttachmentsToPDF(strNamedOutputFile, strAttachmentFolder, ref BackgroundWorker1, ref e, intFolderCounter, "", ref strAttachmentTitles, true, ref intEmailAttCounter, ref strMergedAttachmentsFolder);
                                                     }
                                                 }
 
                                                 // ".PASSWORD" comes back as a marker, not a path. It
                                                 // is cleared so that it never gets into
-                                                // strController2 or the checks below that test
+                                                // strPdfList or the checks below that test
                                                 // whether the file exists.
-                                                if (strRedemptionPdfOutputFile == ".PASSWORD")
+                                                if (strAttachmentsPdfFile == ".PASSWORD")
                                                 {
-                                                    strRedemptionPdfOutputFile = "";
+                                                    strAttachmentsPdfFile = "";
                                                 }
 
                                                 if (blnEmbedImagesInFile)
                                                 {
                                                     if (!string.IsNullOrEmpty(strNamedOutputFile))
                                                     {
-                                                        if (!string.IsNullOrEmpty(strAttachmentFolder_Alpha))
+                                                        if (!string.IsNullOrEmpty(strAttachmentFolder))
                                                         {
-                                                            mPdfMerger.EmbedUnsupportedAttachmentsToPdf(strAttachmentFolder_Alpha, strNamedOutputFile);
+                                                            mPdfMerger.EmbedUnsupportedAttachmentsToPdf(strAttachmentFolder, strNamedOutputFile);
                                                         }
                                                         // Footer and page numbers are added before the
                                                         // watermark/password step. Once a password is set,
@@ -346,11 +346,11 @@ namespace LorsaRix.PstToPdf
                                                         // They are embedded in the email PDF only when it
                                                         // does not exist. The other modes always embed them
                                                         // in the email PDF.
-                                                        if ((mGlobal.intAttachmentType != mGlobal.enPDFExportMode.eBoth) || !MyProject.Computer.FileSystem.FileExists(strRedemptionPdfOutputFile))
+                                                        if ((mGlobal.intAttachmentType != mGlobal.enPDFExportMode.eBoth) || !MyProject.Computer.FileSystem.FileExists(strAttachmentsPdfFile))
                                                         {
-                                                            if (!string.IsNullOrEmpty(strAttachmentFolder_Alpha))
+                                                            if (!string.IsNullOrEmpty(strAttachmentFolder))
                                                             {
-                                                                mPdfMerger.EmbedUnsupportedAttachmentsToPdf(strAttachmentFolder_Alpha, strNamedOutputFile);
+                                                                mPdfMerger.EmbedUnsupportedAttachmentsToPdf(strAttachmentFolder, strNamedOutputFile);
                                                             }
                                                         }
                                                         mPdfMerger.AddPageNumberAndFooterCaption(strNamedOutputFile);
@@ -361,16 +361,16 @@ namespace LorsaRix.PstToPdf
 
                                                         if (mGlobal.intAttachmentType == mGlobal.enPDFExportMode.eBoth)
                                                         {
-                                                            if (!string.IsNullOrEmpty(strRedemptionPdfOutputFile))
+                                                            if (!string.IsNullOrEmpty(strAttachmentsPdfFile))
                                                             {
-                                                                if (MyProject.Computer.FileSystem.FileExists(strRedemptionPdfOutputFile))
+                                                                if (MyProject.Computer.FileSystem.FileExists(strAttachmentsPdfFile))
                                                                 {
-                                                                    if (!string.IsNullOrEmpty(strAttachmentFolder_Alpha))
+                                                                    if (!string.IsNullOrEmpty(strAttachmentFolder))
                                                                     {
-                                                                        mPdfMerger.EmbedUnsupportedAttachmentsToPdf(strAttachmentFolder_Alpha, strRedemptionPdfOutputFile);
+                                                                        mPdfMerger.EmbedUnsupportedAttachmentsToPdf(strAttachmentFolder, strAttachmentsPdfFile);
                                                                     }
-                                                                    mPdfMerger.AddPageNumberAndFooterCaption(strRedemptionPdfOutputFile);
-                                                                    strRedemptionPdfOutputFile = mPdfMerger.ProcessWatermarkPasswordAction(strRedemptionPdfOutputFile, false);
+                                                                    mPdfMerger.AddPageNumberAndFooterCaption(strAttachmentsPdfFile);
+                                                                    strAttachmentsPdfFile = mPdfMerger.ProcessWatermarkPasswordAction(strAttachmentsPdfFile, false);
                                                                 }
                                                             }
                                                         }
@@ -476,7 +476,7 @@ namespace LorsaRix.PstToPdf
                                                 int intAttachmentCount = 0;
                                                 // intAttachmentCount is set by the call. Later steps
                                                 // rely on the count, not on the length of the array.
-                                                string[] strAttachments = (string[])GetAttachmentsInfo(strAttachmentFolder_Alpha, ref intAttachmentCount);
+                                                string[] strAttachments = (string[])GetAttachmentsInfo(strAttachmentFolder, ref intAttachmentCount);
 
                                                 if (!mGlobal.blnMergeFolderToOnePdf && !mGlobal.blnMergePstToOnePdf)
                                                 {
@@ -582,7 +582,7 @@ namespace LorsaRix.PstToPdf
                                                 }
 
                                                 int intFolderAttachmentCount = 0;
-                                                string[] strFolderAttachments = (string[])GetAttachmentsInfo(strAttachmentFolder_Alpha, ref intFolderAttachmentCount);
+                                                string[] strFolderAttachments = (string[])GetAttachmentsInfo(strAttachmentFolder, ref intFolderAttachmentCount);
                                                 // The destination folder is created only when there
                                                 // is at least one attachment to copy, so empty
                                                 // folders are not left behind.
@@ -659,38 +659,38 @@ namespace LorsaRix.PstToPdf
                                             }
                                         }
 
-                                        // strController1 collects subjects one per line.
-                                        // strSourceFiles collects subject and sent-on lines in
+                                        // strSubjects collects subjects one per line.
+                                        // strSourceFiles collects subject and attachment-title lines in
                                         // pairs for the merge step.
-                                        if (string.IsNullOrEmpty(strController1))
+                                        if (string.IsNullOrEmpty(strSubjects))
                                         {
-                                            strController1 = strMsgSubject;
+                                            strSubjects = strMsgSubject;
                                         }
                                         else
                                         {
-                                            strController1 = strController1 + "\r\n" + strMsgSubject;
+                                            strSubjects = strSubjects + "\r\n" + strMsgSubject;
                                         }
 
-                                        if (string.IsNullOrEmpty(strController2))
+                                        if (string.IsNullOrEmpty(strPdfList))
                                         {
                                             // Every converted item adds two lines: the email PDF,
                                             // then its attachments PDF, which may be empty. The
                                             // merge step receives this list, so the pairs must
                                             // stay in this order.
-                                            strController2 = strNamedOutputFile + "\r\n" + strRedemptionPdfOutputFile;
+                                            strPdfList = strNamedOutputFile + "\r\n" + strAttachmentsPdfFile;
                                         }
                                         else
                                         {
-                                            strController2 = strController2 + "\r\n" + strNamedOutputFile + "\r\n" + strRedemptionPdfOutputFile;
+                                            strPdfList = strPdfList + "\r\n" + strNamedOutputFile + "\r\n" + strAttachmentsPdfFile;
                                         }
 
                                         if (string.IsNullOrEmpty(strSourceFiles))
                                         {
-                                            strSourceFiles = strMsgSubject + "\r\n" + strMsgSentOn;
+                                            strSourceFiles = strMsgSubject + "\r\n" + strAttachmentTitles;
                                         }
                                         else
                                         {
-                                            strSourceFiles = strSourceFiles + "\r\n" + strMsgSubject + "\r\n" + strMsgSentOn;
+                                            strSourceFiles = strSourceFiles + "\r\n" + strMsgSubject + "\r\n" + strAttachmentTitles;
                                         }
                                     }
 
@@ -707,11 +707,11 @@ namespace LorsaRix.PstToPdf
                                     // the merged PDF after the loop, and it is deleted there.
                                     if (string.IsNullOrEmpty(strPdfOutputFile))
                                     {
-                                        if (MyProject.Computer.FileSystem.DirectoryExists(strAttachmentFolder_Alpha))
+                                        if (MyProject.Computer.FileSystem.DirectoryExists(strAttachmentFolder))
                                         {
                                             try
                                             {
-                                                MyProject.Computer.FileSystem.DeleteDirectory(strAttachmentFolder_Alpha, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently);
+                                                MyProject.Computer.FileSystem.DeleteDirectory(strAttachmentFolder, UIOption.OnlyErrorDialogs, RecycleOption.DeletePermanently);
                                             }
                                             catch (Exception)
                                             {
@@ -742,7 +742,7 @@ namespace LorsaRix.PstToPdf
                                 // first, so their own content can hold line breaks. The fixed
                                 // trailing fields ("0" and the empty ones) keep the parameter
                                 // layout that PerformPDFMerger expects.
-                                string strMergeParameters = mWordAutomation.EncodeFriendlyCommandParameter(strController2) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strSourceFiles) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strPdfOutputFile) + "|" + Conversions.ToString(intEmailAtEnd) + "|0|||";
+                                string strMergeParameters = mWordAutomation.EncodeFriendlyCommandParameter(strPdfList) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strSourceFiles) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strPdfOutputFile) + "|" + Conversions.ToString(intEmailAtEnd) + "|0|||";
                                 string strMergedPdfFile = mPdfMerger.PerformPDFMerger(strMergeParameters);
 
                                 if (!string.IsNullOrEmpty(strMergedPdfFile))
@@ -817,7 +817,7 @@ namespace LorsaRix.PstToPdf
                     Information.Err().Clear();
                 }
 
-                strResult = strController2;
+                strResult = strPdfList;
             }
             catch (Exception ex)
             {
