@@ -26,9 +26,9 @@ namespace LorsaRix.PstToPdf
         {
             string MAPIFolderPath = string.Empty; string PSTName = string.Empty; string PSTFilePath = string.Empty;
             string AttachmentOutputFolder = string.Empty;
-            string UnSupportedPDFCaption = string.Empty;
+            string strFolderAttachmentCaptions = string.Empty;
             string RDOFolderName = string.Empty; string RDOStoreID = string.Empty;
-            string PdfListEmailSubject = string.Empty; string PdfListEmailSender = string.Empty; string strSaveAsPdfMergeFilePath = string.Empty;
+            string strPdfList = string.Empty; string strPdfTitles = string.Empty; string strSaveAsPdfMergeFilePath = string.Empty;
             string strFolderProgressMessage = string.Empty;
             int intFolderCounter = 0;
             int PdfMergeRawArraySize = 0;
@@ -36,9 +36,9 @@ namespace LorsaRix.PstToPdf
             int CaptionFileSize = 0;
 
             string AttachmentPaths = string.Empty;
-            string PdfListEmailReceivedTime = string.Empty;
-            string UnsupportedFileContent = string.Empty;
-            string strMsgSender = string.Empty; string strMsgReceivedTime = string.Empty; string strMsgSubject = string.Empty;
+            string strAttachmentFolders = string.Empty;
+            string strAttachmentCaptions = string.Empty;
+            string strFolderPdfTitles = string.Empty; string strFolderAttachmentFolders = string.Empty; string strFolderPdfList = string.Empty;
             string strMsgAttachmentPaths = string.Empty;
             string strMainTempFolder = string.Empty; string strMergePstName = string.Empty; string strTempProgressMessage = string.Empty;
 
@@ -126,16 +126,16 @@ namespace LorsaRix.PstToPdf
                         strFolderProgressMessage = Conversions.ToString(intFolderCounter) + " of " + Conversions.ToString(intTotalItemCount) + " folders. Working on " + MAPIFolderPath;
                         BackgroundWorker1.ReportProgress(intFolderCounter, new LorsaRix.PstToPdfHelper.mFileHandling.ControlWithText(strFolderProgressMessage, intTotalItemCount, LorsaRix.PstToPdfHelper.mFileHandling.ControlWithText.eStatusBar.ProgressBar, strTempProgressMessage, ""));
 
-                        strMsgSubject = "";
-                        strMsgSender = "";
+                        strFolderPdfList = "";
+                        strFolderPdfTitles = "";
                         strMsgAttachmentPaths = "";
-                        UnSupportedPDFCaption = "";
-                        strMsgReceivedTime = "";
+                        strFolderAttachmentCaptions = "";
+                        strFolderAttachmentFolders = "";
 
                         // The ref arguments are cleared just above so that a folder which yields
-                        // nothing does not repeat the previous folder's sender, attachments or
+                        // nothing does not repeat the previous folder's titles, attachments or
                         // captions in the merge lists.
-                        strMsgSubject = ConvertRdoFolderToPdf(SQL, ref BackgroundWorker1, ref e, AttachmentOutputFolder, MAPIFolderPath, strFoldersCollection, ref strMsgSender, ref strMsgAttachmentPaths, ref CaptionFileSize, ref UnSupportedPDFCaption, ref strMsgReceivedTime, ref strSaveAsPdfMergeFilePath);
+                        strFolderPdfList = ConvertRdoFolderToPdf(SQL, ref BackgroundWorker1, ref e, AttachmentOutputFolder, MAPIFolderPath, strFoldersCollection, ref strFolderPdfTitles, ref strMsgAttachmentPaths, ref CaptionFileSize, ref strFolderAttachmentCaptions, ref strFolderAttachmentFolders, ref strSaveAsPdfMergeFilePath);
 
                         if (BackgroundWorker1.CancellationPending)
                             break;
@@ -147,30 +147,30 @@ namespace LorsaRix.PstToPdf
                             // folder as long as every folder adds one entry to each list. An empty
                             // first value is skipped rather than joined, so it shifts the
                             // alignment.
-                            if (Operators.CompareString(PdfListEmailSubject, "", false) == 0)
-                                PdfListEmailSubject = strMsgSubject;
+                            if (Operators.CompareString(strPdfList, "", false) == 0)
+                                strPdfList = strFolderPdfList;
                             else
-                                PdfListEmailSubject = PdfListEmailSubject + Constants.vbCrLf + strMsgSubject;
+                                strPdfList = strPdfList + Constants.vbCrLf + strFolderPdfList;
 
-                            if (Operators.CompareString(PdfListEmailSender, "", false) == 0)
-                                PdfListEmailSender = strMsgSender;
+                            if (Operators.CompareString(strPdfTitles, "", false) == 0)
+                                strPdfTitles = strFolderPdfTitles;
                             else
-                                PdfListEmailSender = PdfListEmailSender + Constants.vbCrLf + strMsgSender;
+                                strPdfTitles = strPdfTitles + Constants.vbCrLf + strFolderPdfTitles;
 
                             if (Operators.CompareString(AttachmentPaths, "", false) == 0)
                                 AttachmentPaths = strMsgAttachmentPaths;
                             else
                                 AttachmentPaths = AttachmentPaths + Constants.vbCrLf + strMsgAttachmentPaths;
 
-                            if (Operators.CompareString(UnsupportedFileContent, "", false) == 0)
-                                UnsupportedFileContent = UnSupportedPDFCaption;
+                            if (Operators.CompareString(strAttachmentCaptions, "", false) == 0)
+                                strAttachmentCaptions = strFolderAttachmentCaptions;
                             else
-                                UnsupportedFileContent = UnsupportedFileContent + Constants.vbCrLf + UnSupportedPDFCaption;
+                                strAttachmentCaptions = strAttachmentCaptions + Constants.vbCrLf + strFolderAttachmentCaptions;
 
-                            if (Operators.CompareString(PdfListEmailReceivedTime, "", false) == 0)
-                                PdfListEmailReceivedTime = strMsgReceivedTime;
+                            if (Operators.CompareString(strAttachmentFolders, "", false) == 0)
+                                strAttachmentFolders = strFolderAttachmentFolders;
                             else
-                                PdfListEmailReceivedTime = PdfListEmailReceivedTime + Constants.vbCrLf + strMsgReceivedTime;
+                                strAttachmentFolders = strAttachmentFolders + Constants.vbCrLf + strFolderAttachmentFolders;
 
                             // CaptionFileSize is added up across folders and passed as the size
                             // hint when embedding into the merged PDF.
@@ -181,16 +181,16 @@ namespace LorsaRix.PstToPdf
                             // Without merging, each folder is finished inside
                             // ConvertRdoFolderToPdf. The lists are cleared so nothing carries over
                             // between folders.
-                            strMsgSubject = "";
-                            strMsgSender = "";
+                            strFolderPdfList = "";
+                            strFolderPdfTitles = "";
                             strMsgAttachmentPaths = "";
-                            strMsgReceivedTime = "";
+                            strFolderAttachmentFolders = "";
                             PdfMergeRawArraySize = 0;
-                            PdfListEmailReceivedTime = "";
-                            UnsupportedFileContent = "";
+                            strAttachmentFolders = "";
+                            strAttachmentCaptions = "";
                             AttachmentPaths = "";
-                            PdfListEmailSender = "";
-                            PdfListEmailSubject = "";
+                            strPdfTitles = "";
+                            strPdfList = "";
                         }
                     }
 
@@ -198,20 +198,20 @@ namespace LorsaRix.PstToPdf
                     if (mGlobal.blnMergePstToOnePdf == true)
                     {
 
-                        // The merge runs only if at least one folder returned a subject and a
+                        // The merge runs only if at least one folder returned a PDF and a
                         // target path exists.
-                        if (Operators.CompareString(PdfListEmailSubject, "", false) != 0  && Operators.CompareString(strSaveAsPdfMergeFilePath, "", false) != 0)
+                        if (Operators.CompareString(strPdfList, "", false) != 0  && Operators.CompareString(strSaveAsPdfMergeFilePath, "", false) != 0)
                         {
 
                             string AttachFilePath = "";
                             string AttachmentString = "";
                             Int32 convertMethod = mGlobal.objGlobalSettings.intEmailAtEnd;
 
-                            // The fields are pipe-delimited: subjects, senders, target path, the
+                            // The fields are pipe-delimited: PDFs, titles, target path, the
                             // email-at-end setting, and 0. The text fields go through
                             // EncodeFriendlyCommandParameter so that their embedded CRLFs and
                             // pipes do not break the field split.
-                            AttachmentString = mWordAutomation.EncodeFriendlyCommandParameter(PdfListEmailSubject) + '|' + mWordAutomation.EncodeFriendlyCommandParameter(PdfListEmailSender) + '|' + mWordAutomation.EncodeFriendlyCommandParameter(strSaveAsPdfMergeFilePath) + '|' + Conversions.ToString(convertMethod) + '|' + Conversions.ToString(0) + "|||";
+                            AttachmentString = mWordAutomation.EncodeFriendlyCommandParameter(strPdfList) + '|' + mWordAutomation.EncodeFriendlyCommandParameter(strPdfTitles) + '|' + mWordAutomation.EncodeFriendlyCommandParameter(strSaveAsPdfMergeFilePath) + '|' + Conversions.ToString(convertMethod) + '|' + Conversions.ToString(0) + "|||";
                             AttachFilePath = mPdfMerger.PerformPDFMerger(AttachmentString);
 
 
@@ -219,16 +219,16 @@ namespace LorsaRix.PstToPdf
                             {
                                 // In Attach mode the attachment paths are embedded straight into
                                 // the merged file. In the other mode each line of
-                                // PdfListEmailReceivedTime is treated as a directory to embed from
+                                // strAttachmentFolders is treated as a directory to embed from
                                 // and then delete.
                                 if (mGlobal.intAttachmentType == mGlobal.enPDFExportMode.Attach)
                                 {
                                     string[] AttachmentRawArray = Strings.Split(AttachmentPaths, Constants.vbCrLf, -1, CompareMethod.Binary);
-                                    mPdfMerger.EmbedAttachmentToExistingPdfFile(AttachFilePath, AttachmentRawArray, "", PdfMergeRawArraySize, UnsupportedFileContent);
+                                    mPdfMerger.EmbedAttachmentToExistingPdfFile(AttachFilePath, AttachmentRawArray, "", PdfMergeRawArraySize, strAttachmentCaptions);
                                 }
                                 else
                                 {
-                                    var AttachmentDirs = Strings.Split(PdfListEmailReceivedTime, Constants.vbCrLf, -1, CompareMethod.Binary);
+                                    var AttachmentDirs = Strings.Split(strAttachmentFolders, Constants.vbCrLf, -1, CompareMethod.Binary);
                                     foreach (var AttachmentDir in AttachmentDirs)
                                     {
                                         // errors on a single folder are ignored and the next folder is processed
@@ -279,16 +279,16 @@ namespace LorsaRix.PstToPdf
 
                         // Reset after every data file so the next file's merge does not carry
                         // entries over from this one.
-                        PdfListEmailSubject = "";
-                        PdfListEmailSender = "";
-                        PdfListEmailReceivedTime = "";
+                        strPdfList = "";
+                        strPdfTitles = "";
+                        strAttachmentFolders = "";
                         strMsgAttachmentPaths = "";
                         PdfMergeRawArraySize = 0;
-                        UnsupportedFileContent = "";
+                        strAttachmentCaptions = "";
                         AttachmentPaths = "";
-                        strMsgSubject = "";
-                        strMsgSender = "";
-                        strMsgReceivedTime = "";
+                        strFolderPdfList = "";
+                        strFolderPdfTitles = "";
+                        strFolderAttachmentFolders = "";
                     }
                 }
             }
