@@ -152,8 +152,7 @@ namespace LorsaRix.OLAP.Client
                 // Clearing first keeps hierarchies and measures from an earlier layout out of this
                 // one, since the loops below only add fields and never remove them.
                 ResetChart();
-                var Myiterator = TolapChart1;
-                ((TCustomOLAPControl)Myiterator).BeginUpdate();
+                ((TCustomOLAPControl)TolapChart1).BeginUpdate();
                 try
                 {
                 foreach (cViewField ModelField in colHierarchy.dicList)
@@ -164,8 +163,8 @@ namespace LorsaRix.OLAP.Client
                     {
                         // Fields are matched by display name, so a saved field whose caption no
                         // longer exists in the cube is silently left out.
-                        THierarchy fImensionUI = ((TCustomOLAPControl)TolapChart1).Dimensions.FindHierarchyByDisplayName(ModelField.DisplayName);
-                        if (object.ReferenceEquals(fImensionUI, null) == false)
+                        THierarchy dimensionUI = ((TCustomOLAPControl)TolapChart1).Dimensions.FindHierarchyByDisplayName(ModelField.DisplayName);
+                        if (object.ReferenceEquals(dimensionUI, null) == false)
                         {
                             if (blnChartMode == true)
                             {
@@ -174,11 +173,11 @@ namespace LorsaRix.OLAP.Client
                                 // their order in colHierarchy.
                                 if (ModelField.IsColumnField == false)
                                 {
-                                    ((TCustomOLAPControl)Myiterator).PivotingLast(fImensionUI, TLayoutArea.laRow);
+                                    ((TCustomOLAPControl)TolapChart1).PivotingLast(dimensionUI, TLayoutArea.laRow);
                                 }
                                 else
                                 {
-                                    ((TCustomOLAPControl)Myiterator).PivotingFirst(fImensionUI, TLayoutArea.laColumn);
+                                    ((TCustomOLAPControl)TolapChart1).PivotingFirst(dimensionUI, TLayoutArea.laColumn);
                                 }
                             }
                             else
@@ -188,11 +187,11 @@ namespace LorsaRix.OLAP.Client
                                 // grid's non-chart mapping.
                                 if (ModelField.IsColumnField == true)
                                 {
-                                    ((TCustomOLAPControl)Myiterator).PivotingLast(fImensionUI, TLayoutArea.laRow);
+                                    ((TCustomOLAPControl)TolapChart1).PivotingLast(dimensionUI, TLayoutArea.laRow);
                                 }
                                 else
                                 {
-                                    ((TCustomOLAPControl)Myiterator).PivotingFirst(fImensionUI, TLayoutArea.laColumn);
+                                    ((TCustomOLAPControl)TolapChart1).PivotingFirst(dimensionUI, TLayoutArea.laColumn);
                                 }
                             }                        
                         }
@@ -208,18 +207,18 @@ namespace LorsaRix.OLAP.Client
                         {
                             if (ModelField.IsColumnField == false)
                             {
-                                Myiterator.Pivoting(mUI, TLayoutArea.laColumn);
+                                TolapChart1.Pivoting(mUI, TLayoutArea.laColumn);
                             }
                             else
                             {
-                                Myiterator.Pivoting(mUI, TLayoutArea.laRow);
+                                TolapChart1.Pivoting(mUI, TLayoutArea.laRow);
                             }
                         }
                         else
                         {
                             // Outside chart mode every measure goes to the row area, whatever its
                             // IsColumnField value.
-                            Myiterator.Pivoting(mUI, TLayoutArea.laRow);
+                            TolapChart1.Pivoting(mUI, TLayoutArea.laRow);
                         }
                         // The cast relies on TMeasurePosition sharing the numeric values of
                         // cViewField.MeasurePosition; an unmatched value is stored as is, with no
@@ -233,7 +232,7 @@ namespace LorsaRix.OLAP.Client
                 }
                 finally
                 {
-                    ((TCustomOLAPControl)Myiterator).EndUpdate();
+                    ((TCustomOLAPControl)TolapChart1).EndUpdate();
                 }
             }
             catch (Exception ex)
@@ -257,18 +256,18 @@ namespace LorsaRix.OLAP.Client
                 {
                 foreach (cViewField ModelField in colHierarchy.dicList)
                 {
-                    THierarchy fImensionUI = ((TCustomOLAPControl)TolapGrid1).Dimensions.FindHierarchyByDisplayName(ModelField.DisplayName);
-                    if (object.ReferenceEquals(fImensionUI, null) == false)
+                    THierarchy dimensionUI = ((TCustomOLAPControl)TolapGrid1).Dimensions.FindHierarchyByDisplayName(ModelField.DisplayName);
+                    if (object.ReferenceEquals(dimensionUI, null) == false)
                     {
                         if (blnChartMode == false)
                         {
                             if (ModelField.IsColumnField == false)
                             {
-                                ((TCustomOLAPControl)TolapGrid1).Pivoting(fImensionUI, TLayoutArea.laRow, Convert.ToInt16(ModelField.IndexNumber));
+                                ((TCustomOLAPControl)TolapGrid1).Pivoting(dimensionUI, TLayoutArea.laRow, Convert.ToInt16(ModelField.IndexNumber));
                             }
                             else
                             {
-                                ((TCustomOLAPControl)TolapGrid1).Pivoting(fImensionUI, TLayoutArea.laColumn, Convert.ToInt16(ModelField.IndexNumber));
+                                ((TCustomOLAPControl)TolapGrid1).Pivoting(dimensionUI, TLayoutArea.laColumn, Convert.ToInt16(ModelField.IndexNumber));
                             }
                         }
                         else
@@ -277,11 +276,11 @@ namespace LorsaRix.OLAP.Client
                             // column fields land in rows and row fields in columns.
                             if (ModelField.IsColumnField == true)
                             {
-                                ((TCustomOLAPControl)TolapGrid1).Pivoting(fImensionUI, TLayoutArea.laRow, Convert.ToInt16(ModelField.IndexNumber));
+                                ((TCustomOLAPControl)TolapGrid1).Pivoting(dimensionUI, TLayoutArea.laRow, Convert.ToInt16(ModelField.IndexNumber));
                             }
                             else
                             {
-                                ((TCustomOLAPControl)TolapGrid1).Pivoting(fImensionUI, TLayoutArea.laColumn, Convert.ToInt16(ModelField.IndexNumber));
+                                ((TCustomOLAPControl)TolapGrid1).Pivoting(dimensionUI, TLayoutArea.laColumn, Convert.ToInt16(ModelField.IndexNumber));
                             }
                         }
                     }
