@@ -270,8 +270,8 @@ namespace LorsaRix.OLAP.Manager
                     lblFieldsTable.Text = "Table Fields";
                     lblFieldsCalculated.Text = "Calculated Fields";
                     lblFieldsHierarchy.Text = "Hierarchy Fields";
-                    lblFieldsCalculated.Tag = (object)0;
-                    lblFieldsHierarchy.Tag = (object)0;
+                    lblFieldsCalculated.Tag = 0;
+                    lblFieldsHierarchy.Tag = 0;
                     flag = false;
                 }
                 showBusyProgress(false);
