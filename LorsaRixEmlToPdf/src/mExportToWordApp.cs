@@ -29,17 +29,17 @@ namespace LorsaRix.EmlToPdf
 					if (LorsaRix.EmlToPdf.My.MyProject.Computer.FileSystem.FileExists(mGlobal.strHTMLTempPathForEmail))
 					{
 						bool blnDeleteFilesInFolder = false;
-						bool blnAllNonExecutable_ExchangeComplied_BinaryExe = false;
+						bool blnMergeIntoEmailPdf = false;
 
 						if (mGlobal.intAttachmentType != mGlobal.enPDFExportMode.enAttachmentOnly)
 						{
 							string strGUID = mFileHandling.GenerateGUID();
 							string tempPath = mFileHandling.fncClearEndSlash(mFileHandling.fncGetTempPath());
-							blnAllNonExecutable_ExchangeComplied_BinaryExe = true;
+							blnMergeIntoEmailPdf = true;
 							blnDeleteAttachmentFolderIfExists = true;
 							// Attachments go to a new GUID-named temp subfolder; a result of "0"
 							// is passed straight back to the caller.
-							mGlobal.strAttachmentsTempFolder = LorsaRix.EmlToPdfHelper.mWordAutomation.subSaveAttachmentsToFolder(ouiItem, tempPath, strGUID, blnAllNonExecutable_ExchangeComplied_BinaryExe, blnDeleteFilesInFolder, false, blnDeleteAttachmentFolderIfExists, mGlobal.strHTMLTempPathForEmail, false);
+							mGlobal.strAttachmentsTempFolder = LorsaRix.EmlToPdfHelper.mWordAutomation.subSaveAttachmentsToFolder(ouiItem, tempPath, strGUID, blnMergeIntoEmailPdf, blnDeleteFilesInFolder, false, blnDeleteAttachmentFolderIfExists, mGlobal.strHTMLTempPathForEmail, false);
 
 							if (mGlobal.strAttachmentsTempFolder == "0")
 							{
@@ -189,7 +189,7 @@ namespace LorsaRix.EmlToPdf
 				string strAttachmentNames = "";
 				int intConvertedAttachments = 0;
 				int intTotalAttachments = 0;
-				bool blnAllNonExecutable_ExchangeComplied_BinaryExe = false;
+				bool blnMergeIntoEmailPdf = false;
 
 				string strExtLstFile = "";
 				string tempContents = "";
@@ -323,7 +323,7 @@ namespace LorsaRix.EmlToPdf
 					mFileHandling.SafeFileDelete(strMergedOutputFile);
 					//*** -----------------------------------------------------------
 
-					blnAllNonExecutable_ExchangeComplied_BinaryExe = false;
+					blnMergeIntoEmailPdf = false;
 					strMergeFolderParameter = strEmailPDFFilePath;
 				}
 				else if (mGlobal.intAttachmentType == mGlobal.enPDFExportMode.mMergePdfsAndAlsoMergeAttachmentItself)
@@ -333,7 +333,7 @@ namespace LorsaRix.EmlToPdf
 					// Set true only in this mode, which makes the sixth merge field 1; the other
 					// merge mode leaves it false and passes the e-mail PDF as the last field
 					// instead.
-					blnAllNonExecutable_ExchangeComplied_BinaryExe = true;
+					blnMergeIntoEmailPdf = true;
 					strMergeFolderParameter = "";
 
 					string strEmailSubject1 = "Email: " + mGlobal.strEmailSubjectFromAddin;
@@ -374,7 +374,7 @@ namespace LorsaRix.EmlToPdf
 						// encoded before joining; the sixth field is 1 only in the mode that
 						// merges into the e-mail PDF itself, because the flag is set true only
 						// there.
-						strPdfMergeProgram = mWordAutomation.EncodeFriendlyCommandParameter(strSourceFilesInFolder1) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strAttachmentNames) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strMergedOutputFile) + "|" + Conversions.ToString(mGlobal.objGlobalSettings.intEmailAtEnd) + "|0|" + Conversions.ToString(Math.Abs(0 - (blnAllNonExecutable_ExchangeComplied_BinaryExe ? 1 : 0))) + "|0|" + mWordAutomation.EncodeFriendlyCommandParameter(strMergeFolderParameter) + "|";
+						strPdfMergeProgram = mWordAutomation.EncodeFriendlyCommandParameter(strSourceFilesInFolder1) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strAttachmentNames) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strMergedOutputFile) + "|" + Conversions.ToString(mGlobal.objGlobalSettings.intEmailAtEnd) + "|0|" + Conversions.ToString(Math.Abs(0 - (blnMergeIntoEmailPdf ? 1 : 0))) + "|0|" + mWordAutomation.EncodeFriendlyCommandParameter(strMergeFolderParameter) + "|";
 
 						functionReturnValue = LorsaRix.EmlToPdfHelper.mPdfMerger.PerformPDFMerger(strPdfMergeProgram);
 					}

@@ -210,13 +210,13 @@ namespace LorsaRix.MsgToPdf
                 string strFileOutputPath = "";
                 string strMultiMessage = "";
                 string strSingleEmailBodyTitles = "";
-                string strSingleEmailAttachmentTitles = "";
+                string strAttachmentPdfs = "";
                 string strEmailMergedPdfFilePath = "";
                 bool blnIsEmail = false;
                 string strDestinationMergedPDFToTarget = "";
                 int intExtensionCounter = 0;
                 int intTotalExtensionCounter = 0;
-                string fncConvertRTF2WordDocuments = "";
+                string strPdfFile = "";
                 string strExtTxtFile = "";
                 string strExtLstRaw = "";
                 var dicExemptedList = new cSingleList();
@@ -281,8 +281,8 @@ namespace LorsaRix.MsgToPdf
                                 BackgroundWorker1.ReportProgress(intExtensionCounter, new mFileHandling.ControlWithText(strWorkingOnStatusText, intTotalExtensionCounter));
                                 // An empty result means the file was skipped or failed, and it is
                                 // left out of all lists and counts.
-                                fncConvertRTF2WordDocuments = Convert.ToString(toPDF(objAttachmentFile, strDestinationFolderPath, dicExemptedList, blnOutputRawPDFOnly));
-                                if ((fncConvertRTF2WordDocuments ?? "") != "")
+                                strPdfFile = Convert.ToString(toPDF(objAttachmentFile, strDestinationFolderPath, dicExemptedList, blnOutputRawPDFOnly));
+                                if ((strPdfFile ?? "") != "")
                                 {
                                     if (intAttachmentType == enPDFExportMode.EMAIL_AND_ATTACHMENTS_AS_SEPARATE_PDF_FILES)
                                     {
@@ -292,7 +292,7 @@ namespace LorsaRix.MsgToPdf
                                         if (objGlobalSettings.AddEmailBodyToIndividualPDFAttachment != 0)
                                         {
                                             string strSubjectLine = "Email: " + strEmailSubjectFromAddin;
-                                            string strEmailBodyAttachment = fncConvertRTF2WordDocuments;
+                                            string strEmailBodyAttachment = strPdfFile;
                                             string strAttachmentSubject = "Attachment: " + strFileName;
                                             if (objGlobalSettings.intEmailAtEnd != 0)
                                             {
@@ -315,13 +315,13 @@ namespace LorsaRix.MsgToPdf
 
                                     // Paths of converted PDFs, one per line; this list feeds the
                                     // merge or becomes the return value in separate mode.
-                                    if ((strSingleEmailAttachmentTitles ?? "") == "")
+                                    if ((strAttachmentPdfs ?? "") == "")
                                     {
-                                        strSingleEmailAttachmentTitles = fncConvertRTF2WordDocuments;
+                                        strAttachmentPdfs = strPdfFile;
                                     }
                                     else
                                     {
-                                        strSingleEmailAttachmentTitles += "\r\n" + fncConvertRTF2WordDocuments;
+                                        strAttachmentPdfs += "\r\n" + strPdfFile;
                                     }
 
                                     intConvertedPdfs = checked(intConvertedPdfs + 1);
@@ -378,26 +378,26 @@ namespace LorsaRix.MsgToPdf
                 {
                     // With at most one converted PDF in merged mode, no merge runs: the single
                     // file is copied to the target. Clearing the list skips the merge below.
-                    if (intConvertedPdfs > 1 == false && (strSingleEmailAttachmentTitles ?? "") != "")
+                    if (intConvertedPdfs > 1 == false && (strAttachmentPdfs ?? "") != "")
                     {
                         if (intAttachmentType == enPDFExportMode.EMAIL_ATTACHMENTS_MERGED)
                         {
                             // ".PASSWORD" is the marker toPDF adds to PDFs that were passed
                             // through as-is; it must come off before the path is used as a file.
-                            strSingleEmailAttachmentTitles = Strings.Replace(strSingleEmailAttachmentTitles, ".PASSWORD", "", 1, -1, Constants.vbBinaryCompare);
+                            strAttachmentPdfs = Strings.Replace(strAttachmentPdfs, ".PASSWORD", "", 1, -1, Constants.vbBinaryCompare);
                             strDestinationMergedPDFToTarget = mFileHandling.GetTruncatedFullFilePath(strDestinationMergedPDFToTarget);
-                            mFileHandling.SafeFileCopy(strSingleEmailAttachmentTitles, strDestinationMergedPDFToTarget);
-                            strSingleEmailAttachmentTitles = "";
+                            mFileHandling.SafeFileCopy(strAttachmentPdfs, strDestinationMergedPDFToTarget);
+                            strAttachmentPdfs = "";
                             strFileOutputPath = strDestinationMergedPDFToTarget;
                         }
                     }
 
-                    if ((strSingleEmailAttachmentTitles ?? "") != "")
+                    if ((strAttachmentPdfs ?? "") != "")
                     {
                         string strProcessParam = "";
                         // Same positional "|" format as above. The Math.Abs(Convert.ToInt32(bool))
                         // field is 1 when the target is the e-mail itself, otherwise 0.
-                        strProcessParam = mWordAutomation.EncodeFriendlyCommandParameter(strSingleEmailAttachmentTitles) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strSingleEmailBodyTitles) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strDestinationMergedPDFToTarget) + "|" + Convert.ToInt32(objGlobalSettings.intEmailAtEnd) + "|0|" + Math.Abs(Convert.ToInt32(blnIsEmail)) + "|0|" + mWordAutomation.EncodeFriendlyCommandParameter(strEmailMergedPdfFilePath) + "|";
+                        strProcessParam = mWordAutomation.EncodeFriendlyCommandParameter(strAttachmentPdfs) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strSingleEmailBodyTitles) + "|" + mWordAutomation.EncodeFriendlyCommandParameter(strDestinationMergedPDFToTarget) + "|" + Convert.ToInt32(objGlobalSettings.intEmailAtEnd) + "|0|" + Math.Abs(Convert.ToInt32(blnIsEmail)) + "|0|" + mWordAutomation.EncodeFriendlyCommandParameter(strEmailMergedPdfFilePath) + "|";
                         strFileOutputPath = mPdfMerger.PerformPDFMerger(strProcessParam);
                     }
                 }
@@ -405,7 +405,7 @@ namespace LorsaRix.MsgToPdf
                 {
                     // Separate mode returns the newline-separated list of PDFs instead of a single
                     // path.
-                    strFileOutputPath = strSingleEmailAttachmentTitles;
+                    strFileOutputPath = strAttachmentPdfs;
                 }
 
                 strSourceFilesInFolder = strSingleEmailBodyTitles;
@@ -432,7 +432,7 @@ namespace LorsaRix.MsgToPdf
             try
             {
                 functionReturnValue = null;
-                string fncConvertRTF2WordDocuments = "";
+                string strPdfFile = "";
                 string strOutputName = "";
                 if (mFileFormats.IsSupportedSourceFileFormat(objFile.Name) && !(mFileFormats.IsExemptedFileFormat(objFile.Name)))
                 {
@@ -449,23 +449,23 @@ namespace LorsaRix.MsgToPdf
                                 strOutputName = strAttachmentPrefix + strOutputName;
                             }
 
-                            fncConvertRTF2WordDocuments = mFileHandling.fncClearEndSlash(strDestinationFolderPath) + "\\" + strOutputName;
-                            fncConvertRTF2WordDocuments = (fncConvertRTF2WordDocuments) + ".pdf";
+                            strPdfFile = mFileHandling.fncClearEndSlash(strDestinationFolderPath) + "\\" + strOutputName;
+                            strPdfFile = (strPdfFile) + ".pdf";
                         }
                         else
                         {
                             // No extension is added here; the converters below return the actual
                             // output path, and only that value is used afterwards.
-                            fncConvertRTF2WordDocuments = Convert.ToString(mFileHandling.fncClearEndSlash(mFileHandling.fncGetTempPath()) + "\\" + mFileHandling.GetFileNameWithoutExtension((objFile.Name)) + "_" + (mFunctions.GetRandom(111111, 999999)));
+                            strPdfFile = Convert.ToString(mFileHandling.fncClearEndSlash(mFileHandling.fncGetTempPath()) + "\\" + mFileHandling.GetFileNameWithoutExtension((objFile.Name)) + "_" + (mFunctions.GetRandom(111111, 999999)));
                         }
 
                         if (mFileFormats.IsExcelDocs(objFile.Name))
                         {
-                            fncConvertRTF2WordDocuments = mExcelAutomation.fncConvertExcelDocumentsToPDF(objFile.FullName, fncConvertRTF2WordDocuments, 17, true);
+                            strPdfFile = mExcelAutomation.fncConvertExcelDocumentsToPDF(objFile.FullName, strPdfFile, 17, true);
                         }
                         else if (mFileFormats.IsPowerPointDocs(objFile.Name))
                         {
-                            fncConvertRTF2WordDocuments = mPowerPointAutomation.fncConvertPowerPointDocumentsToPDF(objFile.FullName, fncConvertRTF2WordDocuments, 17, true);
+                            strPdfFile = mPowerPointAutomation.fncConvertPowerPointDocumentsToPDF(objFile.FullName, strPdfFile, 17, true);
                         }
                         else if (mFileFormats.IsImageDocs(objFile.Name))
                         {
@@ -482,7 +482,7 @@ namespace LorsaRix.MsgToPdf
 
                             if (blnConvertImageToPDF)
                             {
-                                fncConvertRTF2WordDocuments = fncConvertImageToPDF(objFile.Name, objFile.FullName, fncConvertRTF2WordDocuments);
+                                strPdfFile = fncConvertImageToPDF(objFile.Name, objFile.FullName, strPdfFile);
                             }
 
                         }
@@ -507,7 +507,7 @@ namespace LorsaRix.MsgToPdf
                                 }
                             }
 
-                            fncConvertRTF2WordDocuments = mWordAutomation.fncConvertRTF2WordDocuments(objFile.FullName, fncConvertRTF2WordDocuments, false, true, 0f, 0f);
+                            strPdfFile = mWordAutomation.fncConvertRTF2WordDocuments(objFile.FullName, strPdfFile, false, true, 0f, 0f);
                         }
 
                     }
@@ -524,35 +524,35 @@ namespace LorsaRix.MsgToPdf
                                     strOutputName = strAttachmentPrefix + strOutputName;
                                 }
 
-                                fncConvertRTF2WordDocuments = mFileHandling.fncClearEndSlash(strDestinationFolderPath) + "\\" + strOutputName + ".pdf";
+                                strPdfFile = mFileHandling.fncClearEndSlash(strDestinationFolderPath) + "\\" + strOutputName + ".pdf";
                                 // On a name clash in the temp folder, the old file is sent to the
                                 // recycle bin. Outside temp, or if deleting fails, a random
                                 // three-digit suffix is added instead, e.g. "invoice_517.pdf".
-                                if (File.Exists(fncConvertRTF2WordDocuments))
+                                if (File.Exists(strPdfFile))
                                 {
                                     string strTempFolderPath = mFileHandling.fncGetTempPath();
-                                    if (Strings.InStr(Strings.UCase(fncConvertRTF2WordDocuments), Strings.UCase(strTempFolderPath), Constants.vbBinaryCompare) > 0)
+                                    if (Strings.InStr(Strings.UCase(strPdfFile), Strings.UCase(strTempFolderPath), Constants.vbBinaryCompare) > 0)
                                     {
                                         try
                                         {
-                                            Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(fncConvertRTF2WordDocuments, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
+                                            Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(strPdfFile, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
                                         }
                                         catch (Exception)
                                         {
-                                            fncConvertRTF2WordDocuments = mFileHandling.fncClearEndSlash(strDestinationFolderPath) + "\\" + strOutputName + "_" + mFunctions.GetRandom(111, 999) + ".pdf";
+                                            strPdfFile = mFileHandling.fncClearEndSlash(strDestinationFolderPath) + "\\" + strOutputName + "_" + mFunctions.GetRandom(111, 999) + ".pdf";
                                         }
                                     }
                                     else
                                     {
-                                        fncConvertRTF2WordDocuments = mFileHandling.fncClearEndSlash(strDestinationFolderPath) + "\\" + strOutputName + "_" + mFunctions.GetRandom(111, 999) + ".pdf";
+                                        strPdfFile = mFileHandling.fncClearEndSlash(strDestinationFolderPath) + "\\" + strOutputName + "_" + mFunctions.GetRandom(111, 999) + ".pdf";
                                     }
 
                                 }
 
-                                fncConvertRTF2WordDocuments = mFileHandling.GetTruncatedFullFilePath(fncConvertRTF2WordDocuments);
-                                if (mFileHandling.SafeFileCopy(objFile.FullName, fncConvertRTF2WordDocuments) == false)
+                                strPdfFile = mFileHandling.GetTruncatedFullFilePath(strPdfFile);
+                                if (mFileHandling.SafeFileCopy(objFile.FullName, strPdfFile) == false)
                                 {
-                                    fncConvertRTF2WordDocuments = "";
+                                    strPdfFile = "";
                                 }
 
                                 Information.Err().Clear();
@@ -561,10 +561,10 @@ namespace LorsaRix.MsgToPdf
                             {
                                 // Outside separate mode the original PDF is used in place, with no
                                 // copy.
-                                fncConvertRTF2WordDocuments = objFile.FullName;
+                                strPdfFile = objFile.FullName;
                             }
 
-                            fncConvertRTF2WordDocuments = fncConvertRTF2WordDocuments + ".PASSWORD";
+                            strPdfFile = strPdfFile + ".PASSWORD";
                         }
 
                     }
@@ -577,12 +577,12 @@ namespace LorsaRix.MsgToPdf
                 {
                     if (intAttachmentType == enPDFExportMode.EMAIL_AND_ATTACHMENTS_AS_SEPARATE_PDF_FILES)
                     {
-                        mPdfMerger.AddPageNumberAndFooterCaption(fncConvertRTF2WordDocuments);
-                        fncConvertRTF2WordDocuments = mPdfMerger.ProcessWatermarkPasswordAction(fncConvertRTF2WordDocuments, false);
+                        mPdfMerger.AddPageNumberAndFooterCaption(strPdfFile);
+                        strPdfFile = mPdfMerger.ProcessWatermarkPasswordAction(strPdfFile, false);
                     }
                 }
 
-                functionReturnValue = fncConvertRTF2WordDocuments;
+                functionReturnValue = strPdfFile;
 
             }
             catch (Exception ex)
