@@ -23,7 +23,7 @@ namespace LorsaRix.MsgToPdf
 			{
 				ProjectData.ClearProjectError();
 
-                var be = "";
+                var strAttachments = "";
 				object objAttachments = null;
 				objAttachments = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objSelectedEmail, null, "Attachments", new object[0], null, null, null));
 				// A message with no attachments returns null, not an empty string, and the
@@ -43,15 +43,15 @@ namespace LorsaRix.MsgToPdf
                     // listed.
                     if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(NewLateBinding.LateGet(objAttachment, null, "Fields", new object[] { 923926558 }, null, null, null), "", false), mFileHandling.IsImageFile(Conversions.ToString(NewLateBinding.LateGet(objAttachment, null, "FileName", new object[0], null, null, null))))))
 					{}
-					else if (Operators.CompareString(be, "", false) == 0)
+					else if (Operators.CompareString(strAttachments, "", false) == 0)
 					{
 						// The first attachment has no leading separator. Later ones are joined
 						// with ", ". Example: "a.doc (12 KB), b.xls (3 KB)".
-						be = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(NewLateBinding.LateGet(objAttachment, null, "DisplayName", new object[0], null, null, null), " ("), mFileHandling.GetSizeReadable(Conversions.ToLong(NewLateBinding.LateGet(objAttachment, null, "FileSize", new object[0], null, null, null)))), ")"));
+						strAttachments = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(NewLateBinding.LateGet(objAttachment, null, "DisplayName", new object[0], null, null, null), " ("), mFileHandling.GetSizeReadable(Conversions.ToLong(NewLateBinding.LateGet(objAttachment, null, "FileSize", new object[0], null, null, null)))), ")"));
 					}
 					else
 					{
-						be = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(be + ", ", NewLateBinding.LateGet(objAttachment, null, "DisplayName", new object[0], null, null, null)), " ("), mFileHandling.GetSizeReadable(Conversions.ToLong(NewLateBinding.LateGet(objAttachment, null, "FileSize", new object[0], null, null, null)))), ")"));
+						strAttachments = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(strAttachments + ", ", NewLateBinding.LateGet(objAttachment, null, "DisplayName", new object[0], null, null, null)), " ("), mFileHandling.GetSizeReadable(Conversions.ToLong(NewLateBinding.LateGet(objAttachment, null, "FileSize", new object[0], null, null, null)))), ")"));
 					}
 					// Each COM attachment is released inside the loop so that no references stay
 					// open while large collections are walked.
@@ -63,7 +63,7 @@ namespace LorsaRix.MsgToPdf
                 // skipped, the result is the empty string, not null.
                 mRedemption.ReleaseCOM(ref objAttachments, true);
 				objAttachments = null;
-				return be;
+				return strAttachments;
 			}
 			catch (Exception ex)
 			{
@@ -82,9 +82,7 @@ namespace LorsaRix.MsgToPdf
 			try
 			{
 				ProjectData.ClearProjectError();
-				string be = "";
-				be = this.SaveFileToDisk(" Adobe Portable (*.pdf)|*.pdf", filename);
-				return be;
+				return this.SaveFileToDisk(" Adobe Portable (*.pdf)|*.pdf", filename);
 			}
 			catch (Exception ex)
 			{
@@ -101,7 +99,7 @@ namespace LorsaRix.MsgToPdf
 			try
 			{
 				ProjectData.ClearProjectError();
-				string be = "";
+				string strFile = "";
 				int fnameTooLongCounter = 0;
 
 				while (true)
@@ -131,7 +129,7 @@ namespace LorsaRix.MsgToPdf
 						Information.Err().Clear();
 						// On Cancel this returns the empty string, not null. Callers tell a cancel
 						// ("") apart from a failure (null).
-						return be;
+						return strFile;
 					}
 
 					// An error of the dialog itself is kept for the checks below.
@@ -162,7 +160,7 @@ namespace LorsaRix.MsgToPdf
 					}
 					try
 					{
-						be = SaveFileDialog1.FileName;
+						strFile = SaveFileDialog1.FileName;
 					}
 					catch (Exception ex)
 					{
@@ -194,7 +192,7 @@ namespace LorsaRix.MsgToPdf
 					}
 
 					Information.Err().Clear();
-					return be;
+					return strFile;
 				}
 			}
 			catch (Exception ex)
