@@ -635,10 +635,7 @@ namespace LorsaRix.MsgToEml
         {
             try
             {
-                string blnOutResult = "";
-                // Initialize variables that will hold the result of the save dialog
-                blnOutResult = SaveFileToDisk("Electronic Mail Format (*.eml)|*.eml", filename);
-                return blnOutResult;
+                return SaveFileToDisk("Electronic Mail Format (*.eml)|*.eml", filename);
             }
 
             catch (Exception ex)
