@@ -42,7 +42,7 @@ namespace LorsaRix.PstToEml
                 {
                     objAttachment = objItem;
                     // Skip inline images (PR_ATTACH_CONTENT_ID set)
-                    if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(objAttachment[0x3712001E], "", false), mFileHandling.IsImageFile(objAttachment.FileName))))
+                    if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(objAttachment[mPreviewEmail.PR_ATTACH_CONTENT_ID], "", false), mFileHandling.IsImageFile(objAttachment.FileName))))
                     {
                     }
                     else

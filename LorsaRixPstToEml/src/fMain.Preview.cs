@@ -50,7 +50,7 @@ namespace LorsaRix.PstToEml
 					foreach (Redemption.RDOAttachment attachment in (IEnumerable)objAttachments)
 					{
 						Redemption.RDOAttachment item = attachment;
-						if (!Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(item[(object)0x3712001E], "", false), mFileHandling.IsImageFile(item.FileName))))
+						if (!Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(item[mPreviewEmail.PR_ATTACH_CONTENT_ID], "", false), mFileHandling.IsImageFile(item.FileName))))
 						{
 							result = result + 1;
 						}
@@ -86,7 +86,7 @@ namespace LorsaRix.PstToEml
 					foreach (Redemption.RDOAttachment attachment in (IEnumerable)objAttachments)
 					{
 						Redemption.RDOAttachment item = attachment;
-						if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(item[(object)0x3712001E], "", false), mFileHandling.IsImageFile(item.FileName))))
+						if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(item[mPreviewEmail.PR_ATTACH_CONTENT_ID], "", false), mFileHandling.IsImageFile(item.FileName))))
 						{
 							result = true;
 							object objComObject = item;

@@ -48,7 +48,7 @@ namespace LorsaRix.PstToPdf
                     DebugBreadCrumb = 110;
                     // An attachment is left out only when field 0x3712001E is non-empty and its
                     // file name is an image. Every other attachment is listed.
-                    if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(NewLateBinding.LateGet(Item, null, "Fields", new object[] { 0x3712001E }, null, null, null), "", false), mFileHandling.IsImageFile(Conversions.ToString(NewLateBinding.LateGet(Item, null, "FileName", new object[] { }, null, null, null))))))
+                    if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(NewLateBinding.LateGet(Item, null, "Fields", new object[] { LorsaRix.PstToPdfHelper.mPreviewEmail.PR_ATTACH_CONTENT_ID }, null, null, null), "", false), mFileHandling.IsImageFile(Conversions.ToString(NewLateBinding.LateGet(Item, null, "FileName", new object[] { }, null, null, null))))))
                     {
                         DebugBreadCrumb = 120;
                     }
