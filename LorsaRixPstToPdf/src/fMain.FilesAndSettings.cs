@@ -39,7 +39,7 @@ namespace LorsaRix.PstToPdf
                 }
 
                 DebugBreadCrumb = 90;
-                string CurrIndex = "";
+                string strAttachments = "";
                 DebugBreadCrumb = 100;
                 System.Collections.IEnumerator enumerator = ((System.Collections.IEnumerable)Attachments).GetEnumerator();
                 while (enumerator.MoveNext())
@@ -55,12 +55,12 @@ namespace LorsaRix.PstToPdf
                     else
                     {
                         DebugBreadCrumb = 130;
-                        if (Operators.CompareString(CurrIndex, "", false) == 0)
+                        if (Operators.CompareString(strAttachments, "", false) == 0)
                         {
                             DebugBreadCrumb = 140;
                             // The first listed attachment starts the text without a separator, for
                             // example "report.docx (12 KB)", using GetSizeReadable's own format.
-                            CurrIndex = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(NewLateBinding.LateGet(Item, null, "DisplayName", new object[] { }, null, null, null), " ("), mFileHandling.GetSizeReadable(Conversions.ToLong(NewLateBinding.LateGet(Item, null, "FileSize", new object[] { }, null, null, null)))), ")"));
+                            strAttachments = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(NewLateBinding.LateGet(Item, null, "DisplayName", new object[] { }, null, null, null), " ("), mFileHandling.GetSizeReadable(Conversions.ToLong(NewLateBinding.LateGet(Item, null, "FileSize", new object[] { }, null, null, null)))), ")"));
                             DebugBreadCrumb = 150;
                         }
                         else
@@ -68,7 +68,7 @@ namespace LorsaRix.PstToPdf
                             DebugBreadCrumb = 160;
                             // Later attachments are appended after ", ", for example "a.doc (1
                             // KB), b.xls (3 KB)".
-                            CurrIndex = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(CurrIndex + ", ", NewLateBinding.LateGet(Item, null, "DisplayName", new object[] { }, null, null, null)), " ("), mFileHandling.GetSizeReadable(Conversions.ToLong(NewLateBinding.LateGet(Item, null, "FileSize", new object[] { }, null, null, null)))), ")"));
+                            strAttachments = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(strAttachments + ", ", NewLateBinding.LateGet(Item, null, "DisplayName", new object[] { }, null, null, null)), " ("), mFileHandling.GetSizeReadable(Conversions.ToLong(NewLateBinding.LateGet(Item, null, "FileSize", new object[] { }, null, null, null)))), ")"));
                             DebugBreadCrumb = 170;
                         }
 
@@ -93,7 +93,7 @@ namespace LorsaRix.PstToPdf
                 DebugBreadCrumb = 230;
                 Attachments = null;
                 DebugBreadCrumb = 240;
-                Result = CurrIndex;
+                Result = strAttachments;
             }
             catch (Exception ex)
             {
