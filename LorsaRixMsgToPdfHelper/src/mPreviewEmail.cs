@@ -31,10 +31,11 @@ namespace LorsaRix.MsgToPdfHelper
             }
 
             const RegexOptions objOptions = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+            const string strScriptUrls = @"expression\s*\(|behavior\s*:|(javascript|vbscript|livescript)\s*:";
             strHtml = Regex.Replace(strHtml, @"<\s*(script|iframe|object|embed|applet)\b.*?<\s*/\s*\1\s*>", "", objOptions);
             strHtml = Regex.Replace(strHtml, @"<\s*/?\s*(script|iframe|frameset|frame|object|embed|applet|meta|base)\b[^>]*>", "", objOptions);
-            strHtml = Regex.Replace(strHtml, @"<\s*style\b.*?<\s*/\s*style\s*>", m => Regex.Replace(m.Value, @"expression\s*\(|behavior\s*:|(javascript|vbscript|livescript)\s*:", "", objOptions), objOptions);
-            strHtml = Regex.Replace(strHtml, @"<[^>]+>", m => Regex.Replace(Regex.Replace(m.Value, @"[\s/]on[a-z]+\s*=\s*(""[^""]*""|'[^']*'|[^\s>]*)", " ", objOptions), @"expression\s*\(|behavior\s*:|(javascript|vbscript|livescript)\s*:", "", objOptions), objOptions);
+            strHtml = Regex.Replace(strHtml, @"<\s*style\b.*?<\s*/\s*style\s*>", m => Regex.Replace(m.Value, strScriptUrls, "", objOptions), objOptions);
+            strHtml = Regex.Replace(strHtml, @"<[^>]+>", m => Regex.Replace(Regex.Replace(m.Value, @"[\s/]on[a-z]+\s*=\s*(""[^""]*""|'[^']*'|[^\s>]*)", " ", objOptions), strScriptUrls, "", objOptions), objOptions);
             return strHtml;
         }
 
