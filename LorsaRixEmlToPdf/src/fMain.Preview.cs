@@ -61,7 +61,7 @@ namespace LorsaRix.EmlToPdf
                         }
                         else
                         {
-                            wbPreview.DocumentText = Conversions.ToString(NewLateBinding.LateGet(objReceived, null, "HTMLBody", new object[0], null, null, null));
+                            wbPreview.DocumentText = mPreviewEmail.fncRemoveActiveContent(Conversions.ToString(NewLateBinding.LateGet(objReceived, null, "HTMLBody", new object[0], null, null, null)));
                         }
                         mRedemption.ReleaseCOM(ref colAttachment, true);
                         colAttachment = null;
