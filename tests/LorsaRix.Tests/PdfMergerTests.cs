@@ -305,12 +305,14 @@ namespace LorsaRix.Tests
         public void StartShowsTheTrialNagAndTheHelpMenu()
         {
             string strNag = "", strCaption = "", strAbout = "";
+            int intMergeAsWidth = 0;
             FormDriver.Answer(mMain.Main,
                 frmNag => { strNag = FormDriver.AllText(frmNag); FormDriver.Click(frmNag, "Continue"); },
                 frmWindow =>
                 {
                     strCaption = frmWindow.Text;
                     fMain frmOpen = (fMain)frmWindow;
+                    intMergeAsWidth = frmOpen.lvFiles.Columns["Col_Insert"].Width;
                     frmOpen.BeginInvoke(new Action(() =>
                     {
                         FormDriver.Answer(() => frmOpen.AboutToolStripMenuItem.PerformClick(), frmAbout => { strAbout = FormDriver.AllText(frmAbout); frmAbout.Close(); });
@@ -320,6 +322,8 @@ namespace LorsaRix.Tests
             Assert.True(mErrorHandling.strLastError == "", mErrorHandling.strLastError);
             Assert.Contains("days left to evaluate", strNag);
             Assert.EndsWith(") FREE EDITION", strCaption);
+            // With no widths kept, the merge column opens as wide as its default.
+            Assert.Equal(150, intMergeAsWidth);
             Assert.Contains("lorsaRix PdfMerger", strAbout);
         }
     }

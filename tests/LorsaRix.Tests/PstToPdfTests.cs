@@ -69,11 +69,12 @@ namespace LorsaRix.Tests
             return frmMain.tvFolders.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text.StartsWith(strName + " ("));
         }
 
-        private void SaveFolders(int intPdfType)
+        private void SaveFolders(int intPdfType, string strAttachmentOption = "optNone")
         {
             FormDriver.Answer(() => frmMain.cmdSaveAsPdfFolders.PerformClick(), frmSave =>
             {
                 FormDriver.Find<ComboBox>(frmSave, c => c.Name == "cmbPDF").SelectedIndex = intPdfType;
+                FormDriver.Find<RadioButton>(frmSave, o => o.Name == strAttachmentOption).Checked = true;
                 FormDriver.Find<TextBox>(frmSave, t => t.Name == "tbDestinationFolder").Text = strOutput;
                 FormDriver.Click(frmSave, "Convert");
             });
@@ -282,6 +283,13 @@ namespace LorsaRix.Tests
             SaveFolders(0);
             Assert.Equal(new[] { "Mailbox.pst/Inbox/Lunch plans.pdf", "Mailbox.pst/Inbox/Quarterly report.pdf", "Mailbox.pst/Sent/Re_ report.pdf" }, Pdfs());
             Assert.Contains("Thanks for the numbers", MsgToPdfTests.PdfText(Path.Combine(strOutput, "Mailbox.pst", "Sent", "Re_ report.pdf")));
+            Directory.Delete(Path.Combine(strOutput, "Mailbox.pst"), true);
+
+            // With both subfolder settings on, a message's PDF goes into its attachments' folder.
+            mGlobal.objGlobalSettings.intOutputToSubFolder = 1;
+            mGlobal.objGlobalSettings.intOutputEmailPDFToSubFolder = 1;
+            SaveFolders(0, "optAttachmentToPdf");
+            Assert.Equal(new[] { "Mailbox.pst/Inbox/Lunch plans.pdf", "Mailbox.pst/Inbox/Quarterly report_PDFs/Quarterly report.pdf", "Mailbox.pst/Inbox/Quarterly report_PDFs/Quarterly report_figures.pdf", "Mailbox.pst/Sent/Re_ report.pdf" }, Pdfs());
             Directory.Delete(Path.Combine(strOutput, "Mailbox.pst"), true);
 
             SaveFolders(1);
